@@ -1,0 +1,9 @@
+namespace BrareFen
+{
+    public class BitflyerBalance
+    {
+        public BitflyerBalance()
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace DataFeeder
+{
+    public partial class DataBaseInfo
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using DatabaseLayer;
+
+namespace DataFeeder
+{
+    public class DataBaseManager
+    {
+        public void CreateNewSQLITE3()
+        { 
+        }
+    }
+}
