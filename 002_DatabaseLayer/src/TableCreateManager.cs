@@ -15,6 +15,32 @@ namespace DatabaseLayer
             clsHDAT_CURVEDATA_TB.TableDelete();
             clsHDAT_INSR_FUNDPRICE_INFO_TB.TableDelete();
             clsHDAT_MARKETDATA_TB.TableDelete();
+            clsLORVIVIO_CALENDAR_TB.TableDelete();
+            clsLORVIVIO_CASH_INSTOCK_TB.TableDelete();
+            clsLORVIVIO_FP_CASHFLOWRESULT_TB.TableDelete();
+            clsLORVIVIO_FP_GREEKRESULT_TB.TableDelete();
+            clsLORVIVIO_FP_POSITION_TB.TableDelete();
+            clsLORVIVIO_INSR_GRID_CROSS_RESULT_TB.TableDelete();
+            clsLORVIVIO_INSR_GRID_RESULT_TB.TableDelete();
+            clsLORVIVIO_TRADEINFO_TB.TableDelete();
+            clsITEM_FP_TRADE_FEE_TB.TableDelete();
+            clsMAST_BOOKINFO_TB.TableDelete();
+            clsMAST_CF_FIXED_TB.TableDelete();
+            clsMAST_CF_VANILLA_FLOATING_TB.TableDelete();
+            clsMAST_FP_INSTRUMENT_TB.TableDelete();
+            clsMAST_INDEXFUTURES_TB.TableDelete();
+            clsMAST_INDEXOPTION_TB.TableDelete();
+            clsMAST_SWAP_TB.TableDelete();
+            clsSET_DISCOUNTCURVE_TB.TableDelete();
+            clsSET_EVALUATIONCURVE_TB.TableDelete();
+            clsTRADABLE_KRX_INDEXFUTURES_TB.TableDelete();
+            clsTRADABLE_KRX_INDEXOPTION_TB.TableDelete();
+            clsTRADABLE_OTC_VANILLA_IRS_TB.TableDelete();
+            clsMAST_CODE_NAME_TB.TableDelete();
+            clsMAST_VANILLA_SWAP_INFO_TB.TableDelete();
+            clsMAST_LEGINFO_VANILLA_FLOATING_TB.TableDelete();
+            clsMAST_LEGINFO_FIXED_TB.TableDelete();
+            clsSET_SCENARIO_TB.TableDelete();
         }
 
         /// <summary>
@@ -55,12 +81,18 @@ namespace DatabaseLayer
             clsMAST_LEGINFO_FIXED_TB.TableCreate();
 
             clsSET_SCENARIO_TB.TableCreate();
-            clsSET_DISCOUNTCURVE_TB.TableCreate();
-            clsSET_EVALUATIONCURVE_TB.TableCreate();
         }
 
         public void make_initialize_data()
         {
+            clsHDAT_CURVEDATA_TB.TableInitialize();
+            clsHDAT_MARKETDATA_TB.TableInitialize();
+            clsMAST_BOOKINFO_TB.TableInitialize();
+            clsSET_DISCOUNTCURVE_TB.TableInitialize();
+            clsSET_EVALUATIONCURVE_TB.TableInitialize();
+            clsTRADABLE_KRX_INDEXFUTURES_TB.TableInitialize();
+            clsTRADABLE_OTC_VANILLA_IRS_TB.TableInitialize();
+            clsSET_SCENARIO_TB.TableInitialize();
         }
 
         public void setup()

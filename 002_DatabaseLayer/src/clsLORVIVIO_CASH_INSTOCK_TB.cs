@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using GALRALIX.GetLib;
-using GALRALIX.GetStd;
 
 namespace DatabaseLayer
 {

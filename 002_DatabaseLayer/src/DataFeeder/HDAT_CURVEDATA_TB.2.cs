@@ -7,7 +7,7 @@ namespace DataFeeder
     /// This class holds no fields. All data is local to buildTestData, so each call rebuilds the
     /// arrays from the literals and inserts the full set again.
     /// </summary>
-    public class HDAT_CURVEDATA_TB
+    public partial class HDAT_CURVEDATA_TB
     {
         /// <summary>
         /// Inserts one record per date and tenor, 4,983 in all, through a single reused record
