@@ -1,0 +1,107 @@
+// Plain stand-in for Telerik UI for WPF (no registry serves it), holding only what BrareFen uses:
+// a docking area whose split containers hold pane groups of panes, and a layout that is the list
+// of the panes' headers in plain XML.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Xml.Linq;
+using Telerik.Windows.Controls.Docking;
+
+namespace Telerik.Windows.Controls
+{
+    public class RadDocking : ItemsControl
+    {
+        public event EventHandler<LayoutSerializationEventArgs> ElementLoaded;
+
+        /// <summary>
+        /// The panes under the split containers and pane groups, in order.
+        /// </summary>
+        public IEnumerable<RadPane> Panes
+        {
+            get { return panes(this).ToList(); }
+        }
+
+        static IEnumerable<RadPane> panes(ItemsControl parent)
+        {
+            foreach (var item in parent.Items)
+            {
+                if (item is RadPane pane)
+                    yield return pane;
+                else if (item is ItemsControl child)
+                    foreach (var inner in panes(child))
+                        yield return inner;
+            }
+        }
+
+        public void SaveLayout(Stream destination)
+        {
+            new XElement("RadDocking",
+                Panes.Select(p => new XElement("RadPane", new XAttribute("Header", Convert.ToString(p.Header)))))
+                .Save(destination);
+        }
+
+        /// <summary>
+        /// Replaces the panes with one per saved header, each in its own group in the first split
+        /// container. ElementLoaded is raised for each new pane, then for the docking itself.
+        /// </summary>
+        public void LoadLayout(Stream source)
+        {
+            var layout = XElement.Load(source);
+            var containers = Items.OfType<RadSplitContainer>().ToList();
+            foreach (var container in containers)
+                container.Items.Clear();
+
+            foreach (var element in layout.Elements("RadPane"))
+            {
+                var pane = new RadPane { Header = (string)element.Attribute("Header") };
+                var group = new RadPaneGroup();
+                group.Items.Add(pane);
+                containers.First().Items.Add(group);
+                ElementLoaded?.Invoke(this, new LayoutSerializationEventArgs(pane));
+            }
+            ElementLoaded?.Invoke(this, new LayoutSerializationEventArgs(this));
+        }
+    }
+
+    public class LayoutSerializationEventArgs : EventArgs
+    {
+        public LayoutSerializationEventArgs(DependencyObject affectedElement)
+        {
+            AffectedElement = affectedElement;
+        }
+
+        public DependencyObject AffectedElement { get; }
+    }
+
+    public class RadSplitContainer : ItemsControl
+    {
+        public DockState InitialPosition { get; set; }
+    }
+
+    public class RadPaneGroup : ItemsControl
+    {
+    }
+
+    public class RadPane : HeaderedContentControl
+    {
+        public bool IsHidden
+        {
+            get { return Visibility != Visibility.Visible; }
+            set { Visibility = value ? Visibility.Collapsed : Visibility.Visible; }
+        }
+
+        public bool IsActive { get; set; }
+    }
+}
+
+namespace Telerik.Windows.Controls.Docking
+{
+    public enum DockState
+    {
+        DockedLeft,
+        FloatingDockable
+    }
+}
