@@ -1,26 +1,10 @@
-using System;
-using System.IO;
 using DatabaseLayer;
 using Xunit;
 
 namespace DatabaseLayer.Tests
 {
-    public class TableCreateManagerTests : IDisposable
+    public class TableCreateManagerTests : SqliteTest
     {
-        private readonly string path_ = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-
-        public TableCreateManagerTests()
-        {
-            ConnectionManager.set_dbms_info_sqlite(path_);
-            ConnectionManager.Connection_.Open();
-        }
-
-        public void Dispose()
-        {
-            ConnectionManager.Connection_.Close();
-            File.Delete(path_);
-        }
-
         [Fact]
         public void BuildAllTablesThenSetupRebuildsAndSeeds()
         {

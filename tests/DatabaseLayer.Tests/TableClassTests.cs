@@ -1,0 +1,57 @@
+using System;
+using System.Data;
+using DatabaseLayer;
+using Xunit;
+
+namespace DatabaseLayer.Tests
+{
+    /// <summary>
+    /// clsMAST_CODE_NAME_TB stands for the common pattern of the cls*_TB classes.
+    /// </summary>
+    public class TableClassTests : SqliteTest
+    {
+        [Fact]
+        public void TableClassRoundTrip()
+        {
+            clsMAST_CODE_NAME_TB.TableCreate();
+            var c1 = new clsMAST_CODE_NAME_TB { CODE = "C1", NAME_KR = "Kr1", NAME_EN = "En1", PROVIDER = 1 };
+            c1.Insert();
+            new clsMAST_CODE_NAME_TB().InsertFromText("C2,Kr2,En2,2,,,,,,,", ',');
+
+            Assert.Single(new clsMAST_CODE_NAME_TB { CODE = "C1" }.Select().Rows);
+            Assert.Empty(new clsMAST_CODE_NAME_TB { CODE = "C1", PROVIDER = 2 }.Select().Rows);
+
+            var c2 = new clsMAST_CODE_NAME_TB { CODE = "C2" };
+            Assert.Equal(1, c2.SelectOwn());
+            Assert.Equal("En2", c2.NAME_EN);
+            Assert.Equal(2, c2.PROVIDER);
+
+            DataRow row = new clsMAST_CODE_NAME_TB { CODE = "C1" }.Select().Rows[0];
+            var created = clsMAST_CODE_NAME_TB.Create(row).Clone();
+            Assert.Equal("Kr1", created.NAME_KR);
+            Assert.Equal(1, created.PROVIDER);
+            Assert.Equal("", created.YAHOO_CD);
+
+            c1.Delete();
+            Assert.Equal("C2", new clsMAST_CODE_NAME_TB().Select().Rows[0]["CODE"]);
+            Assert.Single(new clsMAST_CODE_NAME_TB().Select().Rows);
+
+            clsMAST_CODE_NAME_TB.TableClear();
+            Assert.Empty(new clsMAST_CODE_NAME_TB().Select().Rows);
+
+            clsMAST_CODE_NAME_TB.TableDelete();
+            Assert.Throws<Exception>(() => new clsMAST_CODE_NAME_TB().Select());
+        }
+
+        [Fact]
+        public void ShortTextLineAndExistingTableThrow()
+        {
+            clsMAST_CODE_NAME_TB.TableCreate();
+
+            Assert.Throws<Exception>(() => new clsMAST_CODE_NAME_TB().InsertFromText("C1,Kr,En,1", ','));
+            Assert.Empty(new clsMAST_CODE_NAME_TB().Select().Rows);
+
+            Assert.Throws<Exception>(() => clsMAST_CODE_NAME_TB.TableCreate());
+        }
+    }
+}
