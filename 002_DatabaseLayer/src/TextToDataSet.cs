@@ -25,6 +25,7 @@ namespace DatabaseLayer
             string[] strArray;
 
             strLine = strRdr.ReadToEnd();
+            strRdr.Close();
             // Splitting on CR and LF separately leaves an empty entry between CRLF lines, and the
             // loop skips it.
             strArray = strLine.Split("\r\n".ToCharArray());
