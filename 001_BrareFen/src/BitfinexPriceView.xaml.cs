@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Telerik.Windows.Controls;
-using XD.Util;
-using Xp.Common;
 
 namespace BrareFen
 {

@@ -1,9 +1,7 @@
-using Cryptrix;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Telerik.Windows.Controls;
-using AlrivikCommon;
 using System.Collections.Generic;
 using System;
 

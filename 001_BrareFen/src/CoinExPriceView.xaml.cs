@@ -1,4 +1,3 @@
-using Data.Qoute;
 using System;
 using System.Collections.Generic;
 using System.Windows;

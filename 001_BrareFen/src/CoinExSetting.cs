@@ -22,8 +22,8 @@ namespace BrareFen
         /// </summary>
         public override async void load()
         {
-            PubKey_ = await MainViewModel.KeyManager_.get_key("coinex_pubkey");
-            PrivKey_ = await MainViewModel.KeyManager_.get_key("coinex_privkey");
+            PubKey_ = await MainViewModel.KeyManager_.get_key<string>("coinex_pubkey");
+            PrivKey_ = await MainViewModel.KeyManager_.get_key<string>("coinex_privkey");
         }
 
         /// <summary>

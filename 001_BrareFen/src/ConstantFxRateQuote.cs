@@ -9,11 +9,7 @@ using System.Reactive.Subjects;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using BrareFen;
-using WebSocketSharp;
-using Cryptrix;
 using System.Collections.Concurrent;
-using MrkDataBinding;
-using Cryptrix.Setting;
 
 namespace BrareFen
 {

@@ -1,5 +1,3 @@
-using MrkDataModel;
-
 namespace BrareFen
 {
     /// <summary>

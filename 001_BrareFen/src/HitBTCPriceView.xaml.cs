@@ -13,7 +13,6 @@ using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Controls.RibbonView;
 using Telerik.Windows.Controls.Chart;
 
-using Calculator_.models;
 
 namespace BrareFen
 {

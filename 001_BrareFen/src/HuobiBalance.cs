@@ -1,4 +1,3 @@
-using AlrivikCommon;
 using MxWebHelper;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,4 +1,3 @@
-using AlrivikCommon;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,4 +1,3 @@
-using AlrivikCommon;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

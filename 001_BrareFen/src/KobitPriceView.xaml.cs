@@ -4,7 +4,6 @@ using Newtonsoft.Json; // JsonProperty
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.ChartView;
 using Telerik.Windows.Data;
-using WebHelper;
 
 using BrareFen;
 using Akavache;

@@ -1,4 +1,3 @@
-using DataFeederCollection_;
 using System;
 using System.Collections.Generic;
 using System.Reactive.Subjects;

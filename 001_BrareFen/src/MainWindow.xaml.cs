@@ -14,10 +14,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Reactive.Subjects;
 using Akavache;
-using BrareFen.Common;
-using BrareFen.Common.Setting;
-using BrareFen.Common.Service;
-using BrareFen.UserControls;
 using BrareFen.Views;
 
 namespace BrareFen
@@ -125,7 +121,7 @@ namespace BrareFen
 
         public void Execute(object parameter)
         {
-            Telerik.Windows.Controls.RadDocking dock = BrareFen.Views.MainView.MainDocking_;
+            Telerik.Windows.Controls.RadDocking dock = MainView.MainDocking_;
             //중복되는 pane은 생성하지 않는다
             var tmp_pane = dock.Panes.FirstOrDefault(x => x.Header.ToString() == Header_ || x.Header.ToString()== Header_+" ");
             if (tmp_pane != null)
@@ -208,7 +204,7 @@ namespace BrareFen
 
     interface IQuote
     {
-        List<Common.Quote> get_quotes();
+        List<Quote> get_quotes();
     }
 
     interface ISourceDataRefreshed

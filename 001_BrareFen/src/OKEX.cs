@@ -72,5 +72,7 @@ namespace BrareFen
             jobj["price"] = OKEXPrice_.exportdata_json();
             return jobj;
         }
+
+        public override void importdata_json(Newtonsoft.Json.Linq.JObject jobj) => OKEXPrice_.importdata_json((Newtonsoft.Json.Linq.JObject)jobj["price"]);
     }
 }

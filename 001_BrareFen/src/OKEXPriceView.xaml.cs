@@ -5,16 +5,10 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.TrackBar;
-using BitMEXQuote;
-using BitMEXClient;
 using System.Collections;
 using System.ComponentModel;
 using Telerik.Windows.Controls.GridView;
-using MarketManager;
 using System.Windows.Threading;
-using WebSocketClient;
-using BitfinexQuote;
-using BitfinexClient;
 
 namespace BrareFen
 {

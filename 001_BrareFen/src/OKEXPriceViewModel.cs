@@ -9,7 +9,6 @@ using BrareFen;
 using System.Net.Http;
 
 using Newtonsoft.Json;
-using WebSocketSharp;
 
 namespace BrareFen
 {

@@ -4,8 +4,6 @@ namespace BrareFen
 
     using Newtonsoft.Json.Linq;
 
-    using WebSocketSharp;
-
     public abstract class Quote : IDataRefresh, INotifyPropertyChanged
     {
         /// <summary>

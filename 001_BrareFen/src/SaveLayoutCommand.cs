@@ -3,7 +3,6 @@ namespace BrareFen
     using System;
     using System.IO;
     using System.Windows.Input;
-    using MrkSystemVariable;
     using System.Windows;
     using Telerik.Windows.Controls;
 

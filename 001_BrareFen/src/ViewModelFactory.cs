@@ -134,19 +134,19 @@ namespace BrareFen
                 else if (header == "Ethermine Dashboard")
                 {
                     // Mining pools are looked up by MiningPool.Type rather than by a string key.
-                    MiningPools.Ethermine res = MainViewModel.DataFeedingManager_.MiningPools_[MiningPools.MiningPool.Type.Ethermine] as MiningPools.Ethermine;
+                    Ethermine res = MainViewModel.DataFeedingManager_.MiningPools_[MiningPool.Type.Ethermine] as Ethermine;
                     vm = new EthermineViewModel(res);
                 }
                 else if (header == "MiningPoolHub Dashboard")
                 {
-                    MiningPools.MiningPoolHub res = MainViewModel.DataFeedingManager_.MiningPools_[MiningPools.MiningPool.Type.Miningpoolhub] as MiningPools.MiningPoolHub;
+                    MiningPoolHub res = MainViewModel.DataFeedingManager_.MiningPools_[MiningPool.Type.Miningpoolhub] as MiningPoolHub;
                     vm = new MiningPoolHubViewModel(res);
                 }
                 else if (header == "WhatToMine Dashboard")
                 {
                     // If the provider is not a WhatToMine, `as` yields null and that null is
                     // passed to the view model.
-                    var res = MainViewModel.DataFeedingManager_.MiningInfoProvider_ as MiningInfoProviders.WhatToMine;
+                    var res = MainViewModel.DataFeedingManager_.MiningInfoProvider_ as WhatToMine;
                     vm = new WhatToMineViewModel(res);
                 }
                 else if (header == "Logs")

@@ -1,4 +1,3 @@
-using BrareFen_Net;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Controls;
