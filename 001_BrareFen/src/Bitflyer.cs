@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Telerik.Windows.Controls.Charting;
 using Telerik.Windows.Data;
 
 namespace BrareFen

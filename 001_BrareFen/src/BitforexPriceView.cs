@@ -8,8 +8,6 @@ using Telerik.Windows;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Docking;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Controls.TreeListView;
-using Telerik.Windows.Controls.TreeView;
 using Telerik.Windows.Data;
 using DataFeeder;
 using MxWebHelper;

@@ -10,8 +10,6 @@ using Newtonsoft.Json.Linq;
 using Telerik.Windows.Data;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Controls.RibbonView;
-using Telerik.Windows.Controls.Chart;
 
 
 namespace BrareFen

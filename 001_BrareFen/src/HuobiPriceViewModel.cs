@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Newtonsoft.Json.Linq;
-using Telerik.Windows.Controls.Charting;
 using Telerik.Windows.Data;
 
 namespace BrareFen

@@ -1,5 +1,4 @@
 using System;
-using Telerik.Windows.Controls.Navigation;
 
 namespace BrareFen
 {

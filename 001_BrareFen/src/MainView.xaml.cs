@@ -9,7 +9,6 @@ using System.IO;
 using System.Windows.Threading;
 using System.Diagnostics;
 using System.Reactive.Linq;
-using Telerik.Windows.Controls.RadialMenu;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using Akavache;

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.TrackBar;
 using System.Collections;
 using System.ComponentModel;
 using Telerik.Windows.Controls.GridView;
