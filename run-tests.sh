@@ -20,3 +20,14 @@ dotnet build Enterprise.sln
 dotnet test tests/DatabaseLayer.Tests --no-build
 
 # --- BrareFen tests (net48) under Mono ---------------------------------------------------------
+# Mono lacks WPF: these tests stay on the program's model code. The native SQLite library is not
+# found by Mono by itself, so it goes next to the test assemblies. Settings and keys go to a
+# temporary application-data folder, not the user's.
+nuget_packages="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
+brarefen_tests=tests/BrareFen.Tests/bin/Debug/net48
+case "$(uname -m)" in aarch64|arm64) rid=linux-arm64 ;; *) rid=linux-x64 ;; esac
+cp "$nuget_packages/sqlitepclraw.lib.e_sqlite3/2.1.11/runtimes/$rid/native/libe_sqlite3.so" "$brarefen_tests/"
+appdata="$(mktemp -d)"
+XDG_CONFIG_HOME="$appdata" mono "$nuget_packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+    "$brarefen_tests/BrareFen.Tests.dll"
+rm -rf "$appdata"
