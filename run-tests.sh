@@ -27,6 +27,15 @@ nuget_packages="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
 brarefen_tests=tests/BrareFen.Tests/bin/Debug/net48
 case "$(uname -m)" in aarch64|arm64) rid=linux-arm64 ;; *) rid=linux-x64 ;; esac
 cp "$nuget_packages/sqlitepclraw.lib.e_sqlite3/2.1.11/runtimes/$rid/native/libe_sqlite3.so" "$brarefen_tests/"
+# The program's view models implement IView, whose view() returns a WPF Control: Mono must
+# resolve that signature to load any of them. It gets the metadata from the net48 reference
+# assemblies of PresentationFramework and PresentationCore, whose ReferenceAssemblyAttribute is
+# renamed so that Mono loads them (their method bodies are empty; the tests call none of them).
+refasm="$nuget_packages/microsoft.netframework.referenceassemblies.net48/1.0.3/build/.NETFramework/v4.8"
+for asm in PresentationFramework PresentationCore; do
+    python3 -c 'import sys; b = open(sys.argv[1], "rb").read(); open(sys.argv[2], "wb").write(b.replace(b"ReferenceAssemblyAttribute\0", b"ReferenceAssemblyAttributX\0"))' \
+        "$refasm/$asm.dll" "$brarefen_tests/$asm.dll"
+done
 appdata="$(mktemp -d)"
 XDG_CONFIG_HOME="$appdata" mono "$nuget_packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     "$brarefen_tests/BrareFen.Tests.dll"
