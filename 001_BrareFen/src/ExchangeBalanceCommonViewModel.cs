@@ -1,0 +1,13 @@
+namespace BrareFen
+{
+    /// <summary>
+    /// Holds no state or behaviour yet.
+    /// </summary>
+    public class ExchangeBalanceCommonViewModel
+    {
+        public ExchangeBalanceCommonViewModel()
+        {
+
+        }
+    }
+}
