@@ -21,8 +21,8 @@ dotnet test tests/DatabaseLayer.Tests --no-build
 
 # --- BrareFen tests (net48) under Mono ---------------------------------------------------------
 # Mono lacks WPF: these tests stay on the program's model code. The native SQLite library is not
-# found by Mono by itself, so it goes next to the test assemblies. Settings and keys go to a
-# temporary application-data folder, not the user's.
+# found by Mono by itself, so it goes next to the test assemblies (run unshadowed). Settings and
+# keys go to a temporary application-data folder, not the user's.
 nuget_packages="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
 brarefen_tests=tests/BrareFen.Tests/bin/Debug/net48
 case "$(uname -m)" in aarch64|arm64) rid=linux-arm64 ;; *) rid=linux-x64 ;; esac
@@ -38,5 +38,5 @@ for asm in PresentationFramework PresentationCore; do
 done
 appdata="$(mktemp -d)"
 XDG_CONFIG_HOME="$appdata" mono "$nuget_packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    "$brarefen_tests/BrareFen.Tests.dll"
+    "$brarefen_tests/BrareFen.Tests.dll" -noshadow
 rm -rf "$appdata"

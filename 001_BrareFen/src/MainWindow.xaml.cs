@@ -14,7 +14,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Reactive.Subjects;
 using Akavache;
-using BrareFen.Views;
 
 namespace BrareFen
 {
