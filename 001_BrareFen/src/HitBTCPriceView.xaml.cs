@@ -10,10 +10,7 @@ using Newtonsoft.Json.Linq;
 using Telerik.Windows.Data;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Controls.RibbonView;
-using Telerik.Windows.Controls.Chart;
 
-using Calculator_.models;
 
 namespace BrareFen
 {
