@@ -6,6 +6,8 @@ namespace BrareFen
     {
         public BTCWallet()
         {
+            // The wallet pane shares this list; timer refreshes before the pane opens find no rows.
+            ThisWalletDataList_ = new ObservableCollection<WalletViewModel.WalletData>();
         }
 
         public ObservableCollection<WalletViewModel.WalletData> ThisWalletDataList_ { get; set; } 

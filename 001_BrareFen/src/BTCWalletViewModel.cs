@@ -15,6 +15,8 @@ namespace BrareFen
         public BTCWalletViewModel(BTCWallet wallet)
         {
             this.Wallet_ = wallet;
+            // The wallet's list is shared, so new wallets, the grid and saving see the same rows.
+            this.WalletDataList_ = this.Wallet_.ThisWalletDataList_;
             this.NewWalletCommand_ = new NewItemPopupWindowCommand<WalletData>(new NewCryptoWalletViewModel(this));
         }
 

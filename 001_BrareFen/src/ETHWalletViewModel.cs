@@ -79,16 +79,16 @@ namespace BrareFen
         {
             foreach (var a in WalletDataList_)
             {
-                // Balance_ is in wei; dividing by Eth_Wei gives ether before pricing, e.g. 2e18
-                // wei at a price of 300000 gives 600000 in the base currency. Price_ must be set
-                // or this throws.
-                a.BalanceEvaluation_ = Price_.Value_ * a.Balance_ / SystemVariables.Eth_Wei;
+                // Balance_ is in ether (the wallet divides the wei by Eth_Wei), e.g. 2 ether at a
+                // price of 300000 gives 600000 in the base currency. Price_ must be set or this
+                // throws.
+                a.BalanceEvaluation_ = Price_.Value_ * a.Balance_;
             }
         }
 
         public override void set_quote()
         {
-            Price_ = MainViewModel.DataFeedingManager_.GetSimpleQuote("upbitprice_ETH_last", BaseCurrency_);
+            Price_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.UpbitPrice.GetKey("ETH", QuoteKey.Price.Field.Last, BaseCurrency_.Type_), BaseCurrency_);
         }
 
         internal void Wallet__DataRefreshed(object sender, EventArgs e)

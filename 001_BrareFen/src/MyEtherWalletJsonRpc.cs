@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Numerics;
 using System.Text;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -95,17 +97,23 @@ namespace BrareFen
             public static async Task<double> request(JObject paraJson)
             {
                 var result = await _request(paraJson);
-                // The hex quantity (for example "0x1bc16d674ec80000", 2e18 wei) is parsed as
-                // Int64, so balances above long.MaxValue wei, about 9.22 ether, overflow and
-                // throw; a null result makes this return 0.
-                return Convert.ToDouble(Convert.ToInt64(result.result, 16));
+                return to_wei(result);
             }
 
             public static async Task<double> request(string address)
             {
                 var result = await _request("eth_getBalance", address);
 
-                return Convert.ToDouble(Convert.ToInt64(result.result, 16));
+                return to_wei(result);
+            }
+
+            /// <summary>
+            /// The hex quantity (for example "0x1bc16d674ec80000", 2e18 wei) is read as a number of
+            /// any size, so large balances fit; a null result makes this return 0.
+            /// </summary>
+            public static double to_wei(resultObj result)
+            {
+                return result.result == null ? 0 : (double)BigInteger.Parse("0" + result.result.Substring(2), NumberStyles.HexNumber);
             }
         }
 

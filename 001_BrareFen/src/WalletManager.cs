@@ -15,8 +15,8 @@ namespace BrareFen
 
         public void initialize()
         {
-            // ETH is the only symbol registered here. A HashSet ignores repeat adds of the same
-            // symbol.
+            // BTC and ETH are registered here. A HashSet ignores repeat adds of the same symbol.
+            DefinedCryptoWalletSymbols_.Add("BTC");
             DefinedCryptoWalletSymbols_.Add("ETH");
             
             foreach (string symbol in DefinedCryptoWalletSymbols_)
