@@ -25,6 +25,8 @@ namespace BrareFen
             ViewModel_.QuoteProvider_.data_refresh(true);
 
             mainGrid_.DataContext = ViewModel_;
+            valueseries_.ItemsSource = ViewModel_.PriceHistory_;
+            barseries_.ItemsSource = ViewModel_.PriceHistory_;
         }
 
         /// <summary>
@@ -37,7 +39,7 @@ namespace BrareFen
             firstLoad_ = true;
             // Detach so the unloaded view stops reacting to quote refreshes.
             ViewModel_.QuoteProvider_.DataRefreshed -= ViewModel_.Quote__DataRefreshed;
-            ViewModel_.LastPrice_.PropertyChanged += ViewModel_.LastPrice__PropertyChanged;
+            ViewModel_.LastPrice_.PropertyChanged -= ViewModel_.LastPrice__PropertyChanged;
         }
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
@@ -46,7 +48,7 @@ namespace BrareFen
             {
                 firstLoad_ = false;
                 ViewModel_.QuoteProvider_.DataRefreshed += ViewModel_.Quote__DataRefreshed;
-                ViewModel_.LastPrice_.PropertyChanged -= ViewModel_.LastPrice__PropertyChanged;
+                ViewModel_.LastPrice_.PropertyChanged += ViewModel_.LastPrice__PropertyChanged;
             }
         }
     }

@@ -45,23 +45,7 @@ namespace BrareFen
                 {
                     System.IO.StreamReader reader = new System.IO.StreamReader(stream);
                     PriceData_ = Newtonsoft.Json.JsonConvert.DeserializeObject<FxRateYahooWeb_Quote_Json>(reader.ReadToEnd());
-                    foreach (var result in PriceData_.quoteResponse.result)
-                    {
-                        var target_key = result.currency ;
-                        if (!FxRataDataDic_.ContainsKey(target_key))
-                        {
-                            var target_currency = MainViewModel.CurrencyManager_.CurrencyDic_["USD"];
-                            // Throws KeyNotFoundException if the service returns a currency code
-                            // absent from CurrencyDic_; the catch below logs it and skips
-                            // RaiseDataRefreshed for the whole batch.
-                            var base_currency = MainViewModel.CurrencyManager_.CurrencyDic_[result.currency];
-                            FxRataDataDic_[target_key] = new ThisFxRataData(target_currency, base_currency);
-                        }
-                        FxRataDataDic_[target_key].Name_ = result.currency;
-                        // The pair is stored with USD as target and the quoted currency as base,
-                        // keyed by the currency code alone, e.g. "KRW".
-                        FxRataDataDic_[target_key].LastPrice_.Value_ = result.regularMarketPrice;
-                    }                    
+                    update_fxrates();
                 }
                 // Fires even when the stream is null, so listeners may redraw with unchanged data.
                 RaiseDataRefreshed();
@@ -69,6 +53,30 @@ namespace BrareFen
             catch (Exception e)
             {
                 MainViewModel.LogViewModel_.addOutput("yahoofxrate : " + e.Message);
+            }
+        }
+
+        /// <summary>
+        /// Copies each currency of PriceData_ into FxRataDataDic_ and its quote.
+        /// </summary>
+        public void update_fxrates()
+        {
+            foreach (var result in PriceData_.quoteResponse.result)
+            {
+                var target_key = result.currency ;
+                if (!FxRataDataDic_.ContainsKey(target_key))
+                {
+                    var target_currency = MainViewModel.CurrencyManager_.CurrencyDic_["USD"];
+                    // Throws KeyNotFoundException if the service returns a currency code
+                    // absent from CurrencyDic_; the catch of data_refresh logs it and skips
+                    // RaiseDataRefreshed for the whole batch.
+                    var base_currency = MainViewModel.CurrencyManager_.CurrencyDic_[result.currency];
+                    FxRataDataDic_[target_key] = new ThisFxRataData(target_currency, base_currency);
+                }
+                FxRataDataDic_[target_key].Name_ = result.currency;
+                // The pair is stored with USD as target and the quoted currency as base,
+                // keyed by the currency code alone, e.g. "KRW".
+                FxRataDataDic_[target_key].LastPrice_.Value_ = result.regularMarketPrice;
             }
         }
 
