@@ -34,6 +34,9 @@ namespace BrareFen.Tests
             var bithumb = (Bithumb)exchanges["bithumb"];
             bithumb.BithumbPrice_.importdata_json(JObject.Parse(
                 "{'status':'0000','data':{'BTC':{'closing_price':'81000000','units_traded_24H':'12.5'}}}"));
+            var fxrateProviders = MainViewModel.DataFeedingManager_.FxRateProviders_;
+            fxrateProviders[FxRateProvider.Type.Yahoo].importdata_json(JObject.Parse(
+                "{'quoteResponse':{'result':[{'currency':'KRW','regularMarketPrice':1350.0}]}}"));
 
             // What ExportDataCommand writes under "exchanges".
             var snapshot = new JObject();
@@ -43,6 +46,12 @@ namespace BrareFen.Tests
             Assert.Equal(14, snapshot.Count);
             Assert.Equal("81000000", (string)snapshot["bithumb"]["price"]["data"]["BTC"]["closing_price"]);
             Assert.All(snapshot.Properties(), p => Assert.NotNull(p.Value["price"]));
+
+            // What it writes under "fxrate".
+            var fxrate = new JObject();
+            foreach (var it in fxrateProviders)
+                fxrate[it.Key.ToString()] = it.Value.exportdata_json();
+            Assert.Equal(1350.0, (double)fxrate["Yahoo"]["quoteResponse"]["result"][0]["regularMarketPrice"]);
         }
 
         [Fact]
