@@ -144,6 +144,22 @@ namespace BrareFen
                 var coinbene = new CoinBene();
                 CryptoExchanges_.Add("coinbene", coinbene);
                 MainViewModel.HighFrequencyMainDispatcherTimer_.Tick += coinbene.timer_tick;
+
+                var hitbtc = new HitBTC();
+                CryptoExchanges_.Add("hitbtc", hitbtc);
+                MainViewModel.HighFrequencyMainDispatcherTimer_.Tick += hitbtc.timer_tick;
+
+                var lbank = new LBank();
+                CryptoExchanges_.Add("lbank", lbank);
+                MainViewModel.HighFrequencyMainDispatcherTimer_.Tick += lbank.timer_tick;
+
+                var bitforex = new Bitforex();
+                CryptoExchanges_.Add("bitforex", bitforex);
+                MainViewModel.HighFrequencyMainDispatcherTimer_.Tick += bitforex.timer_tick;
+
+                var kraken = new Kraken();
+                CryptoExchanges_.Add("kraken", kraken);
+                MainViewModel.HighFrequencyMainDispatcherTimer_.Tick += kraken.timer_tick;
         }
 
         /// <summary>

@@ -133,9 +133,9 @@ namespace BrareFen
                 }
                 public override double ChangePrice()
                 {
-                    // This is the drop back to the earlier price: at a latest price of 105 and a
-                    // change of 5, 105 / 1.05 - 105 gives -5.
-                    return latest / (1.0 + change / 100.0) - latest;
+                    // The rise from the earlier price: at a latest price of 105 and a change of 5,
+                    // 105 - 105 / 1.05 gives 5.
+                    return latest - latest / (1.0 + change / 100.0);
                 }
                 public override double TradeAmount()
                 {

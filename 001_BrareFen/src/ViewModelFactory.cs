@@ -131,6 +131,26 @@ namespace BrareFen
                     CoinBene res = MainViewModel.DataFeedingManager_.CryptoExchanges_["coinbene"] as CoinBene;
                     vm = new CoinBenePriceViewModel(res.CoinBenePrice_);
                 }
+                else if (header == "HitBTC Price")
+                {
+                    HitBTC res = MainViewModel.DataFeedingManager_.CryptoExchanges_["hitbtc"] as HitBTC;
+                    vm = new HitBTCPriceViewModel(res.HitBTCPrice_);
+                }
+                else if (header == "LBank Price")
+                {
+                    LBank res = MainViewModel.DataFeedingManager_.CryptoExchanges_["lbank"] as LBank;
+                    vm = new LBankPriceViewModel(res.LBankPrice_);
+                }
+                else if (header == "Bitforex Price")
+                {
+                    Bitforex res = MainViewModel.DataFeedingManager_.CryptoExchanges_["bitforex"] as Bitforex;
+                    vm = new BitforexPriceViewModel(res.BitforexPrice_);
+                }
+                else if (header == "Kraken Price")
+                {
+                    Kraken res = MainViewModel.DataFeedingManager_.CryptoExchanges_["kraken"] as Kraken;
+                    vm = new KrakenPriceViewModel(res.KrakenPrice_);
+                }
                 else if (header == "Ethermine Dashboard")
                 {
                     // Mining pools are looked up by MiningPool.Type rather than by a string key.

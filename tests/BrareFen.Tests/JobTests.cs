@@ -40,7 +40,7 @@ namespace BrareFen.Tests
             foreach (var it in exchanges)
                 snapshot[it.Key] = it.Value.exportdata_json();
 
-            Assert.Equal(14, snapshot.Count);
+            Assert.Equal(18, snapshot.Count);
             Assert.Equal("81000000", (string)snapshot["bithumb"]["price"]["data"]["BTC"]["closing_price"]);
             Assert.All(snapshot.Properties(), p => Assert.NotNull(p.Value["price"]));
         }
