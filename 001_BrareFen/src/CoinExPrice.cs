@@ -39,11 +39,11 @@ namespace BrareFen
         }
         /// <summary>
         /// async void: callers cannot await it, and failures are only logged. A refresh is skipped
-        /// while a stream is being consumed unless forced.
+        /// while nothing consumes the data, unless forced.
         /// </summary>
         public override async void data_refresh(bool force = false)
         {
-            if (!isNowConsuming_ || force)
+            if (isNowConsuming_ || force)
             {
                 try
                 {

@@ -58,7 +58,7 @@ namespace BrareFen
         /// </summary>
         public override async void data_refresh(bool force = false)
         {
-            if (isNowConsuming_ == false || force == true)
+            if (isNowConsuming_ == true || force == true)
             {
                 try
                 {

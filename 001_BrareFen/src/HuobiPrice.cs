@@ -194,12 +194,12 @@ namespace BrareFen
 
         /// <summary>
         /// async void: callers cannot await it, and exceptions are handled only by the catch
-        /// inside. It skips while isNowConsuming_ is set unless forced. Only coin_api_url is
+        /// inside. It skips while isNowConsuming_ is not set unless forced. Only coin_api_url is
         /// fetched.
         /// </summary>
         public override async void data_refresh(bool force = false)
         {
-            if (isNowConsuming_ == false || force == true)
+            if (isNowConsuming_ == true || force == true)
             {
                 try
                 {

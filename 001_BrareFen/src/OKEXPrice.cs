@@ -262,7 +262,7 @@ namespace BrareFen
 		/// </summary>
 		public async override void data_refresh(bool force = false)
 		{
-			if (isNowConsuming_ == false || force == true)
+			if (isNowConsuming_ == true || force == true)
 			{
 				try
 				{

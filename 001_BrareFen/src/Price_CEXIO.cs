@@ -54,8 +54,8 @@ namespace BrareFen
         /// </summary>
         public override async void data_refresh(bool force = false)
         {
-            // A refresh already in progress is skipped unless force is set.
-            if (isNowConsuming_ == true && force == false)
+            // Nothing is fetched while no pane consumes the data, unless force is set.
+            if (isNowConsuming_ == false && force == false)
                 return;
 
             try

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Net.Http;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -36,6 +37,31 @@ namespace BrareFen.Tests
         static T Pane<T>(string header)
         {
             return (T)ViewModelFactory.GetViewModel(header);
+        }
+
+        // The feeds whose shared HttpClient the gate test reads.
+        class CoinoneFeed : CoinonePrice { public static HttpClient Client_ { get { return client; } } }
+        class CEXIOFeed : CEXIOPrice { public static HttpClient Client_ { get { return client; } } }
+        class OKEXFeed : OKEXPrice { public static HttpClient Client_ { get { return client; } } }
+        class HuobiFeed : HuobiPrice { public static HttpClient Client_ { get { return client; } } }
+        class CoinExFeed : CoinExPrice { public static HttpClient Client_ { get { return client; } } }
+
+        /// <summary>
+        /// An HttpClient refuses new settings once it has sent a request, so each feed's shared
+        /// client still taking one shows that no fetch started. The addresses are relative: a fetch
+        /// that starts anyway fails at once, before any connection.
+        /// </summary>
+        [Fact]
+        public void FeedsFetchNothingWhileNoPaneConsumesAndNotForced()
+        {
+            new CoinoneFeed { api_url = "no-fetch" }.data_refresh(false);
+            new CEXIOFeed { api_url = "no-fetch" }.data_refresh(false);
+            new OKEXFeed { api_url_spot = "no-fetch" }.data_refresh(false);
+            new HuobiFeed { coin_api_url = "no-fetch" }.data_refresh(false);
+            new CoinExFeed { api_url = "no-fetch" }.data_refresh(false);
+
+            foreach (var client in new[] { CoinoneFeed.Client_, CEXIOFeed.Client_, OKEXFeed.Client_, HuobiFeed.Client_, CoinExFeed.Client_ })
+                client.Timeout = client.Timeout;
         }
 
         [Fact]
