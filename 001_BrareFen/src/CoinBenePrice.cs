@@ -90,14 +90,14 @@ namespace BrareFen
         }
 
         /// <summary>
-        /// Exports PriceData_, which this class never fills, while refresh and import use
-        /// UnofficialPriceData_; a failure returns an object holding only the error text.
+        /// Exports UnofficialPriceData_, which refresh and import fill; a failure returns an object
+        /// holding only the error text.
         /// </summary>
         public override JObject exportdata_json()
         {
             try
             {
-                return JObject.FromObject(this.PriceData_);
+                return JObject.FromObject(this.UnofficialPriceData_);
             }
             catch (Exception e)
             {

@@ -130,9 +130,9 @@ namespace BrareFen
                 }
                 public override double Change()
                 {
-                    // Change is measured against the last price, not the open: open 100 and last
-                    // 110 give 10/110, about 0.091. A last price of zero divides by zero.
-                    return (Last() - Convert.ToDouble(open)) / Last();
+                    // Change is measured against the open: open 100 and last 110 give 10/100, 0.1.
+                    // An open of zero divides by zero.
+                    return (Last() - Convert.ToDouble(open)) / Convert.ToDouble(open);
                 }
                 public override double ChangePrice()
                 {

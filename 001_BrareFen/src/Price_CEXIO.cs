@@ -165,9 +165,7 @@ namespace BrareFen
 
 
             BTCBaseCurrency_ = MainViewModel.CurrencyManager_.CurrencyDic_["BTC"];
-            // The EUR base currency is looked up under the "ETH" key, and that currency is what
-            // gets attached to rows in the EUR group.
-            EURBaseCurrency_ = MainViewModel.CurrencyManager_.CurrencyDic_["ETH"];
+            EURBaseCurrency_ = MainViewModel.CurrencyManager_.CurrencyDic_["EUR"];
             GBPBaseCurrency_ = MainViewModel.CurrencyManager_.CurrencyDic_["GBP"];
             USDBaseCurrency_  = MainViewModel.CurrencyManager_.CurrencyDic_["USD"];
             // 전환 USD => 원

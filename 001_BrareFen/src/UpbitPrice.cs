@@ -128,12 +128,9 @@ namespace BrareFen
                             var cls = CoinMasterList_.Where(s => s.exchange == "UPBIT").Select(s => s.code).ToList();
                             request_coin_list_strings_ = new List<String>();
 
-                            // Codes are split into four comma-joined batches of up to 90 each, so
-                            // at most 360 codes are requested. With 200 codes the batches hold 90,
-                            // 90, 20 and 0. With fewer than 181 codes, a later batch gets a
-                            // negative count and GetRange throws, so the list stays short of four
-                            // entries.
-                            for (int i = 0; i < 4; i++)
+                            // Codes are split into comma-joined batches of up to 90 each, so every
+                            // code is requested: 200 codes give batches of 90, 90 and 20.
+                            for (int i = 0; 90 * i < cls.Count; i++)
                             {
                                 var start = 90 * i;
                                 var count = Math.Min(90, cls.Count - start);
@@ -143,25 +140,20 @@ namespace BrareFen
                     } 
                 }
 
-                for (int idx = 0; idx < 4; idx++)
+                for (int idx = 0; idx < request_coin_list_strings_.Count; idx++)
                 {
-                    // Prices are requested only when all four batches exist; otherwise no request
-                    // is made and an empty list is still reported as refreshed.
-                    if (request_coin_list_strings_.Count == 4)
+                    string REQUEST_URL = api_url + request_coin_list_strings_[idx];
+                    var response_ = await client.GetAsync(REQUEST_URL);
+
+                    var streamTask = response_.Content.ReadAsStreamAsync();
+
+                    using (var stream = await streamTask)
                     {
-                        string REQUEST_URL = api_url + request_coin_list_strings_[idx];
-                        var response_ = await client.GetAsync(REQUEST_URL);
-
-                        var streamTask = response_.Content.ReadAsStreamAsync();
-
-                        using (var stream = await streamTask)
+                        if (stream != null)
                         {
-                            if (stream != null)
-                            {
-                                var sr = new StreamReader(stream);
-                                var data_ = sr.ReadToEnd();
-                                CoinPriceList_.AddRange(JsonConvert.DeserializeObject<List<CoinPrice_Json>>(data_));
-                            }
+                            var sr = new StreamReader(stream);
+                            var data_ = sr.ReadToEnd();
+                            CoinPriceList_.AddRange(JsonConvert.DeserializeObject<List<CoinPrice_Json>>(data_));
                         }
                     }
                 }

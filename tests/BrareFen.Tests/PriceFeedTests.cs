@@ -1,5 +1,10 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -62,6 +67,148 @@ namespace BrareFen.Tests
 
             foreach (var client in new[] { CoinoneFeed.Client_, CEXIOFeed.Client_, OKEXFeed.Client_, HuobiFeed.Client_, CoinExFeed.Client_ })
                 client.Timeout = client.Timeout;
+        }
+
+        [Fact]
+        public void UpbitPaneFilesEachCodeUnderItsMarket()
+        {
+            var vm = Pane<UpbitPriceViewModel>("Upbit Price");
+            vm.UpbitPrice_.CoinPriceList_ = JsonConvert.DeserializeObject<List<UpbitPrice.CoinPrice_Json>>(
+                "[{'code':'CRIX.UPBIT.KRW-BTC','tradePrice':80000000,'signedChangePrice':-2000000,'signedChangeRate':-0.025," +
+                "  'accTradeVolume24h':1500.5,'accTradePrice24h':120040000000}," +
+                " {'code':'CRIX.UPBIT.BTC-ETH','tradePrice':0.05,'accTradeVolume24h':100}]");
+            vm.data_refresh();
+
+            Assert.Equal(80000000, Q("upbitprice", "BTC", Cur.KRW, Field.Last));
+            Assert.Equal(-2000000, Q("upbitprice", "BTC", Cur.KRW, Field.ChangePrice));
+            Assert.Equal(-0.025, Q("upbitprice", "BTC", Cur.KRW, Field.Change));
+            Assert.Equal(1500.5, Q("upbitprice", "BTC", Cur.KRW, Field.TradeAmount));
+            Assert.Equal(120040000000, Q("upbitprice", "BTC", Cur.KRW, Field.TradeAmountPrice));
+            Assert.Equal(0.05, Q("upbitprice", "ETH", Cur.BTC, Field.Last));
+        }
+
+        /// <summary>
+        /// An HTTP server on this machine stands in for Upbit's two addresses: the master list
+        /// of n codes, and the prices of the codes each request names, which it records.
+        /// </summary>
+        [Theory]
+        [InlineData(50)]
+        [InlineData(200)]
+        [InlineData(400)]
+        public async Task UpbitRequestsEveryCodeInBatchesOf90(int n)
+        {
+            var codes = Enumerable.Range(0, n).Select(i => "CRIX.UPBIT.KRW-C" + i).ToList();
+            var batches = new List<string[]>();
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var address = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            var server = new HttpListener();
+            server.Prefixes.Add(address);
+            server.Start();
+            _ = Task.Run(async () =>
+            {
+                while (true)
+                {
+                    var context = await server.GetContextAsync();
+                    var asked = context.Request.QueryString["codes"];
+                    object reply = codes.Select(c => new { code = c, exchange = "UPBIT" });
+                    if (asked != null)
+                    {
+                        batches.Add(asked.Split(','));
+                        reply = asked.Split(',').Select(c => new { code = c, tradePrice = 1.0 });
+                    }
+                    var body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply));
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            });
+            try
+            {
+                var price = new UpbitPrice { coinlist_url = address + "crix_master", api_url = address + "recent?codes=" };
+                var refreshed = new TaskCompletionSource<bool>();
+                price.DataRefreshed += (s, e) => refreshed.TrySetResult(true);
+                price.data_refresh(true);
+
+                Assert.Same(refreshed.Task, await Task.WhenAny(refreshed.Task, Task.Delay(10000)));
+                Assert.Equal(codes, price.CoinPriceList_.Select(c => c.code));
+                Assert.Equal((n + 89) / 90, batches.Count);
+                Assert.All(batches, b => Assert.InRange(b.Length, 1, 90));
+            }
+            finally
+            {
+                server.Close();
+            }
+        }
+
+        [Fact]
+        public void CEXIOPaneConvertsTheUSDMarketToWon()
+        {
+            var vm = Pane<CEXIOPriceViewModel>("CEXIO Price");
+            vm.CEXIOPrice_.importdata_json(JObject.Parse(
+                "{'USD':{'e':'tickers','ok':'ok','data':[{'pair':'BTC:USD','last':'20000','volume':'12.5'}]}}"));
+            vm.data_refresh();
+
+            Assert.Equal(20000, Q("cexioprice", "BTC", Cur.USD, Field.Last));
+            Assert.Equal(12.5, Q("cexioprice", "BTC", Cur.USD, Field.TradeAmount));
+            Assert.Equal(20000000, Q("cexioprice", "BTC", Cur.USD, Field.Conversion));
+            Assert.Equal(250000000, Q("cexioprice", "BTC", Cur.USD, Field.TradeAmountPrice));
+        }
+
+        [Fact]
+        public void CEXIOEURMarketRowsAreEURRowsConvertedThroughEURUSD()
+        {
+            var vm = Pane<CEXIOPriceViewModel>("CEXIO Price");
+            vm.CEXIOPrice_.importdata_json(JObject.Parse(
+                "{'EUR':{'e':'tickers','ok':'ok','data':[{'pair':'ETH:EUR','last':'1600','volume':'40'}]}}"));
+            vm.data_refresh();
+
+            Assert.Equal(1600, Q("cexioprice", "ETH", Cur.EUR, Field.Last));
+            // 1600 EUR at 1.25 USD per EUR and 1000 KRW per USD.
+            Assert.Equal(2000000, Q("cexioprice", "ETH", Cur.EUR, Field.Conversion), 6);
+        }
+
+        [Fact]
+        public void CoinExPaneTakesTheChangeRatioAgainstTheOpen()
+        {
+            var vm = Pane<CoinExPriceViewModel>("CoinEx Price");
+            vm.CoinExPrice_.importdata_json(JObject.Parse(
+                "{'code':0,'message':'Ok','data':{'date':1,'ticker':{'BTCUSDT':{'open':'16000','last':'20000','vol':'300'}," +
+                " 'ETHBTC':{'open':'0.05','last':'0.05','vol':'100'}}}}"));
+            vm.data_refresh();
+
+            Assert.Equal(20000, Q("coinexprice", "BTC", Cur.USDT, Field.Last));
+            Assert.Equal(0.25, Q("coinexprice", "BTC", Cur.USDT, Field.Change));
+            Assert.Equal(4000, Q("coinexprice", "BTC", Cur.USDT, Field.ChangePrice));
+            Assert.Equal(300, Q("coinexprice", "BTC", Cur.USDT, Field.TradeAmount));
+            Assert.Equal(20000000, Q("coinexprice", "BTC", Cur.USDT, Field.Conversion));
+            Assert.Equal(1000000, Q("coinexprice", "ETH", Cur.BTC, Field.Conversion), 6);
+        }
+
+        [Fact]
+        public void CoinBenePaneWritesEachGroup()
+        {
+            var vm = Pane<CoinBenePriceViewModel>("CoinBene Price");
+            vm.CoinBenePrice_.importdata_json(JObject.Parse(
+                "{'USDT':{'code':'200','data':[{'s':'BTCUSDT','n':'20000','a':'4000','p':'25%','v24':'300'}]}," +
+                " 'BTC':{'code':'200','data':[{'s':'ETHBTC','n':'0.05','a':'0','p':'0%','v24':'100'}]}}"));
+            vm.data_refresh();
+
+            Assert.Equal(20000, Q("coinbeneprice", "BTC", Cur.USDT, Field.Last));
+            Assert.Equal(0.25, Q("coinbeneprice", "BTC", Cur.USDT, Field.Change));
+            Assert.Equal(4000, Q("coinbeneprice", "BTC", Cur.USDT, Field.ChangePrice));
+            Assert.Equal(300, Q("coinbeneprice", "BTC", Cur.USDT, Field.TradeAmount));
+            Assert.Equal(20000000, Q("coinbeneprice", "BTC", Cur.USDT, Field.Conversion));
+            Assert.Equal(1000000, Q("coinbeneprice", "ETH", Cur.BTC, Field.Conversion), 6);
+        }
+
+        [Fact]
+        public void CoinBeneExportHoldsTheGroupsTheRefreshFills()
+        {
+            var coinbene = (CoinBene)MainViewModel.DataFeedingManager_.CryptoExchanges_["coinbene"];
+            coinbene.CoinBenePrice_.importdata_json(JObject.Parse("{'USDT':{'code':'200','data':[{'s':'BTCUSDT','n':'20000'}]}}"));
+
+            Assert.Equal("20000", (string)coinbene.exportdata_json()["price"]["USDT"]["data"][0]["n"]);
         }
 
         [Fact]
