@@ -14,9 +14,10 @@ using Field = BrareFen.QuoteKey.Price.Field;
 namespace BrareFen.Tests
 {
     /// <summary>
-    /// Each "&lt;Exchange&gt; Price" pane as the program builds it (ViewModelFactory over the
-    /// exchange DataFeedingManager registered): the test hands the price object a reply of the
+    /// Each "&lt;Exchange&gt; Price" pane as the program builds it, by ViewModelFactory over the
+    /// exchange registered in DataFeedingManager: the test hands the price object a reply of the
     /// exchange's shape, refreshes the view model and reads the quotes it wrote into QuoteDic_.
+    /// Then the balance panes, and the spread and volume over the exchanges' quotes.
     /// Rates: 1000 KRW, 100 JPY and 0.8 EUR per USD.
     /// </summary>
     public class PriceFeedTests
@@ -70,6 +71,22 @@ namespace BrareFen.Tests
         }
 
         [Fact]
+        public void BithumbPaneWritesTheTickerOfEachCoin()
+        {
+            var vm = Pane<BithumbPriceViewModel>("Bithumb Price");
+            vm.BithumbPrice_.importdata_json(JObject.Parse(
+                "{'status':'0000','data':{'BTC':{'closing_price':'80000000','fluctate_24H':'-2000000','fluctate_rate_24H':'-2.5'," +
+                " 'units_traded_24H':'1500.5','acc_trade_value_24H':'120040000000'}}}"));
+            vm.data_refresh();
+
+            Assert.Equal(80000000, Q("bithumbprice", "BTC", Cur.KRW, Field.Last));
+            Assert.Equal(-2000000, Q("bithumbprice", "BTC", Cur.KRW, Field.ChangePrice));
+            Assert.Equal(-0.025, Q("bithumbprice", "BTC", Cur.KRW, Field.Change));
+            Assert.Equal(1500.5, Q("bithumbprice", "BTC", Cur.KRW, Field.TradeAmount));
+            Assert.Equal(120040000000, Q("bithumbprice", "BTC", Cur.KRW, Field.TradeAmountPrice));
+        }
+
+        [Fact]
         public void UpbitPaneFilesEachCodeUnderItsMarket()
         {
             var vm = Pane<UpbitPriceViewModel>("Upbit Price");
@@ -85,6 +102,137 @@ namespace BrareFen.Tests
             Assert.Equal(1500.5, Q("upbitprice", "BTC", Cur.KRW, Field.TradeAmount));
             Assert.Equal(120040000000, Q("upbitprice", "BTC", Cur.KRW, Field.TradeAmountPrice));
             Assert.Equal(0.05, Q("upbitprice", "ETH", Cur.BTC, Field.Last));
+        }
+
+        [Fact]
+        public void KobitPaneWritesTheTickerOfEachCoin()
+        {
+            var vm = Pane<KobitPriceViewModel>("Kobit Price");
+            vm.KobitPrice_.importdata_json(JObject.Parse(
+                "{'data':{'BTC':{'last':'80000000','change':'-2000000','changePercent':'-2.5','volume':'1500.5'}}}"));
+            vm.data_refresh();
+
+            Assert.Equal(80000000, Q("kobitprice", "BTC", Cur.KRW, Field.Last));
+            Assert.Equal(-2000000, Q("kobitprice", "BTC", Cur.KRW, Field.ChangePrice));
+            Assert.Equal(-0.025, Q("kobitprice", "BTC", Cur.KRW, Field.Change));
+            Assert.Equal(1500.5, Q("kobitprice", "BTC", Cur.KRW, Field.TradeAmount));
+            Assert.Equal(120040000000, Q("kobitprice", "BTC", Cur.KRW, Field.TradeAmountPrice));
+        }
+
+        [Fact]
+        public void CoinonePaneMeasuresTheChangeFromYesterday()
+        {
+            var vm = Pane<CoinonePriceViewModel>("Coinone Price");
+            vm.CoinonePrice_.importdata_json(JObject.Parse(
+                "{'btc':{'currency':'btc','last':'80000000','yesterday_last':'64000000','volume':'1500.5'}}"));
+            vm.data_refresh();
+
+            Assert.Equal(80000000, Q("coinoneprice", "BTC", Cur.KRW, Field.Last));
+            Assert.Equal(16000000, Q("coinoneprice", "BTC", Cur.KRW, Field.ChangePrice));
+            Assert.Equal(0.25, Q("coinoneprice", "BTC", Cur.KRW, Field.Change));
+            Assert.Equal(1500.5, Q("coinoneprice", "BTC", Cur.KRW, Field.TradeAmount));
+            Assert.Equal(120040000000, Q("coinoneprice", "BTC", Cur.KRW, Field.TradeAmountPrice));
+        }
+
+        [Fact]
+        public void BitfinexPaneReadsTheTickerArrays()
+        {
+            var vm = Pane<BitfinexPriceViewModel>("Bitfinex Price");
+            vm.BitfinexPrice_.CoinPriceList_ = JsonConvert.DeserializeObject<List<object>>(
+                "[['tBTCUSD',0,0,0,0,4000,0.25,20000,300,0,0], ['tETHBTC',0,0,0,0,0,0,0.05,100,0,0]]");
+            vm.data_refresh();
+
+            Assert.Equal(20000, Q("bitfinexprice", "BTC", Cur.USD, Field.Last));
+            Assert.Equal(4000, Q("bitfinexprice", "BTC", Cur.USD, Field.ChangePrice));
+            Assert.Equal(0.25, Q("bitfinexprice", "BTC", Cur.USD, Field.Change));
+            Assert.Equal(300, Q("bitfinexprice", "BTC", Cur.USD, Field.TradeAmount));
+            Assert.Equal(20000000, Q("bitfinexprice", "BTC", Cur.USD, Field.Conversion));
+            Assert.Equal(1000000, Q("bitfinexprice", "ETH", Cur.BTC, Field.Conversion), 6);
+        }
+
+        [Fact]
+        public void BitflyerPaneConvertsThroughJPY()
+        {
+            var vm = Pane<BitflyerPriceViewModel>("Bitflyer Price");
+            vm.BitflyerPrice_.importdata_json(JObject.Parse(
+                "{'BTC_JPY':{'product_code':'BTC_JPY','ltp':2000000,'volume_by_product':150.5}," +
+                " 'ETH_BTC':{'product_code':'ETH_BTC','ltp':0.05,'volume_by_product':100}}"));
+            vm.data_refresh();
+
+            Assert.Equal(2000000, Q("bitflyerprice", "BTC", Cur.JPY, Field.Last));
+            Assert.Equal(150.5, Q("bitflyerprice", "BTC", Cur.JPY, Field.TradeAmount));
+            Assert.Equal(20000000, Q("bitflyerprice", "BTC", Cur.JPY, Field.Conversion), 6);
+            Assert.Equal(3010000000, Q("bitflyerprice", "BTC", Cur.JPY, Field.TradeAmountPrice), 6);
+            Assert.Equal(1000000, Q("bitflyerprice", "ETH", Cur.BTC, Field.Conversion), 6);
+        }
+
+        [Fact]
+        public void BittrexPaneMeasuresTheChangeFromThePreviousDay()
+        {
+            var vm = Pane<BittrexPriceViewModel>("Bittrex Price");
+            vm.BittrexPrice_.PriceData_ = JsonConvert.DeserializeObject<BittrexPrice.PriceData_Json>(
+                "{'success':true,'result':[{'MarketName':'USDT-BTC','Last':'20000','PrevDay':'16000','Volume':'300'}," +
+                " {'MarketName':'BTC-ETH','Last':'0.05','PrevDay':'0.05','Volume':'100'}]}");
+            vm.data_refresh();
+
+            Assert.Equal(20000, Q("bittrexprice", "BTC", Cur.USDT, Field.Last));
+            Assert.Equal(4000, Q("bittrexprice", "BTC", Cur.USDT, Field.ChangePrice));
+            Assert.Equal(0.25, Q("bittrexprice", "BTC", Cur.USDT, Field.Change));
+            Assert.Equal(300, Q("bittrexprice", "BTC", Cur.USDT, Field.TradeAmount));
+            Assert.Equal(20000000, Q("bittrexprice", "BTC", Cur.USDT, Field.Conversion));
+            Assert.Equal(1000000, Q("bittrexprice", "ETH", Cur.BTC, Field.Conversion), 6);
+        }
+
+        [Fact]
+        public void PoloniexPaneRecoversTheChangePriceFromTheRatio()
+        {
+            var vm = Pane<PoloniexPriceViewModel>("Poloniex Price");
+            vm.PoloniexPrice_.importdata_json(JObject.Parse(
+                "{'USDT_BTC':{'last':'20000','percentChange':'0.25','quoteVolume':'300'}," +
+                " 'BTC_ETH':{'last':'0.05','percentChange':'0','quoteVolume':'100'}}"));
+            vm.data_refresh();
+
+            Assert.Equal(20000, Q("poloniexprice", "BTC", Cur.USDT, Field.Last));
+            Assert.Equal(4000, Q("poloniexprice", "BTC", Cur.USDT, Field.ChangePrice));
+            Assert.Equal(0.25, Q("poloniexprice", "BTC", Cur.USDT, Field.Change));
+            Assert.Equal(300, Q("poloniexprice", "BTC", Cur.USDT, Field.TradeAmount));
+            Assert.Equal(20000000, Q("poloniexprice", "BTC", Cur.USDT, Field.Conversion));
+            Assert.Equal(1000000, Q("poloniexprice", "ETH", Cur.BTC, Field.Conversion), 6);
+        }
+
+        [Fact]
+        public void OKEXPaneWritesTheSpotTickers()
+        {
+            var vm = Pane<OKEXPriceViewModel>("OKEX Price");
+            vm.OKEXPrice_.importdata_json(JObject.Parse(
+                "{'spot':{'data':[{'symbol':'btc_usdt','last':'20000','change':'4000','changePercentage':'25%','volume':'300'}," +
+                " {'symbol':'eth_btc','last':'0.05','change':'0','changePercentage':'0%','volume':'100'}]}," +
+                " 'futures':{'ticker':[]}, 'index':{'data':[]}}"));
+            vm.data_refresh();
+
+            Assert.Equal(20000, Q("okexprice", "BTC", Cur.USDT, Field.Last));
+            Assert.Equal(4000, Q("okexprice", "BTC", Cur.USDT, Field.ChangePrice));
+            Assert.Equal(0.25, Q("okexprice", "BTC", Cur.USDT, Field.Change));
+            Assert.Equal(300, Q("okexprice", "BTC", Cur.USDT, Field.TradeAmount));
+            Assert.Equal(20000000, Q("okexprice", "BTC", Cur.USDT, Field.Conversion));
+            Assert.Equal(1000000, Q("okexprice", "ETH", Cur.BTC, Field.Conversion), 6);
+        }
+
+        [Fact]
+        public void HuobiPaneSplitsSymbolsBySuffix()
+        {
+            var vm = Pane<HuobiPriceViewModel>("Huobi Price");
+            vm.HuobiPrice_.importdata_json(JObject.Parse(
+                "{'status':'ok','data':[{'symbol':'btcusdt','open':16000,'close':20000,'amount':300}," +
+                " {'symbol':'ethbtc','open':0.05,'close':0.05,'amount':100}]}"));
+            vm.data_refresh();
+
+            Assert.Equal(20000, Q("huobiprice", "BTC", Cur.USDT, Field.Last));
+            Assert.Equal(4000, Q("huobiprice", "BTC", Cur.USDT, Field.ChangePrice));
+            Assert.Equal(0.25, Q("huobiprice", "BTC", Cur.USDT, Field.Change));
+            Assert.Equal(300, Q("huobiprice", "BTC", Cur.USDT, Field.TradeAmount));
+            Assert.Equal(20000000, Q("huobiprice", "BTC", Cur.USDT, Field.Conversion));
+            Assert.Equal(1000000, Q("huobiprice", "ETH", Cur.BTC, Field.Conversion), 6);
         }
 
         /// <summary>
@@ -277,6 +425,73 @@ namespace BrareFen.Tests
             Assert.Equal(300, Q("krakenprice", "BTC", Cur.USD, Field.TradeAmount));
             Assert.Equal(20000000, Q("krakenprice", "BTC", Cur.USD, Field.Conversion));
             Assert.Equal(1000000, Q("krakenprice", "ETH", Cur.BTC, Field.Conversion), 6);
+        }
+
+        [Fact]
+        public void BithumbBalanceRowsComeFromTheBalanceReply()
+        {
+            var vm = Pane<BithumbBalanceViewModel>("Bithumb Balance");
+            vm.Balance_.Balance_ = JsonConvert.DeserializeObject<Bithumb_Json.balance_API>(
+                "{'status':'0000','data':{'total_btc':'1.5','in_use_btc':'0.5','available_btc':'1','xcoin_last_btc':'80000000'," +
+                " 'total_krw':'1000000','in_use_krw':'0','available_krw':'1000000'}}");
+            vm.data_refresh();
+
+            var btc = vm.BalanceDataDic_["btc"];
+            Assert.Equal(1.5, btc.Balance_);
+            Assert.Equal(0.5, btc.InUse_);
+            Assert.Equal(1, btc.Available_);
+            Assert.Equal(80000000, btc.LastPrice_);
+            Assert.Equal(1000000, vm.BalanceDataDic_["krw"].Balance_);
+        }
+
+        [Fact]
+        public void KobitBalanceRowsComeFromTheBalanceReplyAndTheKobitPrice()
+        {
+            var vm = Pane<KobitBalanceViewModel>("Kobit Balance");
+            vm.Balance_.Balance_ = JsonConvert.DeserializeObject<Dictionary<string, Kobit_Json.balance_API>>(
+                "{'btc':{'available':'1','trade_in_use':'0.25','withdrawal_in_use':'0.25','avg_price':'70000000'}," +
+                " 'krw':{'available':'1000000','trade_in_use':'0','withdrawal_in_use':'0','avg_price':'0'}}");
+            var krw = MainViewModel.CurrencyManager_.CurrencyDic_["KRW"];
+            MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.KobitPrice.GetKey("BTC", Field.Last, Cur.KRW), krw).Value_ = 80000000;
+            vm.data_refresh();
+
+            var btc = vm.BalanceDataDic_["BTC"];
+            Assert.Equal(1.5, btc.Balance_);
+            Assert.Equal(0.5, btc.InUse_);
+            Assert.Equal(1, btc.Available_);
+            Assert.Equal(80000000, btc.LastPrice_);
+            Assert.Equal(1000000, vm.BalanceDataDic_["KRW"].Balance_);
+        }
+
+        // ZIL: a coin no other test prices, so only the two quotes set here count.
+        [Fact]
+        public void ExchangesSpreadIsTakenOverTheExchangesThatPriceTheCoin()
+        {
+            Pane<ExchangeSpreadViewModel>("Exchanges Spread");
+            var krw = MainViewModel.CurrencyManager_.CurrencyDic_["KRW"];
+            var exchanges = MainViewModel.DataFeedingManager_.CryptoExchanges_;
+            exchanges["bithumb"].GetDefaultLastQuote("ZIL", krw).Value_ = 50;
+            exchanges["coinone"].GetDefaultLastQuote("ZIL", krw).Value_ = 40;
+
+            var quotes = MainViewModel.DataFeedingManager_.QuoteDic_;
+            Assert.Equal(10, quotes[QuoteKey.ExchangeSpread.GetKey("ZIL", QuoteKey.ExchangeSpread.Field.AbsSpread, Cur.KRW)].Value_);
+            Assert.Equal(0.2, quotes[QuoteKey.ExchangeSpread.GetKey("ZIL", QuoteKey.ExchangeSpread.Field.PerSpread, Cur.KRW)].Value_);
+        }
+
+        [Fact]
+        public void TradeVolumnSumsTheExchangesThatTradeTheCoin()
+        {
+            var vm = Pane<TradeVolumnViewModel>("Trade Volumn");
+            var krw = MainViewModel.CurrencyManager_.CurrencyDic_["KRW"];
+            var exchanges = MainViewModel.DataFeedingManager_.CryptoExchanges_;
+            exchanges["bithumb"].GetDefaultTradeAmountQuote("ZIL", krw).Value_ = 300;
+            exchanges["coinone"].GetDefaultTradeAmountQuote("ZIL", krw).Value_ = 100;
+
+            var total = MainViewModel.DataFeedingManager_.QuoteDic_[QuoteKey.TradeVolumn.GetKey("ZIL", QuoteKey.TradeVolumn.Field.TotalVolumn, Cur.KRW)];
+            Assert.Equal(400, total.Value_);
+            var row = vm.DataList_.Single(r => r.Symbol_ == "ZIL");
+            Assert.Equal(300, row.Max_);
+            Assert.Equal(100, row.Min_);
         }
     }
 }
