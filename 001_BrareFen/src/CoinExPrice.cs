@@ -39,11 +39,11 @@ namespace BrareFen
         }
         /// <summary>
         /// async void: callers cannot await it, and failures are only logged. A refresh is skipped
-        /// while a stream is being consumed unless forced.
+        /// while nothing consumes the data, unless forced.
         /// </summary>
         public override async void data_refresh(bool force = false)
         {
-            if (!isNowConsuming_ || force)
+            if (isNowConsuming_ || force)
             {
                 try
                 {
@@ -130,9 +130,9 @@ namespace BrareFen
                 }
                 public override double Change()
                 {
-                    // Change is measured against the last price, not the open: open 100 and last
-                    // 110 give 10/110, about 0.091. A last price of zero divides by zero.
-                    return (Last() - Convert.ToDouble(open)) / Last();
+                    // Change is measured against the open: open 100 and last 110 give 10/100, 0.1.
+                    // An open of zero divides by zero.
+                    return (Last() - Convert.ToDouble(open)) / Convert.ToDouble(open);
                 }
                 public override double ChangePrice()
                 {
