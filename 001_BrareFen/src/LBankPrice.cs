@@ -81,9 +81,7 @@ namespace BrareFen
             try
             {
                 JObject jobj = new JObject();
-                // JObject.FromObject throws for a list, because a list serializes to an array; the
-                // catch then returns an object with an "error" message instead.
-                jobj["array"] = JObject.FromObject(PriceSpotListData_);
+                jobj["array"] = JArray.FromObject(PriceSpotListData_);
                 return jobj;
             }
             catch (Exception e)

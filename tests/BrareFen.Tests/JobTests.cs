@@ -34,6 +34,7 @@ namespace BrareFen.Tests
             var bithumb = (Bithumb)exchanges["bithumb"];
             bithumb.BithumbPrice_.importdata_json(JObject.Parse(
                 "{'status':'0000','data':{'BTC':{'closing_price':'81000000','units_traded_24H':'12.5'}}}"));
+            ((LBank)exchanges["lbank"]).LBankPrice_.PriceSpotListData_ = new List<LBankPrice.PriceDataSpot_Json> { new LBankPrice.PriceDataSpot_Json { symbol = "eth_btc" } };
             var fxrateProviders = MainViewModel.DataFeedingManager_.FxRateProviders_;
             fxrateProviders[FxRateProvider.Type.Yahoo].importdata_json(JObject.Parse(
                 "{'quoteResponse':{'result':[{'currency':'KRW','regularMarketPrice':1350.0}]}}"));
@@ -46,6 +47,7 @@ namespace BrareFen.Tests
             Assert.Equal(18, snapshot.Count);
             Assert.Equal("81000000", (string)snapshot["bithumb"]["price"]["data"]["BTC"]["closing_price"]);
             Assert.All(snapshot.Properties(), p => Assert.NotNull(p.Value["price"]));
+            Assert.Equal("eth_btc", (string)snapshot["lbank"]["price"]["array"][0]["symbol"]);
 
             // What it writes under "fxrate".
             var fxrate = new JObject();
