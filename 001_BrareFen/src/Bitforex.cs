@@ -33,7 +33,7 @@ namespace BrareFen
             Currency usdt = MainViewModel.CurrencyManager_.CurrencyDic_["USDT"];
             Currency btc = MainViewModel.CurrencyManager_.CurrencyDic_["BTC"];
 
-            var usdt_btc_last = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("bitforexeprice", "BTC", QuoteKey.Price.Field.Last, usdt.Type_), usdt);
+            var usdt_btc_last = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("bitforexprice", "BTC", QuoteKey.Price.Field.Last, usdt.Type_), usdt);
             Quote krw_usd = MainViewModel.CurrencyManager_.MainFxRateProvider_.GetFxRateQuote("USD", "KRW");
             // BTC needs only two legs, its USDT price times USD/KRW.
             if (coin == "BTC")
