@@ -5,7 +5,8 @@ using DatabaseLayer;
 namespace BrareFen
 {
     /// <summary>
-    /// The program's start: opens the history database, then StartupUri shows MainWindow.
+    /// The program's start: opens the history database, then StartupUri shows MainWindow
+    /// (/src/MainWindow.xaml: the build stores the window as src/mainwindow.baml).
     /// </summary>
     public partial class App : Application
     {
