@@ -1,7 +1,14 @@
 // Plain stand-in for Telerik UI for WPF (no registry serves it), holding only what BrareFen uses:
-// a cartesian chart that holds its axes, series and series provider. It draws nothing.
+// a cartesian chart that holds its axes, series and series provider. Its template is a
+// transparent border, so it takes the mouse and drops. It draws each series the provider makes as
+// one line through its items' values (read from the descriptor's ValuePath), scaled to the
+// chart's size; the line takes the descriptor style's Stroke. No axes, labels or legend.
+using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
@@ -14,10 +21,118 @@ namespace Telerik.Windows.Controls
     [ContentProperty("Series")]
     public class RadCartesianChart : Control
     {
+        // Called again when the provider's Source changes (a change inside a Freezable value).
+        public static readonly DependencyProperty SeriesProviderProperty = DependencyProperty.Register(
+            "SeriesProvider", typeof(ChartSeriesProvider), typeof(RadCartesianChart),
+            new PropertyMetadata(null, (d, e) => ((RadCartesianChart)d).watch()));
+
+        // The collections watched for changes, and the lines drawn: items, value path and brush.
+        readonly List<INotifyCollectionChanged> watched_ = new List<INotifyCollectionChanged>();
+        readonly List<Tuple<IEnumerable, string, Brush>> lines_ = new List<Tuple<IEnumerable, string, Brush>>();
+
+        public RadCartesianChart()
+        {
+            var border = new FrameworkElementFactory(typeof(Border));
+            border.SetValue(Border.BackgroundProperty, Brushes.Transparent);
+            Template = new ControlTemplate(typeof(RadCartesianChart)) { VisualTree = border };
+            Loaded += (s, e) => watch();
+            Unloaded += (s, e) => unwatch();
+        }
+
         public CartesianAxis HorizontalAxis { get; set; }
         public CartesianAxis VerticalAxis { get; set; }
-        public ChartSeriesProvider SeriesProvider { get; set; }
+
+        public ChartSeriesProvider SeriesProvider
+        {
+            get { return (ChartSeriesProvider)GetValue(SeriesProviderProperty); }
+            set { SetValue(SeriesProviderProperty, value); }
+        }
+
+        // The series written in XAML name no value member, so they draw nothing.
         public Collection<CartesianSeries> Series { get; } = new Collection<CartesianSeries>();
+
+        void unwatch()
+        {
+            foreach (var collection in watched_)
+                collection.CollectionChanged -= collection_changed;
+            watched_.Clear();
+        }
+
+        /// <summary>
+        /// Makes the lines again from the provider's source, watches the source and each line's
+        /// items for changes, and redraws.
+        /// </summary>
+        void watch()
+        {
+            unwatch();
+            lines_.Clear();
+            var provider = SeriesProvider;
+            if (provider != null && provider.Source != null)
+            {
+                watch(provider.Source);
+                foreach (var source in provider.Source)
+                    foreach (var descriptor in provider.SeriesDescriptors)
+                    {
+                        var items = value(source, descriptor.ItemsSourcePath) as IEnumerable;
+                        if (items == null)
+                            continue;
+                        watch(items);
+                        // The descriptor's style binds the stroke to the source item.
+                        var series = new LineSeries { DataContext = source, Style = descriptor.Style };
+                        lines_.Add(Tuple.Create(items, descriptor.ValuePath, series.Stroke ?? Foreground));
+                    }
+            }
+            InvalidateVisual();
+        }
+
+        void watch(IEnumerable collection)
+        {
+            var changing = collection as INotifyCollectionChanged;
+            if (changing == null)
+                return;
+            changing.CollectionChanged += collection_changed;
+            watched_.Add(changing);
+        }
+
+        void collection_changed(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            watch();
+        }
+
+        static object value(object item, string path)
+        {
+            if (item == null || string.IsNullOrEmpty(path))
+                return null;
+            return item.GetType().GetProperty(path)?.GetValue(item);
+        }
+
+        /// <summary>
+        /// Each line spreads its points evenly across the width and spans the height from its
+        /// lowest to its highest value.
+        /// </summary>
+        protected override void OnRender(DrawingContext drawingContext)
+        {
+            base.OnRender(drawingContext);
+            foreach (var line in lines_)
+            {
+                var values = line.Item1.Cast<object>().Select(item => Convert.ToDouble(value(item, line.Item2))).ToList();
+                if (values.Count < 2)
+                    continue;
+                double min = values.Min(), max = values.Max();
+                double range = max > min ? max - min : 1;
+                var points = values.Select((v, i) => new Point(
+                    ActualWidth * i / (values.Count - 1),
+                    ActualHeight * (1 - (v - min) / range))).ToList();
+
+                var geometry = new StreamGeometry();
+                using (var context = geometry.Open())
+                {
+                    context.BeginFigure(points[0], false, false);
+                    context.PolyLineTo(points.Skip(1).ToList(), true, false);
+                }
+                drawingContext.DrawGeometry(null, new Pen(line.Item3, 1), geometry);
+            }
+        }
     }
 }
 
@@ -78,8 +193,14 @@ namespace Telerik.Windows.Controls.ChartView
     /// <summary>
     /// Describes the series to make for each item of Source.
     /// </summary>
-    public class ChartSeriesProvider : DependencyObject
+    public class ChartSeriesProvider : Freezable
     {
+        // A Freezable set on the chart takes the chart's DataContext, so the Source binding works.
+        protected override Freezable CreateInstanceCore()
+        {
+            return new ChartSeriesProvider();
+        }
+
         public static readonly DependencyProperty SourceProperty =
             DependencyProperty.Register("Source", typeof(IEnumerable), typeof(ChartSeriesProvider));
 

@@ -1,12 +1,15 @@
 // Plain stand-in for Telerik UI for WPF (no registry serves it), holding only what BrareFen uses:
 // a docking area whose split containers hold pane groups of panes, and a layout that is the list
-// of the panes' headers in plain XML.
+// of the panes' headers in plain XML. The docking area and each split container share their room
+// out evenly in a grid (an empty split container takes none), and a pane group shows its panes as
+// tabs, so a pane's content gets a bounded share of the window.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Xml.Linq;
 using Telerik.Windows.Controls.Docking;
 
@@ -15,6 +18,11 @@ namespace Telerik.Windows.Controls
     public class RadDocking : ItemsControl
     {
         public event EventHandler<LayoutSerializationEventArgs> ElementLoaded;
+
+        public RadDocking()
+        {
+            ItemsPanel = new ItemsPanelTemplate(new FrameworkElementFactory(typeof(UniformGrid)));
+        }
 
         /// <summary>
         /// The panes under the split containers and pane groups, in order.
@@ -78,14 +86,29 @@ namespace Telerik.Windows.Controls
 
     public class RadSplitContainer : ItemsControl
     {
+        public RadSplitContainer()
+        {
+            ItemsPanel = new ItemsPanelTemplate(new FrameworkElementFactory(typeof(UniformGrid)));
+            Visibility = Visibility.Collapsed;
+        }
+
         public DockState InitialPosition { get; set; }
+
+        protected override void OnItemsChanged(System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            base.OnItemsChanged(e);
+            Visibility = HasItems ? Visibility.Visible : Visibility.Collapsed;
+        }
     }
 
-    public class RadPaneGroup : ItemsControl
+    public class RadPaneGroup : TabControl
     {
     }
 
-    public class RadPane : HeaderedContentControl
+    /// <summary>
+    /// A tab of its pane group: setting IsActive selects it, and so does Focus(), as for any tab.
+    /// </summary>
+    public class RadPane : TabItem
     {
         public bool IsHidden
         {
@@ -93,7 +116,18 @@ namespace Telerik.Windows.Controls
             set { Visibility = value ? Visibility.Collapsed : Visibility.Visible; }
         }
 
-        public bool IsActive { get; set; }
+        bool isActive_;
+
+        public bool IsActive
+        {
+            get { return isActive_; }
+            set
+            {
+                isActive_ = value;
+                if (value)
+                    IsSelected = true;
+            }
+        }
     }
 }
 
