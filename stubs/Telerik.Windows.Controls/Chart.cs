@@ -1,8 +1,9 @@
 // Plain stand-in for Telerik UI for WPF (no registry serves it), holding only what BrareFen uses:
 // a cartesian chart that holds its axes, series and series provider. Its template is a
-// transparent border, so it takes the mouse and drops. It draws each series the provider makes as
-// one line through its items' values (read from the descriptor's ValuePath), scaled to the
-// chart's size; the line takes the descriptor style's Stroke. No axes, labels or legend.
+// transparent border, so it takes the mouse and drops. It draws each series written in XAML and
+// each series the provider makes as one line through its items' values (read from the series'
+// ValueBinding or the descriptor's ValuePath), scaled to the chart's size; a provider's line takes
+// the descriptor style's Stroke. No axes, labels or legend.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -48,7 +49,6 @@ namespace Telerik.Windows.Controls
             set { SetValue(SeriesProviderProperty, value); }
         }
 
-        // The series written in XAML name no value member, so they draw nothing.
         public Collection<CartesianSeries> Series { get; } = new Collection<CartesianSeries>();
 
         void unwatch()
@@ -62,10 +62,18 @@ namespace Telerik.Windows.Controls
         /// Makes the lines again from the provider's source, watches the source and each line's
         /// items for changes, and redraws.
         /// </summary>
-        void watch()
+        internal void watch()
         {
             unwatch();
             lines_.Clear();
+            foreach (var series in Series)
+            {
+                series.Chart_ = this;
+                if (series.ItemsSource == null)
+                    continue;
+                watch(series.ItemsSource);
+                lines_.Add(Tuple.Create(series.ItemsSource, series.ValueBinding, Foreground));
+            }
             var provider = SeriesProvider;
             if (provider != null && provider.Source != null)
             {
@@ -159,7 +167,17 @@ namespace Telerik.Windows.Controls.ChartView
 
     public abstract class CartesianSeries : Control
     {
-        public IEnumerable ItemsSource { get; set; }
+        IEnumerable itemsSource_;
+        internal RadCartesianChart Chart_;
+
+        // A source set after the chart has loaded redraws it.
+        public IEnumerable ItemsSource
+        {
+            get { return itemsSource_; }
+            set { itemsSource_ = value; Chart_?.watch(); }
+        }
+
+        public string ValueBinding { get; set; }
     }
 
     public class AreaSeries : CartesianSeries
