@@ -1,7 +1,7 @@
 namespace BrareFen
 {
     /// <summary>
-    /// Holds no state or behaviour yet.
+    /// Empty view model of ExchangeBalanceCommonView; nothing in the program creates either.
     /// </summary>
     public class ExchangeBalanceCommonViewModel
     {

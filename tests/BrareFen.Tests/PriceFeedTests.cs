@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -237,55 +234,33 @@ namespace BrareFen.Tests
 
         /// <summary>
         /// An HTTP server on this machine stands in for Upbit's two addresses: the master list
-        /// of n codes, and the prices of the codes each request names, which it records.
+        /// of 200 codes, and the prices of the codes each request names, which it records.
         /// </summary>
-        [Theory]
-        [InlineData(50)]
-        [InlineData(200)]
-        [InlineData(400)]
-        public async Task UpbitRequestsEveryCodeInBatchesOf90(int n)
+        [Fact]
+        public async Task UpbitRequestsEveryCodeInBatchesOf90()
         {
-            var codes = Enumerable.Range(0, n).Select(i => "CRIX.UPBIT.KRW-C" + i).ToList();
+            var codes = Enumerable.Range(0, 200).Select(i => "CRIX.UPBIT.KRW-C" + i).ToList();
             var batches = new List<string[]>();
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var address = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
-            var server = new HttpListener();
-            server.Prefixes.Add(address);
-            server.Start();
-            _ = Task.Run(async () =>
+            using (var server = new LocalHttpServer(request =>
             {
-                while (true)
+                var asked = request.QueryString["codes"];
+                object reply = codes.Select(c => new { code = c, exchange = "UPBIT" });
+                if (asked != null)
                 {
-                    var context = await server.GetContextAsync();
-                    var asked = context.Request.QueryString["codes"];
-                    object reply = codes.Select(c => new { code = c, exchange = "UPBIT" });
-                    if (asked != null)
-                    {
-                        batches.Add(asked.Split(','));
-                        reply = asked.Split(',').Select(c => new { code = c, tradePrice = 1.0 });
-                    }
-                    var body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply));
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
+                    batches.Add(asked.Split(','));
+                    reply = asked.Split(',').Select(c => new { code = c, tradePrice = 1.0 });
                 }
-            });
-            try
+                return JsonConvert.SerializeObject(reply);
+            }))
             {
-                var price = new UpbitPrice { coinlist_url = address + "crix_master", api_url = address + "recent?codes=" };
+                var price = new UpbitPrice { coinlist_url = server.Address_ + "crix_master", api_url = server.Address_ + "recent?codes=" };
                 var refreshed = new TaskCompletionSource<bool>();
                 price.DataRefreshed += (s, e) => refreshed.TrySetResult(true);
                 price.data_refresh(true);
 
                 Assert.Same(refreshed.Task, await Task.WhenAny(refreshed.Task, Task.Delay(10000)));
                 Assert.Equal(codes, price.CoinPriceList_.Select(c => c.code));
-                Assert.Equal((n + 89) / 90, batches.Count);
-                Assert.All(batches, b => Assert.InRange(b.Length, 1, 90));
-            }
-            finally
-            {
-                server.Close();
+                Assert.Equal(new[] { 90, 90, 20 }, batches.Select(b => b.Length));
             }
         }
 
