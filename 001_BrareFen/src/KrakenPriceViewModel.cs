@@ -33,8 +33,9 @@ namespace BrareFen
             ThisBTCUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice","BTC", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
             ThisETHUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "ETH", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
             ThisEURUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "EUR", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
-            ThisCADUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "CAD", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
-            ThisJPYUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "JPY", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
+            // Kraken's pairs are USDCAD and USDJPY: USD priced in CAD and JPY.
+            ThisUSDCAD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "USD", QuoteKey.Price.Field.Last, CADBaseCurrency_.Type_), CADBaseCurrency_);
+            ThisUSDJPY_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "USD", QuoteKey.Price.Field.Last, JPYBaseCurrency_.Type_), JPYBaseCurrency_);
             ThisGBPUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "GBP", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
         }
 
@@ -49,11 +50,11 @@ namespace BrareFen
         public Quote ThisEURUSD_ { get; set; }
         public ObservableDictionary<string, ThisData> CAD_ThisDataDic_ { get; set; }
         public Currency CADBaseCurrency_ { get; set; }
-        public Quote ThisCADUSD_ { get; set; }
+        public Quote ThisUSDCAD_ { get; set; }
 
         public ObservableDictionary<string, ThisData> JPY_ThisDataDic_ { get; set; }
         public Currency JPYBaseCurrency_ { get; set; }
-        public Quote ThisJPYUSD_ { get; set; }
+        public Quote ThisUSDJPY_ { get; set; }
         public ObservableDictionary<string, ThisData> GBP_ThisDataDic_ { get; set; }
         public Currency GBPBaseCurrency_ { get; set; }
         public Quote ThisGBPUSD_ { get; set; }
@@ -126,12 +127,12 @@ namespace BrareFen
                     }
                     else if (basePairString == "CAD")
                     {
-                        conversionRate = ThisCADUSD_.Value_ * ConversionFxRateQuote_.Value_;
+                        conversionRate = ConversionFxRateQuote_.Value_ / ThisUSDCAD_.Value_;
                         data_refresh_each(CAD_ThisDataDic_, kvp.Value, coin, CADBaseCurrency_, conversionRate, ref cadcount);
                     }
                     else if (basePairString == "JPY")
                     {
-                        conversionRate = ThisJPYUSD_.Value_ * ConversionFxRateQuote_.Value_;
+                        conversionRate = ConversionFxRateQuote_.Value_ / ThisUSDJPY_.Value_;
                         data_refresh_each(JPY_ThisDataDic_, kvp.Value, coin, JPYBaseCurrency_, conversionRate, ref jpycount);
                     }
                     else if (basePairString == "GBP")

@@ -402,6 +402,22 @@ namespace BrareFen.Tests
             Assert.Equal(1000000, Q("krakenprice", "ETH", Cur.BTC, Field.Conversion), 6);
         }
 
+        // Kraken's USDCAD pair prices USD in CAD: BTC/CAD is brought to won through it.
+        [Fact]
+        public void KrakenCADRowsConvertThroughTheUSDCADPair()
+        {
+            var vm = Pane<KrakenPriceViewModel>("Kraken Price");
+            vm.KrakenPrice_.MasterData_ = JsonConvert.DeserializeObject<KrakenPrice.CoinMaster_Json>(
+                "{'error':[],'result':{'ZUSDZCAD':{'altname':'USDCAD'},'XXBTZCAD':{'altname':'XBTCAD'}}}");
+            vm.KrakenPrice_.PriceData_ = JsonConvert.DeserializeObject<KrakenPrice.PriceData_Json>(
+                "{'error':[],'result':{'ZUSDZCAD':{'c':['1.25','1'],'v':['10','300'],'o':'1.25'}," +
+                " 'XXBTZCAD':{'c':['25000.0','1'],'v':['10','300'],'o':'25000.0'}}}");
+            vm.data_refresh();
+
+            // 25000 CAD at 1.25 CAD per USD and 1000 KRW per USD.
+            Assert.Equal(20000000, Q("krakenprice", "BTC", Cur.CAD, Field.Conversion), 6);
+        }
+
         [Fact]
         public void BithumbBalanceRowsComeFromTheBalanceReply()
         {
