@@ -26,6 +26,18 @@ namespace BrareFen
                 {
                     vm = new IndexHistoryDataViewModel(); 
                 }
+                else if (header == "Index History" || header == "Curve History")
+                {
+                    vm = new IndexHistoryDataViewModel();
+                }
+                else if (header == "Crypto Price")
+                {
+                    vm = new TableViewModel("Crypto Price");
+                }
+                else if (header == "Quote Tracker")
+                {
+                    vm = new CustomGraphViewModel();
+                }
                 else if (header == "FxRate")
                 {
                     vm = new FxRateViewModel();

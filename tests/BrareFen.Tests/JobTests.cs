@@ -27,6 +27,16 @@ namespace BrareFen.Tests
             Assert.Equal("priv-456", loaded.PrivKey_);
         }
 
+        // What the layout restore in MainView asks for each saved pane header.
+        [Fact]
+        public void RestoredPaneHeadersGiveTheirViewModels()
+        {
+            Assert.IsType<TableViewModel>(ViewModelFactory.GetViewModel("Crypto Price"));
+            Assert.IsType<IndexHistoryDataViewModel>(ViewModelFactory.GetViewModel("Index History"));
+            Assert.IsType<IndexHistoryDataViewModel>(ViewModelFactory.GetViewModel("Curve History"));
+            Assert.IsType<CustomGraphViewModel>(ViewModelFactory.GetViewModel("Quote Tracker"));
+        }
+
         [Fact]
         public void ExportSnapshotHoldsEachExchangesPriceData()
         {
