@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -18,8 +19,22 @@ namespace BrareFen
 {
     public class Coinone_Json
     {
+        /// <summary>
+        /// Reply of the balance request: result "success" (else "error" with error_code), and one
+        /// entry per currency, its amounts as strings.
+        /// </summary>
         public class balance_API
         {
+            public string result { get; set; }
+            public string error_code { get; set; }
+            public List<Balance_Json> balances { get; set; }
+
+            public class Balance_Json
+            {
+                public string currency { get; set; }
+                public string available { get; set; }
+                public string limit { get; set; }
+            }
         }
     }
 

@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -452,6 +455,41 @@ namespace BrareFen.Tests
             Assert.Equal(1, btc.Available_);
             Assert.Equal(80000000, btc.LastPrice_);
             Assert.Equal(1000000, vm.BalanceDataDic_["KRW"].Balance_);
+        }
+
+        /// <summary>
+        /// A local server stands in for Coinone's balance address. It answers only a request whose
+        /// signature is the HMAC-SHA512 of its payload under the secret key, and whose payload
+        /// names the access token.
+        /// </summary>
+        [Fact]
+        public async Task CoinoneBalanceRowsComeFromTheSignedBalanceRequest()
+        {
+            using (var server = new LocalHttpServer(request =>
+            {
+                var payload = request.Headers["X-COINONE-PAYLOAD"];
+                var signature = new HMACSHA512(Encoding.UTF8.GetBytes("secret")).ComputeHash(Encoding.UTF8.GetBytes(payload));
+                var token = (string)JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(payload)))["access_token"];
+                return BitConverter.ToString(signature).Replace("-", "").ToLower() != request.Headers["X-COINONE-SIGNATURE"] || token != "token"
+                    ? "{'result':'error','error_code':'12'}"
+                    : "{'result':'success','error_code':'0','balances':[{'currency':'BTC','available':'1','limit':'0.5','average_price':'70000000'}," +
+                      " {'currency':'KRW','available':'1000000','limit':'0','average_price':'0'}]}";
+            }))
+            {
+                var balance = new CoinoneBalance(new CoinoneSetting { PubKey_ = "token", PrivKey_ = "secret" }) { api_url = server.Address_ };
+                var vm = new CoinoneBalanceViewModel(balance);
+                var refreshed = new TaskCompletionSource<bool>();
+                balance.DataRefreshed += (s, e) => refreshed.TrySetResult(true);
+                balance.data_refresh(true);
+                Assert.Same(refreshed.Task, await Task.WhenAny(refreshed.Task, Task.Delay(10000)));
+                vm.data_refresh();
+
+                var btc = vm.BalanceDataDic_["BTC"];
+                Assert.Equal(1.5, btc.Balance_);
+                Assert.Equal(0.5, btc.InUse_);
+                Assert.Equal(1, btc.Available_);
+                Assert.Equal(1000000, vm.BalanceDataDic_["KRW"].Balance_);
+            }
         }
 
         // ZIL: a coin no other test prices, so only the two quotes set here count.
