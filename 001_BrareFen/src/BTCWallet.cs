@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Net.Http;
 
 namespace BrareFen
 {
@@ -11,22 +12,32 @@ namespace BrareFen
         }
 
         public ObservableCollection<WalletViewModel.WalletData> ThisWalletDataList_ { get; set; } 
-        
-        /// <summary>
-        /// This override checks neither force nor isNowConsuming_. It sets every row's Balance_
-        /// from totalBalance.
-        /// </summary>
-        public override void data_refresh(bool force)
+
+        protected static readonly HttpClient client = new HttpClient();
+        // A public block explorer's address API: the confirmed balance of the address that
+        // follows, in satoshi, as plain text.
+        public string api_url = "https://blockchain.info/q/addressbalance/";
+
+        public override async void data_refresh(bool force)
         {
-            double totalBalance = 0;
+            // Timer ticks are skipped while no view listens. force = true refreshes anyway.
+            if (this.isNowConsuming_ == false && force == false)
+                return;
 
-            foreach(WalletViewModel.WalletData wallet in this.ThisWalletDataList_)
+            try
             {
-                wallet.Balance_ = totalBalance;
+                foreach (WalletViewModel.WalletData wallet in this.ThisWalletDataList_)
+                {
+                    wallet.Balance_ = double.Parse(await client.GetStringAsync(api_url + wallet.Address_)) / 1e8;
+                }
+                // An exception stops the loop. Balances set before it stay, and DataRefreshed is
+                // not raised.
+                this.RaiseDataRefreshed();
             }
-
-            // Raised on every call, even when the list is empty.
-            this.RaiseDataRefreshed();
+            catch (System.Exception ex)
+            {
+                MainViewModel.LogViewModel_.addOutput("BTC Wallet - " + ex.Message);
+            }
         }
     }
 }

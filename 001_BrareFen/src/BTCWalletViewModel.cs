@@ -18,7 +18,14 @@ namespace BrareFen
             // The wallet's list is shared, so new wallets, the grid and saving see the same rows.
             this.WalletDataList_ = this.Wallet_.ThisWalletDataList_;
             this.NewWalletCommand_ = new NewItemPopupWindowCommand<WalletData>(new NewCryptoWalletViewModel(this));
+            this.BaseCurrency_ = MainViewModel.CurrencyManager_.CurrencyDic_["KRW"];
+            // Needs BaseCurrency_ set first, because the quote is requested in that currency.
+            this.set_quote();
         }
+
+        public Quote Price_ { get; set; }
+
+        public Currency BaseCurrency_ { get; set; }
 
         public override Control view()
         {
@@ -68,14 +75,21 @@ namespace BrareFen
 
         public void DataRefreshed(object sender, EventArgs e)
         {
+            this.data_refresh(false);
         }
 
         public override void data_refresh(bool force)
         {
+            foreach (WalletData wallet in this.Wallet_.ThisWalletDataList_)
+            {
+                // Balance_ is in BTC (the wallet divides the satoshi by 1e8).
+                wallet.BalanceEvaluation_ = this.Price_.Value_ * wallet.Balance_;
+            }
         }
 
         public override void set_quote()
         {
+            this.Price_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.UpbitPrice.GetKey("BTC", QuoteKey.Price.Field.Last, this.BaseCurrency_.Type_), this.BaseCurrency_);
         }
     }
 }

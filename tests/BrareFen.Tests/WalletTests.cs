@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Xunit;
 
@@ -50,6 +51,31 @@ namespace BrareFen.Tests
 
             Assert.Equal(new[] { 2.0, 12.5 }, loaded.WalletDataList_.Select(w => w.Balance_));
             Assert.Equal(new[] { 8000000.0, 50000000.0 }, loaded.WalletDataList_.Select(w => w.BalanceEvaluation_));
+        }
+
+        /// <summary>
+        /// A local server stands in for the block explorer: 1.5 BTC (in satoshi) at the address.
+        /// </summary>
+        [Fact]
+        public async Task BtcWalletFetchesEachBalanceAndPricesItInWon()
+        {
+            using (var server = new LocalHttpServer(request => request.Url.AbsolutePath == "/1Cold" ? "150000000" : "0"))
+            {
+                var wallet = new BTCWallet { api_url = server.Address_ };
+                wallet.ThisWalletDataList_.Add(new WalletViewModel.WalletData { Name_ = "cold", Address_ = "1Cold" });
+                var vm = new BTCWalletViewModel(wallet);
+                var krw = MainViewModel.CurrencyManager_.CurrencyDic_["KRW"];
+                MainViewModel.DataFeedingManager_.CryptoExchanges_["upbit"].GetDefaultLastQuote("BTC", krw).Value_ = 80000000;
+                // What BTCWalletView does on Loaded.
+                wallet.DataRefreshed += vm.DataRefreshed;
+                var refreshed = new TaskCompletionSource<bool>();
+                wallet.DataRefreshed += (s, e) => refreshed.TrySetResult(true);
+                wallet.data_refresh(false);
+
+                Assert.Same(refreshed.Task, await Task.WhenAny(refreshed.Task, Task.Delay(10000)));
+                Assert.Equal(1.5, wallet.ThisWalletDataList_.Single().Balance_);
+                Assert.Equal(120000000, wallet.ThisWalletDataList_.Single().BalanceEvaluation_);
+            }
         }
 
         [Fact]
