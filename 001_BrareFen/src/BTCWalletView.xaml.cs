@@ -42,6 +42,7 @@ namespace BrareFen
                 // The handler is attached before the wallets load.
                 this.ViewModel_.Wallet_.DataRefreshed += new System.EventHandler(this.ViewModel_.DataRefreshed);
                 ViewModel_.load_wallets();
+                ViewModel_.regist_feeding();
             }
         }
     }

@@ -71,6 +71,7 @@ namespace BrareFen
                 firstLoad_ = false;
 
                 ViewModel_.Wallet_.DataRefreshed += ViewModel_.Wallet__DataRefreshed;
+                ViewModel_.regist_feeding();
             }
         }
     }

@@ -59,11 +59,12 @@ namespace BrareFen
         }
 
         /// <summary>
-        /// Appends to the existing rows without clearing, so calling this twice duplicates every
-        /// wallet.
+        /// Replaces the rows with the stored list; it runs each time a view is built.
         /// </summary>
         public async override void load_wallets()
         {
+            // Cleared before the read so that reloading never appends duplicates.
+            WalletDataList_.Clear();
             var load_data = await MainViewModel.KeyManager_.get_key<List<TotalWalletViewModel.ThisWalletData>>(ETHWalletViewModel.key);
 
             if (load_data != null)

@@ -296,5 +296,15 @@ namespace BrareFen
 
         public abstract void set_quote();
 
+        /// <summary>
+        /// The won values read the Upbit last quote, which is written only while the Upbit Price
+        /// view model is fed. Registering twice is harmless.
+        /// </summary>
+        public void regist_feeding()
+        {
+            UpbitPriceViewModel upbit_view = ViewModelFactory.GetViewModel("Upbit Price") as UpbitPriceViewModel;
+            upbit_view.regist_feeding(upbit_view.UpbitPrice_);
+        }
+
     }
 }

@@ -53,6 +53,20 @@ namespace BrareFen.Tests
             Assert.Equal(new[] { 8000000.0, 50000000.0 }, loaded.WalletDataList_.Select(w => w.BalanceEvaluation_));
         }
 
+        [Fact]
+        public void EthWalletLoadedTwiceListsEachWalletOnce()
+        {
+            var vm = new ETHWalletViewModel(new ETHWallet());
+            vm.WalletDataList_.Add(new WalletViewModel.WalletData { Name_ = "hot", Address_ = "0x03" });
+            vm.save_wallets();
+
+            vm.load_wallets();
+            vm.load_wallets();
+            SpinWait.SpinUntil(() => vm.WalletDataList_.Count > 0, 5000);
+
+            Assert.Equal(new[] { "0x03" }, vm.WalletDataList_.Select(w => w.Address_));
+        }
+
         /// <summary>
         /// A local server stands in for the block explorer: 1.5 BTC (in satoshi) at the address.
         /// </summary>
