@@ -33,8 +33,9 @@ namespace BrareFen
             ThisBTCUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice","BTC", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
             ThisETHUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "ETH", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
             ThisEURUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "EUR", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
-            ThisCADUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "CAD", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
-            ThisJPYUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "JPY", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
+            // Kraken's pairs are USDCAD and USDJPY: USD priced in CAD and JPY.
+            ThisCADUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "USD", QuoteKey.Price.Field.Last, CADBaseCurrency_.Type_), CADBaseCurrency_);
+            ThisJPYUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "USD", QuoteKey.Price.Field.Last, JPYBaseCurrency_.Type_), JPYBaseCurrency_);
             ThisGBPUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "GBP", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
         }
 
@@ -126,12 +127,12 @@ namespace BrareFen
                     }
                     else if (basePairString == "CAD")
                     {
-                        conversionRate = ThisCADUSD_.Value_ * ConversionFxRateQuote_.Value_;
+                        conversionRate = ConversionFxRateQuote_.Value_ / ThisCADUSD_.Value_;
                         data_refresh_each(CAD_ThisDataDic_, kvp.Value, coin, CADBaseCurrency_, conversionRate, ref cadcount);
                     }
                     else if (basePairString == "JPY")
                     {
-                        conversionRate = ThisJPYUSD_.Value_ * ConversionFxRateQuote_.Value_;
+                        conversionRate = ConversionFxRateQuote_.Value_ / ThisJPYUSD_.Value_;
                         data_refresh_each(JPY_ThisDataDic_, kvp.Value, coin, JPYBaseCurrency_, conversionRate, ref jpycount);
                     }
                     else if (basePairString == "GBP")

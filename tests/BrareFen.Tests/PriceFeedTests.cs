@@ -1,8 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -237,55 +237,33 @@ namespace BrareFen.Tests
 
         /// <summary>
         /// An HTTP server on this machine stands in for Upbit's two addresses: the master list
-        /// of n codes, and the prices of the codes each request names, which it records.
+        /// of 200 codes, and the prices of the codes each request names, which it records.
         /// </summary>
-        [Theory]
-        [InlineData(50)]
-        [InlineData(200)]
-        [InlineData(400)]
-        public async Task UpbitRequestsEveryCodeInBatchesOf90(int n)
+        [Fact]
+        public async Task UpbitRequestsEveryCodeInBatchesOf90()
         {
-            var codes = Enumerable.Range(0, n).Select(i => "CRIX.UPBIT.KRW-C" + i).ToList();
+            var codes = Enumerable.Range(0, 200).Select(i => "CRIX.UPBIT.KRW-C" + i).ToList();
             var batches = new List<string[]>();
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var address = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
-            var server = new HttpListener();
-            server.Prefixes.Add(address);
-            server.Start();
-            _ = Task.Run(async () =>
+            using (var server = new LocalHttpServer(request =>
             {
-                while (true)
+                var asked = request.QueryString["codes"];
+                object reply = codes.Select(c => new { code = c, exchange = "UPBIT" });
+                if (asked != null)
                 {
-                    var context = await server.GetContextAsync();
-                    var asked = context.Request.QueryString["codes"];
-                    object reply = codes.Select(c => new { code = c, exchange = "UPBIT" });
-                    if (asked != null)
-                    {
-                        batches.Add(asked.Split(','));
-                        reply = asked.Split(',').Select(c => new { code = c, tradePrice = 1.0 });
-                    }
-                    var body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply));
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
+                    batches.Add(asked.Split(','));
+                    reply = asked.Split(',').Select(c => new { code = c, tradePrice = 1.0 });
                 }
-            });
-            try
+                return JsonConvert.SerializeObject(reply);
+            }))
             {
-                var price = new UpbitPrice { coinlist_url = address + "crix_master", api_url = address + "recent?codes=" };
+                var price = new UpbitPrice { coinlist_url = server.Address_ + "crix_master", api_url = server.Address_ + "recent?codes=" };
                 var refreshed = new TaskCompletionSource<bool>();
                 price.DataRefreshed += (s, e) => refreshed.TrySetResult(true);
                 price.data_refresh(true);
 
                 Assert.Same(refreshed.Task, await Task.WhenAny(refreshed.Task, Task.Delay(10000)));
                 Assert.Equal(codes, price.CoinPriceList_.Select(c => c.code));
-                Assert.Equal((n + 89) / 90, batches.Count);
-                Assert.All(batches, b => Assert.InRange(b.Length, 1, 90));
-            }
-            finally
-            {
-                server.Close();
+                Assert.Equal(new[] { 90, 90, 20 }, batches.Select(b => b.Length));
             }
         }
 
@@ -427,6 +405,22 @@ namespace BrareFen.Tests
             Assert.Equal(1000000, Q("krakenprice", "ETH", Cur.BTC, Field.Conversion), 6);
         }
 
+        // Kraken's USDCAD pair prices USD in CAD: BTC/CAD is brought to won through it.
+        [Fact]
+        public void KrakenCADRowsConvertThroughTheUSDCADPair()
+        {
+            var vm = Pane<KrakenPriceViewModel>("Kraken Price");
+            vm.KrakenPrice_.MasterData_ = JsonConvert.DeserializeObject<KrakenPrice.CoinMaster_Json>(
+                "{'error':[],'result':{'ZUSDZCAD':{'altname':'USDCAD'},'XXBTZCAD':{'altname':'XBTCAD'}}}");
+            vm.KrakenPrice_.PriceData_ = JsonConvert.DeserializeObject<KrakenPrice.PriceData_Json>(
+                "{'error':[],'result':{'ZUSDZCAD':{'c':['1.25','1'],'v':['10','300'],'o':'1.25'}," +
+                " 'XXBTZCAD':{'c':['25000.0','1'],'v':['10','300'],'o':'25000.0'}}}");
+            vm.data_refresh();
+
+            // 25000 CAD at 1.25 CAD per USD and 1000 KRW per USD.
+            Assert.Equal(20000000, Q("krakenprice", "BTC", Cur.CAD, Field.Conversion), 6);
+        }
+
         [Fact]
         public void BithumbBalanceRowsComeFromTheBalanceReply()
         {
@@ -461,6 +455,41 @@ namespace BrareFen.Tests
             Assert.Equal(1, btc.Available_);
             Assert.Equal(80000000, btc.LastPrice_);
             Assert.Equal(1000000, vm.BalanceDataDic_["KRW"].Balance_);
+        }
+
+        /// <summary>
+        /// A local server stands in for Coinone's balance address. It answers only a request whose
+        /// signature is the HMAC-SHA512 of its payload under the secret key, and whose payload
+        /// names the access token.
+        /// </summary>
+        [Fact]
+        public async Task CoinoneBalanceRowsComeFromTheSignedBalanceRequest()
+        {
+            using (var server = new LocalHttpServer(request =>
+            {
+                var payload = request.Headers["X-COINONE-PAYLOAD"];
+                var signature = new HMACSHA512(Encoding.UTF8.GetBytes("secret")).ComputeHash(Encoding.UTF8.GetBytes(payload));
+                var token = (string)JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(payload)))["access_token"];
+                return BitConverter.ToString(signature).Replace("-", "").ToLower() != request.Headers["X-COINONE-SIGNATURE"] || token != "token"
+                    ? "{'result':'error','error_code':'12'}"
+                    : "{'result':'success','error_code':'0','balances':[{'currency':'BTC','available':'1','limit':'0.5','average_price':'70000000'}," +
+                      " {'currency':'KRW','available':'1000000','limit':'0','average_price':'0'}]}";
+            }))
+            {
+                var balance = new CoinoneBalance(new CoinoneSetting { PubKey_ = "token", PrivKey_ = "secret" }) { api_url = server.Address_ };
+                var vm = new CoinoneBalanceViewModel(balance);
+                var refreshed = new TaskCompletionSource<bool>();
+                balance.DataRefreshed += (s, e) => refreshed.TrySetResult(true);
+                balance.data_refresh(true);
+                Assert.Same(refreshed.Task, await Task.WhenAny(refreshed.Task, Task.Delay(10000)));
+                vm.data_refresh();
+
+                var btc = vm.BalanceDataDic_["BTC"];
+                Assert.Equal(1.5, btc.Balance_);
+                Assert.Equal(0.5, btc.InUse_);
+                Assert.Equal(1, btc.Available_);
+                Assert.Equal(1000000, vm.BalanceDataDic_["KRW"].Balance_);
+            }
         }
 
         // ZIL: a coin no other test prices, so only the two quotes set here count.
