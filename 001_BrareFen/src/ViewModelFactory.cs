@@ -21,14 +21,11 @@ namespace BrareFen
                 // model.
                 IView vm = new ErrorViewModel();
 
-                // The empty header selects the index history view.
-                if (header == "")
+                // The empty header selects the index history view, as do the index and curve
+                // history panes.
+                if (header == "" || header == "Index History" || header == "Curve History")
                 {
                     vm = new IndexHistoryDataViewModel(); 
-                }
-                else if (header == "Index History" || header == "Curve History")
-                {
-                    vm = new IndexHistoryDataViewModel();
                 }
                 else if (header == "Crypto Price")
                 {
