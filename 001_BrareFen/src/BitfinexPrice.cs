@@ -93,8 +93,7 @@ namespace BrareFen
             try
             {
                 var jobj = new JObject();
-                // Export wraps the raw array under "array", but import reads the whole object as a
-                // list without unwrapping that key.
+                // Export wraps the raw array under "array", and import unwraps that key.
                 jobj["array"] = JArray.FromObject(CoinPriceList_);
                 return jobj;
             }
@@ -108,7 +107,7 @@ namespace BrareFen
 
         public override void importdata_json(JObject jobj)
         {
-            CoinPriceList_ = jobj.ToObject<List<object>>();
+            CoinPriceList_ = jobj["array"].ToObject<List<object>>();
         }
 
         #endregion
