@@ -17,7 +17,7 @@ namespace BrareFen
         {
             this.BitfinexPrice_ = bitfinexprice;
 
-            // One dictionary per quote currency, keyed by the three-letter coin name, so a coin
+            // One dictionary per quote currency, keyed by the coin name, so a coin
             // traded against several quotes gets one row in each table.
             this.BTC_ThisDataDic_ = new ObservableDictionary<string, ThisData>();
             this.USD_ThisDataDic_ = new ObservableDictionary<string, ThisData>();
@@ -99,11 +99,12 @@ namespace BrareFen
 
                     string pair = (string)item[0];
 
-                    // Assumes a seven-character pair of a one-character prefix plus two
-                    // three-letter codes, e.g. "tETHBTC" gives coin "ETH" and quote "BTC". Longer
-                    // symbols split wrongly here.
-                    string quote_coin = pair.Substring(pair.Length - 3, 3);
-                    string coin_name = pair.Substring(1, 3);
+                    // A pair without a colon is taken as a one-character prefix plus two
+                    // three-letter codes, e.g. "tETHBTC" gives coin "ETH" and quote "BTC". A pair
+                    // with a colon is split at the colon after the prefix.
+                    int sep = pair.IndexOf(':');
+                    string quote_coin = sep >= 0 ? pair.Substring(sep + 1) : pair.Substring(pair.Length - 3, 3);
+                    string coin_name = sep >= 0 ? pair.Substring(1, sep - 1) : pair.Substring(1, 3);
 
                     if (quote_coin == "BTC")
                     {

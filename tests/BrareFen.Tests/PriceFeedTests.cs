@@ -139,7 +139,8 @@ namespace BrareFen.Tests
         {
             var vm = Pane<BitfinexPriceViewModel>("Bitfinex Price");
             vm.BitfinexPrice_.CoinPriceList_ = JsonConvert.DeserializeObject<List<object>>(
-                "[['tBTCUSD',0,0,0,0,4000,0.25,20000,300,0,0], ['tETHBTC',0,0,0,0,0,0,0.05,100,0,0]]");
+                "[['tBTCUSD',0,0,0,0,4000,0.25,20000,300,0,0], ['tETHBTC',0,0,0,0,0,0,0.05,100,0,0]," +
+                " ['tDOGE:USD',0,0,0,0,0,0,0.1,0,0,0]]");
             vm.data_refresh();
 
             Assert.Equal(20000, Q("bitfinexprice", "BTC", Cur.USD, Field.Last));
@@ -148,6 +149,8 @@ namespace BrareFen.Tests
             Assert.Equal(300, Q("bitfinexprice", "BTC", Cur.USD, Field.TradeAmount));
             Assert.Equal(20000000, Q("bitfinexprice", "BTC", Cur.USD, Field.Conversion));
             Assert.Equal(1000000, Q("bitfinexprice", "ETH", Cur.BTC, Field.Conversion), 6);
+            // A longer coin code is written with a colon before its market.
+            Assert.Equal(0.1, Q("bitfinexprice", "DOGE", Cur.USD, Field.Last));
         }
 
         [Fact]
