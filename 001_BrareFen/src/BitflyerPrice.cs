@@ -73,6 +73,7 @@ namespace BrareFen
                         var url = api_url + "/ticker?product_code=" + code;
                       
                         var resp = await client.GetAsync(url);
+                        resp.EnsureSuccessStatusCode();
 
                         Stream data = await resp.Content.ReadAsStreamAsync();
 
