@@ -111,10 +111,9 @@ namespace BrareFen
 
 					else
 					{
-						// Any market other than the four named ones falls into the BTC table with
-						// the BTC rate.
-						conversionRate = this.ThisBTCUSD_.Value_ * ConversionFxRateQuote_.Value_;
-						this.data_refresh_each(BTC_ThisDataDic_, item.Value, coinCode, BTCBaseCurrency_, conversionRate, ref btcCount);
+						// Any market other than the four named ones has no table or rate here and
+						// is not shown.
+						continue;
 					}
 				}
 			}

@@ -345,7 +345,7 @@ namespace BrareFen.Tests
         {
             var vm = Pane<HitBTCPriceViewModel>("HitBTC Price");
             vm.HitBTCPrice_.importdata_json(JObject.Parse(
-                "{'BTCUSD':{'last':'20000','volume':'300'},'ETHBTC':{'last':'0.05','volume':'100'}}"));
+                "{'BTCUSD':{'last':'20000','volume':'300'},'ETHBTC':{'last':'0.05','volume':'100'},'XRPBTC':{'last':'0.00005','volume':'1'},'XRPETH':{'last':'0.001','volume':'1'}}"));
             vm.data_refresh();
 
             Assert.Equal(20000, Q("hitbtcprice", "BTC", Cur.USD, Field.Last));
@@ -353,6 +353,8 @@ namespace BrareFen.Tests
             Assert.Equal(20000000, Q("hitbtcprice", "BTC", Cur.USD, Field.Conversion));
             Assert.Equal(1000000, Q("hitbtcprice", "ETH", Cur.BTC, Field.Conversion), 6);
             Assert.Equal(100000000, Q("hitbtcprice", "ETH", Cur.BTC, Field.TradeAmountPrice), 6);
+            // A market without a table of its own, such as ETH, leaves the BTC rows alone.
+            Assert.Equal(0.00005, Q("hitbtcprice", "XRP", Cur.BTC, Field.Last));
         }
 
         [Fact]
