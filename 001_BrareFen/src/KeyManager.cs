@@ -17,7 +17,8 @@ namespace BrareFen
         public void set_key<T>(string key, T value)
         {
 
-            var result = BlobCache.UserAccount.InsertObject<T>(key, value);
+            var result = BlobCache.Secure.InsertObject<T>(key, value);
+            BlobCache.UserAccount.Invalidate(key);
         }
 
         /// <summary>
@@ -27,11 +28,18 @@ namespace BrareFen
         {
             try
             {
-                return await BlobCache.UserAccount.GetObject<T>(key);
+                return await BlobCache.Secure.GetObject<T>(key);
             }
             catch(System.Collections.Generic.KeyNotFoundException)
             {
-                return default(T);
+                try
+                {
+                    return await BlobCache.UserAccount.GetObject<T>(key);
+                }
+                catch(System.Collections.Generic.KeyNotFoundException)
+                {
+                    return default(T);
+                }
             }
         }
     }
