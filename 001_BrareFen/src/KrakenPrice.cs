@@ -134,11 +134,11 @@ namespace BrareFen
                         if (master_stream != null)
                         {
                             StreamReader reader = new StreamReader(master_stream);
-                            MasterData_ = Newtonsoft.Json.JsonConvert.DeserializeObject<CoinMaster_Json>(reader.ReadToEnd());
+                            CoinMaster_Json master = Newtonsoft.Json.JsonConvert.DeserializeObject<CoinMaster_Json>(reader.ReadToEnd());
 
                             List<string> coin_symbol_list = new List<string>();
 
-                            foreach (var item in MasterData_.result.Values)
+                            foreach (var item in master.result.Values)
                             {
                                 // Alternate names containing ".d" are kept out of the ticker
                                 // request.
@@ -151,6 +151,7 @@ namespace BrareFen
                             // The names are comma-joined into the pair query string; if the list
                             // was never built, the ticker call is sent with no pairs.
                             request_coin_strings_ = string.Join(",", coin_symbol_list);
+                            MasterData_ = master;
                         }
                     }
 
@@ -209,7 +210,7 @@ namespace BrareFen
 
         public override void importdata_json(JObject jobj)
         {
-           PriceData_ = jobj.ToObject<PriceData_Json>();
+           PriceData_ = (jobj["array"] ?? jobj).ToObject<PriceData_Json>();
         }
     }
 }
