@@ -175,13 +175,13 @@ namespace DatabaseLayer
 
 
         /// <summary>
-        /// 이 프로그램에서 사용하는 트랜잭션 방식은 START TRANSACTION - ~ - ~ - COMMIT으로 마무리된다.
+        /// 이 프로그램에서 사용하는 트랜잭션 방식은 START TRANSACTION(SQL Server, SQLite는 BEGIN TRANSACTION) - ~ - ~ - COMMIT으로 마무리된다.
         /// </summary>
         public static void transactStart()
         {
             // The transaction is sent as plain SQL text on the shared connection, not through
             // BeginTransaction, so its meaning depends on how the server treats this statement.
-            string stq = "START TRANSACTION";
+            string stq = dBType == DBType.ODBC ? "START TRANSACTION" : "BEGIN TRANSACTION";
             LogManger_.addLog(stq);
 
             if (dBType == DBType.ODBC)

@@ -44,6 +44,17 @@ namespace DatabaseLayer.Tests
         }
 
         [Fact]
+        public void CommittedTransactionKeepsItsInsert()
+        {
+            clsMAST_CODE_NAME_TB.TableCreate();
+            ConnectionManager.transactStart();
+            new clsMAST_CODE_NAME_TB { CODE = "C1" }.Insert();
+            ConnectionManager.commit();
+
+            Assert.Single(new clsMAST_CODE_NAME_TB().Select().Rows);
+        }
+
+        [Fact]
         public void ShortTextLineAndExistingTableThrow()
         {
             clsMAST_CODE_NAME_TB.TableCreate();
