@@ -633,7 +633,7 @@ namespace DataFeeder
                     cls.TENOR = shortTenor[j];
                     // Adding 1 makes sequence numbers start at 1 rather than 0.
                     cls.TENOR_SEQ = j + 1;
-                    cls.RATE = System.Convert.ToDouble(output[i][j]);
+                    cls.RATE = System.Convert.ToDouble(output[i][j], System.Globalization.CultureInfo.InvariantCulture);
                     // RATE_TYP is 1 for every record taken from shortTenor and 2 for every record
                     // taken from mediumTenor. Besides TENOR and TENOR_SEQ, this is the only field
                     // that separates the two groups.
@@ -659,7 +659,7 @@ namespace DataFeeder
                     // uses shortTenor.Length, so the column read and the sequence stored stay
                     // matched only while shortTenor has exactly one entry. Example: k = 7 takes
                     // "10Y", reads output[i][8] and stores sequence 9.
-                    cls.RATE = System.Convert.ToDouble(output[i][k + 1]);
+                    cls.RATE = System.Convert.ToDouble(output[i][k + 1], System.Globalization.CultureInfo.InvariantCulture);
                     // Every tenor from mediumTenor gets RATE_TYP 2, however many entries that
                     // array holds.
                     cls.RATE_TYP = 2;
