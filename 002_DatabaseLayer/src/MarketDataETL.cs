@@ -14,7 +14,7 @@ namespace DatabaseLayer
 
         public void ftpConnectionInitialize()
         {
-            this.FtpConnector_ = new FTPConnector("ftp://203.0.113.57/" , "marketdata", "<ftp-password>");
+            this.FtpConnector_ = new FTPConnector("ftp://203.0.113.57/" , "marketdata", Environment.GetEnvironmentVariable("MARKETDATA_FTP_PASSWORD"));
         }
 
         /// <summary>
