@@ -49,10 +49,10 @@ namespace DatabaseLayer
             //데이타 셋 복사
             foreach(string inputLine in strArray)
             {
-                // Skips blank lines and lines starting with "ROWS". A non-blank line under 4
-                // characters makes Substring throw. A line with more fields than columns makes
+                // Skips blank lines and lines starting with "ROWS". Short non-blank lines are
+                // loaded as rows. A line with more fields than columns makes
                 // Rows.Add throw, while fewer fields leave the rest DBNull.
-                if (inputLine!=null && inputLine != "" && inputLine.Substring(0, 4) != "ROWS")
+                if (inputLine!=null && inputLine != "" && !inputLine.StartsWith("ROWS", StringComparison.Ordinal))
                 {
                     string[] tmpArray = inputLine.Split(delimiter.ToCharArray());
                     ds.Tables[TableName].Rows.Add(tmpArray);

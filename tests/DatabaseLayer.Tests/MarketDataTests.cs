@@ -93,6 +93,10 @@ namespace DatabaseLayer.Tests
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal("e1", dt.Rows[1]["_2"]);
             Assert.Equal(DBNull.Value, dt.Rows[1]["_3"]);
+
+            // A data line shorter than "ROWS" is a row too.
+            File.WriteAllText(file, "a|b\r\nc\r\n");
+            Assert.Equal(2, TextToDataSet.Convert(file, "T", "|").Tables["T"].Rows.Count);
             File.Delete(file);
         }
     }
