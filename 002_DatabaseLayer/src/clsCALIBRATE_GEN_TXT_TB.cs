@@ -101,6 +101,12 @@ namespace DatabaseLayer
 			}
 		}
 
+		// Values as last read from or written to the table; null until then.
+		private string _ORG_REF_DT;
+		private string _ORG_CALIBRATE_ID;
+		private string _ORG_CALIBRATE_NM;
+		private string _ORG_CALIBRATE_TXT;
+
 		private static void AddParameter(IDbCommand command, string name, string value)
 		{
 			IDbDataParameter parameter = command.CreateParameter();
@@ -109,6 +115,13 @@ namespace DatabaseLayer
 			// a null field matches only empty strings.
 			parameter.Value = value ?? "";
 			command.Parameters.Add(parameter);
+		}
+
+		// CALIBRATE_TXT is a Text column, which SQL Server cannot compare with "=", so it is
+		// matched with LIKE ... ESCAPE '!' and this escapes the pattern characters in the value.
+		private static string EscapeLike(string value)
+		{
+			return (value ?? "").Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
 		}
 
 
@@ -176,7 +189,7 @@ namespace DatabaseLayer
 					whereString += " AND CALIBRATE_NM = @CALIBRATE_NM";
 				}
 				if(_CALIBRATE_TXTSelectFlag){
-					whereString += " AND CALIBRATE_TXT = @CALIBRATE_TXT";
+					whereString += " AND CALIBRATE_TXT LIKE @CALIBRATE_TXT ESCAPE '!'";
 				}
 
                 // Parameters are added under the same flags as the WHERE clauses, so each
@@ -192,7 +205,7 @@ namespace DatabaseLayer
 					AddParameter(dataAdapter.SelectCommand, "@CALIBRATE_NM", _CALIBRATE_NM);
 				}
 				if(_CALIBRATE_TXTSelectFlag){
-					AddParameter(dataAdapter.SelectCommand, "@CALIBRATE_TXT", _CALIBRATE_TXT);
+					AddParameter(dataAdapter.SelectCommand, "@CALIBRATE_TXT", EscapeLike(_CALIBRATE_TXT));
 				}
                 dataAdapter.Fill(dataTable);
 				return dataTable;
@@ -229,7 +242,7 @@ namespace DatabaseLayer
                 }
                 if (_CALIBRATE_TXTSelectFlag)
                 {
-                    whereString += " AND CALIBRATE_TXT = @CALIBRATE_TXT";
+                    whereString += " AND CALIBRATE_TXT LIKE @CALIBRATE_TXT ESCAPE '!'";
                 }
 
                 DbDataAdapter dataAdapter = ConnectionManager.get_adapter(qry + whereString);
@@ -247,7 +260,7 @@ namespace DatabaseLayer
                 }
                 if (_CALIBRATE_TXTSelectFlag)
                 {
-                    AddParameter(dataAdapter.SelectCommand, "@CALIBRATE_TXT", _CALIBRATE_TXT);
+                    AddParameter(dataAdapter.SelectCommand, "@CALIBRATE_TXT", EscapeLike(_CALIBRATE_TXT));
                 }
                 dataAdapter.Fill(dataTable);
                 foreach (System.Data.DataRow dataRow in dataTable.Select())
@@ -258,6 +271,10 @@ namespace DatabaseLayer
                     _CALIBRATE_ID = Convert.ToString(dataRow[1]);
                     _CALIBRATE_NM = Convert.ToString(dataRow[2]);
                     _CALIBRATE_TXT = Convert.ToString(dataRow[3]);
+                    _ORG_REF_DT = _REF_DT;
+                    _ORG_CALIBRATE_ID = _CALIBRATE_ID;
+                    _ORG_CALIBRATE_NM = _CALIBRATE_NM;
+                    _ORG_CALIBRATE_TXT = _CALIBRATE_TXT;
                 }
                 return dataTable.Rows.Count;
             }
@@ -319,13 +336,14 @@ namespace DatabaseLayer
             }
         }
         /// <summary>
-        /// SET and WHERE bind the same four values. Returns the number of rows affected.
+        /// WHERE matches the values last loaded or updated, else the current values. Returns the
+        /// number of rows affected.
         /// </summary>
         public int Update()
 		{
 			try {
 				// Set the UPDATE String.
-				String qry = @"UPDATE CALIBRATE_GEN_TXT_TB SET REF_DT = @REF_DT,CALIBRATE_ID = @CALIBRATE_ID,CALIBRATE_NM = @CALIBRATE_NM,CALIBRATE_TXT = @CALIBRATE_TXT WHERE REF_DT = @REF_DT AND CALIBRATE_ID = @CALIBRATE_ID AND CALIBRATE_NM = @CALIBRATE_NM AND CALIBRATE_TXT = @CALIBRATE_TXT  ";
+				String qry = @"UPDATE CALIBRATE_GEN_TXT_TB SET REF_DT = @REF_DT,CALIBRATE_ID = @CALIBRATE_ID,CALIBRATE_NM = @CALIBRATE_NM,CALIBRATE_TXT = @CALIBRATE_TXT WHERE REF_DT = @ORG_REF_DT AND CALIBRATE_ID = @ORG_CALIBRATE_ID AND CALIBRATE_NM = @ORG_CALIBRATE_NM AND CALIBRATE_TXT LIKE @ORG_CALIBRATE_TXT ESCAPE '!'  ";
 
 				IDbCommand myCommand = ConnectionManager.get_dbcommand(qry);
 
@@ -334,8 +352,20 @@ namespace DatabaseLayer
 				AddParameter(myCommand, "@CALIBRATE_ID", CALIBRATE_ID);
 				AddParameter(myCommand, "@CALIBRATE_NM", CALIBRATE_NM);
 				AddParameter(myCommand, "@CALIBRATE_TXT", CALIBRATE_TXT);
+				AddParameter(myCommand, "@ORG_REF_DT", _ORG_REF_DT ?? REF_DT);
+				AddParameter(myCommand, "@ORG_CALIBRATE_ID", _ORG_CALIBRATE_ID ?? CALIBRATE_ID);
+				AddParameter(myCommand, "@ORG_CALIBRATE_NM", _ORG_CALIBRATE_NM ?? CALIBRATE_NM);
+				AddParameter(myCommand, "@ORG_CALIBRATE_TXT", EscapeLike(_ORG_CALIBRATE_TXT ?? CALIBRATE_TXT));
 				
-                return myCommand.ExecuteNonQuery();
+                int count = myCommand.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _ORG_REF_DT = REF_DT;
+                    _ORG_CALIBRATE_ID = CALIBRATE_ID;
+                    _ORG_CALIBRATE_NM = CALIBRATE_NM;
+                    _ORG_CALIBRATE_TXT = CALIBRATE_TXT;
+                }
+                return count;
                 
             }
 			catch(Exception ex)
@@ -352,7 +382,7 @@ namespace DatabaseLayer
 		{
 			try {
 				// Set the DELETE String.
-				String qry = @"DELETE FROM CALIBRATE_GEN_TXT_TB WHERE REF_DT = @REF_DT AND CALIBRATE_ID = @CALIBRATE_ID AND CALIBRATE_NM = @CALIBRATE_NM AND CALIBRATE_TXT = @CALIBRATE_TXT  ";
+				String qry = @"DELETE FROM CALIBRATE_GEN_TXT_TB WHERE REF_DT = @REF_DT AND CALIBRATE_ID = @CALIBRATE_ID AND CALIBRATE_NM = @CALIBRATE_NM AND CALIBRATE_TXT LIKE @CALIBRATE_TXT ESCAPE '!'  ";
 
 				IDbCommand myCommand = ConnectionManager.get_dbcommand(qry);
 
@@ -360,7 +390,7 @@ namespace DatabaseLayer
 				AddParameter(myCommand, "@REF_DT", REF_DT);
 				AddParameter(myCommand, "@CALIBRATE_ID", CALIBRATE_ID);
 				AddParameter(myCommand, "@CALIBRATE_NM", CALIBRATE_NM);
-				AddParameter(myCommand, "@CALIBRATE_TXT", CALIBRATE_TXT);
+				AddParameter(myCommand, "@CALIBRATE_TXT", EscapeLike(CALIBRATE_TXT));
 				
                 myCommand.ExecuteNonQuery();
                 
@@ -378,7 +408,7 @@ namespace DatabaseLayer
             try
             {
                 // Set the Clear String.
-                String qry = @"DELETE CALIBRATE_GEN_TXT_TB ";
+                String qry = @"DELETE FROM CALIBRATE_GEN_TXT_TB ";
 
                 IDbCommand myCommand = ConnectionManager.get_dbcommand(qry);
                 myCommand.ExecuteNonQuery();
@@ -400,6 +430,10 @@ namespace DatabaseLayer
 				item._CALIBRATE_ID = Convert.ToString(dr[1]);
 				item._CALIBRATE_NM = Convert.ToString(dr[2]);
 				item._CALIBRATE_TXT = Convert.ToString(dr[3]);
+				item._ORG_REF_DT = item._REF_DT;
+				item._ORG_CALIBRATE_ID = item._CALIBRATE_ID;
+				item._ORG_CALIBRATE_NM = item._CALIBRATE_NM;
+				item._ORG_CALIBRATE_TXT = item._CALIBRATE_TXT;
 				return item;
 			}
 			catch(Exception ex)
