@@ -30,6 +30,8 @@ namespace DatabaseLayer
         private Boolean _RATE_TYPSelectFlag;
         private Double _RATE;
         private Boolean _RATESelectFlag;
+        // Values as last read from or written to the table; Update finds the stored row by them.
+        private clsHDAT_CURVEDATA_TB _original;
 /// <summary>
 /// Function name: event
 ///
@@ -375,6 +377,7 @@ namespace DatabaseLayer
                     _TENOR = Convert.ToString(dr[3]);
                     _RATE_TYP = Convert.ToInt32(dr[4]);
                     _RATE = Convert.ToDouble(dr[5]);
+                    _original = Clone();
                 }
                 return dt.Rows.Count;
             }
@@ -475,9 +478,9 @@ namespace DatabaseLayer
         {
             try
             {
-                // Each parameter feeds both the SET list and the WHERE clause. A row is touched
-                // only when all six columns equal the current values, and the returned count is
-                // the number of rows matched that way.
+                // SET takes the current values. A row is touched only when all six columns equal
+                // the values last read or written (the current ones when none were), and the
+                // returned count is the number of rows matched that way.
                 String tempsql = "UPDATE HDAT_CURVEDATA_TB SET " +
                                             "REF_DT = @REF_DT," +
                                             "CURVE_CD = @CURVE_CD," +
@@ -486,12 +489,12 @@ namespace DatabaseLayer
                                             "RATE_TYP = @RATE_TYP," +
                                             "RATE = @RATE" +
                                             " WHERE " +
-                                            "REF_DT = @REF_DT AND " +
-                                            "CURVE_CD = @CURVE_CD AND " +
-                                            "TENOR_SEQ = @TENOR_SEQ AND " +
-                                            "TENOR = @TENOR AND " +
-                                            "RATE_TYP = @RATE_TYP AND " +
-                                            "RATE = @RATE" +
+                                            "REF_DT = @ORG_REF_DT AND " +
+                                            "CURVE_CD = @ORG_CURVE_CD AND " +
+                                            "TENOR_SEQ = @ORG_TENOR_SEQ AND " +
+                                            "TENOR = @ORG_TENOR AND " +
+                                            "RATE_TYP = @ORG_RATE_TYP AND " +
+                                            "RATE = @ORG_RATE" +
                                             "  ";
                 var cmd = ConnectionManager.get_dbcommand(tempsql);
                 AddParameter(cmd, "@REF_DT", REF_DT);
@@ -500,8 +503,19 @@ namespace DatabaseLayer
                 AddParameter(cmd, "@TENOR", TENOR);
                 AddParameter(cmd, "@RATE_TYP", RATE_TYP);
                 AddParameter(cmd, "@RATE", RATE);
+                var original = _original ?? this;
+                AddParameter(cmd, "@ORG_REF_DT", original._REF_DT);
+                AddParameter(cmd, "@ORG_CURVE_CD", original._CURVE_CD);
+                AddParameter(cmd, "@ORG_TENOR_SEQ", original._TENOR_SEQ);
+                AddParameter(cmd, "@ORG_TENOR", original._TENOR);
+                AddParameter(cmd, "@ORG_RATE_TYP", original._RATE_TYP);
+                AddParameter(cmd, "@ORG_RATE", original._RATE);
 
                 var number = cmd.ExecuteNonQuery();
+                if (number > 0)
+                {
+                    _original = Clone();
+                }
                 return number;
             }
             catch (Exception ex)
@@ -594,6 +608,7 @@ namespace DatabaseLayer
                 entity._TENOR = Convert.ToString(dr[3]);
                 entity._RATE_TYP = Convert.ToInt32(dr[4]);
                 entity._RATE = Convert.ToDouble(dr[5]);
+                entity._original = entity.Clone();
                 return entity;
             }
             catch (Exception ex)
@@ -1214,10 +1229,21 @@ namespace DatabaseLayer
             var row = new clsHDAT_CURVEDATA_TB();
             // This inserts 7 curves × 15 tenors × 2 rate types = 210 rows. The table is not
             // cleared first and has no key, so a second run adds another 210 duplicate rows.
-            foreach(var line in arrayCurve)
+            // The seed rates use a period as decimal separator, so they are parsed with the
+            // invariant culture and the caller's culture is restored afterwards.
+            var previousCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
             {
-                // Convert.ToChar(",") gives the comma that separates the fields in each seed line.
-                row.InsertFromText(line, Convert.ToChar(","));
+                foreach(var line in arrayCurve)
+                {
+                    // Convert.ToChar(",") gives the comma that separates the fields in each seed line.
+                    row.InsertFromText(line, Convert.ToChar(","));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = previousCulture;
             }
         }
     }
