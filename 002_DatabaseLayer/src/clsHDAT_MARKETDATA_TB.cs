@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.Common;
 using System.ComponentModel;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace DatabaseLayer
 {
@@ -49,6 +50,9 @@ namespace DatabaseLayer
 
 		private double _HIGH;
 		private bool _HIGHSelectFlag;
+
+		// Values as last read from or written to the table; Update finds the stored row by them.
+		private clsHDAT_MARKETDATA_TB _original;
 
 
 		public string REF_DT
@@ -259,6 +263,7 @@ namespace DatabaseLayer
 					_LAST = Convert.ToDouble(row[2]);
 					_LOW = Convert.ToDouble(row[3]);
 					_HIGH = Convert.ToDouble(row[4]);
+					_original = Clone();
 				}
 
 				return dt.Rows.Count;
@@ -308,11 +313,11 @@ namespace DatabaseLayer
 				// instance filters on every field of the last line inserted.
 				REF_DT = arr[0];
 				INDEX_CD = arr[1];
-				// Parsed with the current culture, so the '.' in a value such as 1930.4 is read as
-				// a decimal point only where that culture uses '.'.
-				LAST = Convert.ToDouble(arr[2]);
-				LOW = Convert.ToDouble(arr[3]);
-				HIGH = Convert.ToDouble(arr[4]);
+				// Parsed with the invariant culture, so the '.' in a value such as 1930.4 is read as
+				// a decimal point whatever the current culture.
+				LAST = Convert.ToDouble(arr[2], CultureInfo.InvariantCulture);
+				LOW = Convert.ToDouble(arr[3], CultureInfo.InvariantCulture);
+				HIGH = Convert.ToDouble(arr[4], CultureInfo.InvariantCulture);
 				// Insert's result is not checked here; a failure shows up only as an exception.
 				Insert();
 				return true;
@@ -327,13 +332,25 @@ namespace DatabaseLayer
 			try
 			{
 
-				string updateQuery = "UPDATE HDAT_MARKETDATA_TB SET REF_DT = @REF_DT,INDEX_CD = @INDEX_CD,LAST = @LAST,LOW = @LOW,HIGH = @HIGH WHERE REF_DT = @REF_DT AND INDEX_CD = @INDEX_CD AND LAST = @LAST AND LOW = @LOW AND HIGH = @HIGH  ";
+				string updateQuery = "UPDATE HDAT_MARKETDATA_TB SET REF_DT = @REF_DT,INDEX_CD = @INDEX_CD,LAST = @LAST,LOW = @LOW,HIGH = @HIGH WHERE REF_DT = @ORG_REF_DT AND INDEX_CD = @ORG_INDEX_CD AND LAST = @ORG_LAST AND LOW = @ORG_LOW AND HIGH = @ORG_HIGH  ";
 		
 				var cmd = ConnectionManager.get_dbcommand(updateQuery);
 				AddAllParameters(cmd);
-				// Returns the number of rows the database reports as affected. All five values
-				// come from this instance.
-				return cmd.ExecuteNonQuery();
+				var original = _original ?? this;
+				AddParameter(cmd, "@ORG_REF_DT", original._REF_DT);
+				AddParameter(cmd, "@ORG_INDEX_CD", original._INDEX_CD);
+				AddParameter(cmd, "@ORG_LAST", original._LAST);
+				AddParameter(cmd, "@ORG_LOW", original._LOW);
+				AddParameter(cmd, "@ORG_HIGH", original._HIGH);
+				// Returns the number of rows the database reports as affected. SET takes the five
+				// values of this instance, WHERE the values last read or written, or the current
+				// ones when none were.
+				int count = cmd.ExecuteNonQuery();
+				if (count > 0)
+				{
+					_original = Clone();
+				}
+				return count;
 			}
 			catch (Exception ex)
 			{
@@ -395,6 +412,7 @@ namespace DatabaseLayer
 				result._LAST = Convert.ToDouble(dr[2]);
 				result._LOW = Convert.ToDouble(dr[3]);
 				result._HIGH = Convert.ToDouble(dr[4]);
+				result._original = result.Clone();
 				return result;
 			}
 			catch (Exception ex)
