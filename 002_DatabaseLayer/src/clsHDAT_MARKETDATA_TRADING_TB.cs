@@ -36,6 +36,11 @@ namespace DatabaseLayer
 		private string _PRICE;
 		private bool _PRICESelectFlag;
 
+		private string _REF_DTOld;
+		private string _REF_TIMEOld;
+		private string _INDEX_CDOld;
+		private string _PRICEOld;
+
 
 
 		public clsHDAT_MARKETDATA_TRADING_TB()
@@ -234,6 +239,10 @@ namespace DatabaseLayer
 					this._REF_TIME = System.Convert.ToString(drow[1]);
 					this._INDEX_CD = System.Convert.ToString(drow[2]);
 					this._PRICE = System.Convert.ToString(drow[3]);
+					this._REF_DTOld = this._REF_DT;
+					this._REF_TIMEOld = this._REF_TIME;
+					this._INDEX_CDOld = this._INDEX_CD;
+					this._PRICEOld = this._PRICE;
 				}
 				// Zero rows leaves the fields unchanged. Callers use the count to tell a miss, a
 				// single match or several.
@@ -291,15 +300,27 @@ namespace DatabaseLayer
 		{
 			try
 			{
-                string updateQuery = "UPDATE HDAT_MARKETDATA_TRADING_TB SET REF_DT = @REF_DT,REF_TIME = @REF_TIME,INDEX_CD = @INDEX_CD,PRICE = @PRICE WHERE REF_DT = @REF_DT AND REF_TIME = @REF_TIME AND INDEX_CD = @INDEX_CD AND PRICE = @PRICE  ";
+                string updateQuery = "UPDATE HDAT_MARKETDATA_TRADING_TB SET REF_DT = @REF_DT,REF_TIME = @REF_TIME,INDEX_CD = @INDEX_CD,PRICE = @PRICE WHERE REF_DT = @OLD_REF_DT AND REF_TIME = @OLD_REF_TIME AND INDEX_CD = @OLD_INDEX_CD AND PRICE = @OLD_PRICE  ";
 
                                 IDbCommand dbCommand = ConnectionManager.get_dbcommand(updateQuery);
                                 AddParameter(dbCommand, "@REF_DT", REF_DT);
                                 AddParameter(dbCommand, "@REF_TIME", REF_TIME);
                                 AddParameter(dbCommand, "@INDEX_CD", INDEX_CD);
                                 AddParameter(dbCommand, "@PRICE", PRICE);
+                                AddParameter(dbCommand, "@OLD_REF_DT", _REF_DTOld ?? REF_DT);
+                                AddParameter(dbCommand, "@OLD_REF_TIME", _REF_TIMEOld ?? REF_TIME);
+                                AddParameter(dbCommand, "@OLD_INDEX_CD", _INDEX_CDOld ?? INDEX_CD);
+                                AddParameter(dbCommand, "@OLD_PRICE", _PRICEOld ?? PRICE);
+				int affected = dbCommand.ExecuteNonQuery();
+				if (affected > 0)
+				{
+					_REF_DTOld = REF_DT;
+					_REF_TIMEOld = REF_TIME;
+					_INDEX_CDOld = INDEX_CD;
+					_PRICEOld = PRICE;
+				}
 				// Returns the number of rows the statement affected.
-				return dbCommand.ExecuteNonQuery();
+				return affected;
 			}catch(Exception ex)
 			{
 				throw new Exception(ex.Message);
@@ -359,6 +380,10 @@ namespace DatabaseLayer
 					dbConnector._REF_TIME = System.Convert.ToString(dr[1]);
 					dbConnector._INDEX_CD = System.Convert.ToString(dr[2]);
 					dbConnector._PRICE = System.Convert.ToString(dr[3]);
+					dbConnector._REF_DTOld = dbConnector._REF_DT;
+					dbConnector._REF_TIMEOld = dbConnector._REF_TIME;
+					dbConnector._INDEX_CDOld = dbConnector._INDEX_CD;
+					dbConnector._PRICEOld = dbConnector._PRICE;
 				return dbConnector;
 			}catch(Exception ex)
 			{
@@ -380,6 +405,10 @@ namespace DatabaseLayer
 				dbConnector._REF_TIME = this._REF_TIME;
 				dbConnector._INDEX_CD = this._INDEX_CD;
 				dbConnector._PRICE = this._PRICE;
+				dbConnector._REF_DTOld = this._REF_DTOld;
+				dbConnector._REF_TIMEOld = this._REF_TIMEOld;
+				dbConnector._INDEX_CDOld = this._INDEX_CDOld;
+				dbConnector._PRICEOld = this._PRICEOld;
 				return dbConnector;
 			}catch(Exception ex)
 			{
