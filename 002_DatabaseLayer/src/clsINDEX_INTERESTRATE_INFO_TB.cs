@@ -81,6 +81,7 @@ namespace DatabaseLayer
         private bool _ENDOFMONTHSelectFlag = false;
         private string _EVAL_CURVE_CD;
         private bool _EVAL_CURVE_CDSelectFlag = false;
+        private object[] _originalValues;
 
         public string IR_INDEX_CD
         {
@@ -236,6 +237,11 @@ namespace DatabaseLayer
             cmd.Parameters.Add(parameter);
         }
 
+        private object[] GetValues()
+        {
+            return new object[] { _IR_INDEX_CD, _FAMILIY, _TENOR, _SETTLEMENTDAYS, _CURRENCY, _CALENDAR, _DAYCOUNTER, _BDC, _ENDOFMONTH, _EVAL_CURVE_CD };
+        }
+
         private void AddAllParameters(IDbCommand cmd)
         {
             AddParameter(cmd, "@IR_INDEX_CD", IR_INDEX_CD);
@@ -372,6 +378,7 @@ namespace DatabaseLayer
                     _BDC = Convert.ToInt32(dataRow[7]);
                     _ENDOFMONTH = Convert.ToInt32(dataRow[8]);
                     _EVAL_CURVE_CD = Convert.ToString(dataRow[9]);
+                    _originalValues = GetValues();
                 }
                 return dataTable.Rows.Count;
             }
@@ -438,13 +445,25 @@ namespace DatabaseLayer
         {
             try
             {
-                // The SET and WHERE clauses bind the same ten parameters, so both use the current
-                // property values. The returned count comes from ExecuteNonQuery.
-                string updateQuery = "UPDATE INDEX_INTERESTRATE_INFO_TB SET IR_INDEX_CD = @IR_INDEX_CD,FAMILIY = @FAMILIY,TENOR = @TENOR,SETTLEMENTDAYS = @SETTLEMENTDAYS,CURRENCY = @CURRENCY,CALENDAR = @CALENDAR,DAYCOUNTER = @DAYCOUNTER,BDC = @BDC,ENDOFMONTH = @ENDOFMONTH,EVAL_CURVE_CD = @EVAL_CURVE_CD WHERE IR_INDEX_CD = @IR_INDEX_CD AND FAMILIY = @FAMILIY AND TENOR = @TENOR AND SETTLEMENTDAYS = @SETTLEMENTDAYS AND CURRENCY = @CURRENCY AND CALENDAR = @CALENDAR AND DAYCOUNTER = @DAYCOUNTER AND BDC = @BDC AND ENDOFMONTH = @ENDOFMONTH AND EVAL_CURVE_CD = @EVAL_CURVE_CD  ";
+                // The SET clause uses the current property values. The WHERE clause uses the values
+                // last loaded or saved, or the current ones when none were. The returned count comes
+                // from ExecuteNonQuery.
+                string updateQuery = "UPDATE INDEX_INTERESTRATE_INFO_TB SET IR_INDEX_CD = @IR_INDEX_CD,FAMILIY = @FAMILIY,TENOR = @TENOR,SETTLEMENTDAYS = @SETTLEMENTDAYS,CURRENCY = @CURRENCY,CALENDAR = @CALENDAR,DAYCOUNTER = @DAYCOUNTER,BDC = @BDC,ENDOFMONTH = @ENDOFMONTH,EVAL_CURVE_CD = @EVAL_CURVE_CD WHERE IR_INDEX_CD = @W_IR_INDEX_CD AND FAMILIY = @W_FAMILIY AND TENOR = @W_TENOR AND SETTLEMENTDAYS = @W_SETTLEMENTDAYS AND CURRENCY = @W_CURRENCY AND CALENDAR = @W_CALENDAR AND DAYCOUNTER = @W_DAYCOUNTER AND BDC = @W_BDC AND ENDOFMONTH = @W_ENDOFMONTH AND EVAL_CURVE_CD = @W_EVAL_CURVE_CD  ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(updateQuery);
                 AddAllParameters(cmd);
-                return cmd.ExecuteNonQuery();
+                object[] whereValues = _originalValues ?? GetValues();
+                string[] whereNames = { "@W_IR_INDEX_CD", "@W_FAMILIY", "@W_TENOR", "@W_SETTLEMENTDAYS", "@W_CURRENCY", "@W_CALENDAR", "@W_DAYCOUNTER", "@W_BDC", "@W_ENDOFMONTH", "@W_EVAL_CURVE_CD" };
+                for (int i = 0; i < whereNames.Length; i++)
+                {
+                    AddParameter(cmd, whereNames[i], whereValues[i]);
+                }
+                int count = cmd.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _originalValues = GetValues();
+                }
+                return count;
             }
             catch (Exception err)
             {
@@ -507,6 +526,7 @@ namespace DatabaseLayer
                 Result._BDC = Convert.ToInt32(dr[7]);
                 Result._ENDOFMONTH = Convert.ToInt32(dr[8]);
                 Result._EVAL_CURVE_CD = Convert.ToString(dr[9]);
+                Result._originalValues = Result.GetValues();
                 return Result;
             }
             catch (Exception err)
