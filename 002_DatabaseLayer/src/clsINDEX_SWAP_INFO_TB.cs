@@ -57,6 +57,8 @@ namespace DatabaseLayer
         private Boolean _FIXED_BDCSelectFlag;
         private string _FLOATING_INDEX_CD;
         private Boolean _FLOATING_INDEX_CDSelectFlag;
+        /// <summary>Values as last loaded or saved; Update finds the row by these.</summary>
+        private clsINDEX_SWAP_INFO_TB _original;
 
 
         public clsINDEX_SWAP_INFO_TB()
@@ -186,6 +188,21 @@ namespace DatabaseLayer
             AddParameter(dbCom, "@FIXED_DAYCOUNTER", FIXED_DAYCOUNTER);
             AddParameter(dbCom, "@FIXED_BDC", FIXED_BDC);
             AddParameter(dbCom, "@FLOATING_INDEX_CD", FLOATING_INDEX_CD);
+        }
+
+        private void AddOriginalParameters(System.Data.IDbCommand dbCom)
+        {
+            clsINDEX_SWAP_INFO_TB source = _original ?? this;
+            AddParameter(dbCom, "@OLD_SWAP_INDEX_CD", source._SWAP_INDEX_CD);
+            AddParameter(dbCom, "@OLD_FAMILIY", source._FAMILIY);
+            AddParameter(dbCom, "@OLD_MATURITY_TENOR", source._MATURITY_TENOR);
+            AddParameter(dbCom, "@OLD_SETTLEMENTDAYS", source._SETTLEMENTDAYS);
+            AddParameter(dbCom, "@OLD_CURR", source._CURR);
+            AddParameter(dbCom, "@OLD_FIXING_CALENDAR", source._FIXING_CALENDAR);
+            AddParameter(dbCom, "@OLD_FIXED_TENOR", source._FIXED_TENOR);
+            AddParameter(dbCom, "@OLD_FIXED_DAYCOUNTER", source._FIXED_DAYCOUNTER);
+            AddParameter(dbCom, "@OLD_FIXED_BDC", source._FIXED_BDC);
+            AddParameter(dbCom, "@OLD_FLOATING_INDEX_CD", source._FLOATING_INDEX_CD);
         }
 
         /// <summary>
@@ -345,6 +362,7 @@ namespace DatabaseLayer
                     _FIXED_DAYCOUNTER = Convert.ToInt32(row[7]);
                     _FIXED_BDC = Convert.ToInt32(row[8]);
                     _FLOATING_INDEX_CD = Convert.ToString(row[9]);
+                    _original = Clone();
                 }
                 return dt.Rows.Count;
 
@@ -418,13 +436,19 @@ namespace DatabaseLayer
             try
             {
                 string strUpdate;
-                // SET and WHERE share the same ten parameters. The statement therefore matches
-                // only rows already equal to the current values, and writes those same values
-                // back. Returns the number of rows matched.
-                strUpdate = "UPDATE INDEX_SWAP_INFO_TB SET SWAP_INDEX_CD = @SWAP_INDEX_CD,FAMILIY = @FAMILIY,MATURITY_TENOR = @MATURITY_TENOR,SETTLEMENTDAYS = @SETTLEMENTDAYS,CURR = @CURR,FIXING_CALENDAR = @FIXING_CALENDAR,FIXED_TENOR = @FIXED_TENOR,FIXED_DAYCOUNTER = @FIXED_DAYCOUNTER,FIXED_BDC = @FIXED_BDC,FLOATING_INDEX_CD = @FLOATING_INDEX_CD WHERE SWAP_INDEX_CD = @SWAP_INDEX_CD AND FAMILIY = @FAMILIY AND MATURITY_TENOR = @MATURITY_TENOR AND SETTLEMENTDAYS = @SETTLEMENTDAYS AND CURR = @CURR AND FIXING_CALENDAR = @FIXING_CALENDAR AND FIXED_TENOR = @FIXED_TENOR AND FIXED_DAYCOUNTER = @FIXED_DAYCOUNTER AND FIXED_BDC = @FIXED_BDC AND FLOATING_INDEX_CD = @FLOATING_INDEX_CD  ";
+                // SET takes the current values. WHERE matches the row by the values it had when
+                // last loaded or saved, or by the current values if never loaded. Returns the
+                // number of rows matched.
+                strUpdate = "UPDATE INDEX_SWAP_INFO_TB SET SWAP_INDEX_CD = @SWAP_INDEX_CD,FAMILIY = @FAMILIY,MATURITY_TENOR = @MATURITY_TENOR,SETTLEMENTDAYS = @SETTLEMENTDAYS,CURR = @CURR,FIXING_CALENDAR = @FIXING_CALENDAR,FIXED_TENOR = @FIXED_TENOR,FIXED_DAYCOUNTER = @FIXED_DAYCOUNTER,FIXED_BDC = @FIXED_BDC,FLOATING_INDEX_CD = @FLOATING_INDEX_CD WHERE SWAP_INDEX_CD = @OLD_SWAP_INDEX_CD AND FAMILIY = @OLD_FAMILIY AND MATURITY_TENOR = @OLD_MATURITY_TENOR AND SETTLEMENTDAYS = @OLD_SETTLEMENTDAYS AND CURR = @OLD_CURR AND FIXING_CALENDAR = @OLD_FIXING_CALENDAR AND FIXED_TENOR = @OLD_FIXED_TENOR AND FIXED_DAYCOUNTER = @OLD_FIXED_DAYCOUNTER AND FIXED_BDC = @OLD_FIXED_BDC AND FLOATING_INDEX_CD = @OLD_FLOATING_INDEX_CD  ";
                 System.Data.IDbCommand dbCom = ConnectionManager.get_dbcommand(strUpdate);
                 AddAllParameters(dbCom);
-                return dbCom.ExecuteNonQuery();
+                AddOriginalParameters(dbCom);
+                int count = dbCom.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _original = Clone();
+                }
+                return count;
             }
             catch (Exception ex)
             {
@@ -489,6 +513,7 @@ namespace DatabaseLayer
                 checkedData._FIXED_DAYCOUNTER = Convert.ToInt32(dr[7]);
                 checkedData._FIXED_BDC = Convert.ToInt32(dr[8]);
                 checkedData._FLOATING_INDEX_CD = Convert.ToString(dr[9]);
+                checkedData._original = checkedData.Clone();
                 return checkedData;
 
             }
