@@ -86,6 +86,14 @@ namespace DatabaseLayer
         /// </summary>
         private bool _BOOK_INQUIRYSelectFlag;
 
+        /// <summary>
+        ///  ロードまたは更新時点の値 (UPDATE の WHERE 条件用)
+        /// </summary>
+        private string _USER_IDOrg;
+        private int? _BOOK_CDOrg;
+        private string _BOOK_EDITINGOrg;
+        private string _BOOK_INQUIRYOrg;
+
         #endregion
 
         #region コンストラクター
@@ -197,6 +205,17 @@ namespace DatabaseLayer
             // as its number, 0 when never set.
             param.Value = value ?? string.Empty;
             cmd.Parameters.Add(param);
+        }
+
+        /// <summary>
+        ///  現在の値を UPDATE の WHERE 条件用に保持
+        /// </summary>
+        private void KeepOriginal()
+        {
+            _USER_IDOrg = _USER_ID;
+            _BOOK_CDOrg = _BOOK_CD;
+            _BOOK_EDITINGOrg = _BOOK_EDITING;
+            _BOOK_INQUIRYOrg = _BOOK_INQUIRY;
         }
 
         /// <summary>
@@ -314,6 +333,7 @@ namespace DatabaseLayer
                     _BOOK_CD = System.Convert.ToInt32(dr[1]);
                     _BOOK_EDITING = System.Convert.ToString(dr[2]);
                     _BOOK_INQUIRY = System.Convert.ToString(dr[3]);
+                    KeepOriginal();
                 }
 
                 return dt.Rows.Count;
@@ -385,17 +405,25 @@ namespace DatabaseLayer
         {
             try
             {
-                // SET and WHERE share the same four parameters, so matching rows are written with
-                // the values they already hold. The returned count is the number of rows equal on
-                // all four columns.
-                string sqlCmd = "UPDATE ITEM_BOOK_AUTHORITY_TB SET USER_ID = @USER_ID,BOOK_CD = @BOOK_CD,BOOK_EDITING = @BOOK_EDITING,BOOK_INQUIRY = @BOOK_INQUIRY WHERE USER_ID = @USER_ID AND BOOK_CD = @BOOK_CD AND BOOK_EDITING = @BOOK_EDITING AND BOOK_INQUIRY = @BOOK_INQUIRY  ";
+                // WHERE uses the values held when the row was last loaded or updated (the current
+                // values if never loaded). The returned count is the number of rows matched.
+                string sqlCmd = "UPDATE ITEM_BOOK_AUTHORITY_TB SET USER_ID = @USER_ID,BOOK_CD = @BOOK_CD,BOOK_EDITING = @BOOK_EDITING,BOOK_INQUIRY = @BOOK_INQUIRY WHERE USER_ID = @ORG_USER_ID AND BOOK_CD = @ORG_BOOK_CD AND BOOK_EDITING = @ORG_BOOK_EDITING AND BOOK_INQUIRY = @ORG_BOOK_INQUIRY  ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(sqlCmd);
                 AddParameter(cmd, "@USER_ID", USER_ID);
                 AddParameter(cmd, "@BOOK_CD", BOOK_CD);
                 AddParameter(cmd, "@BOOK_EDITING", BOOK_EDITING);
                 AddParameter(cmd, "@BOOK_INQUIRY", BOOK_INQUIRY);
-                return cmd.ExecuteNonQuery();
+                AddParameter(cmd, "@ORG_USER_ID", _USER_IDOrg ?? USER_ID);
+                AddParameter(cmd, "@ORG_BOOK_CD", _BOOK_CDOrg ?? BOOK_CD);
+                AddParameter(cmd, "@ORG_BOOK_EDITING", _BOOK_EDITINGOrg ?? BOOK_EDITING);
+                AddParameter(cmd, "@ORG_BOOK_INQUIRY", _BOOK_INQUIRYOrg ?? BOOK_INQUIRY);
+                int count = cmd.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    KeepOriginal();
+                }
+                return count;
             }
             catch (Exception ex)
             {
@@ -463,6 +491,7 @@ namespace DatabaseLayer
                 retTable._BOOK_CD = System.Convert.ToInt32(dr[1]);
                 retTable._BOOK_EDITING = System.Convert.ToString(dr[2]);
                 retTable._BOOK_INQUIRY = System.Convert.ToString(dr[3]);
+                retTable.KeepOriginal();
                 return retTable;
             }
             catch (Exception ex)
