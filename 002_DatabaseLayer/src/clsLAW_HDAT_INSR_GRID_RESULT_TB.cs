@@ -4,6 +4,7 @@ namespace DatabaseLayer
     using System.Collections.Generic;
     using System.Data;
     using System.ComponentModel;
+    using System.Globalization;
 
     /// <summary>
     /// Maps one row of LAW_HDAT_INSR_GRID_RESULT_TB. Setting a property both stores the value and
@@ -80,6 +81,8 @@ namespace DatabaseLayer
         bool _FEESelectFlag = false;
         double _CLAIM = default(double);
         bool _CLAIMSelectFlag = false;
+        // Values as last read from or written to the table; Update finds the stored row by them.
+        clsLAW_HDAT_INSR_GRID_RESULT_TB _original = null;
         /*==========================
             * プロパティ
             * ========================== */
@@ -227,7 +230,7 @@ namespace DatabaseLayer
 
         public string QuaryLog_ { get; set; }
 
-        private static void AddParameter(System.Data.IDbCommand command, string name, string value)
+        private static void AddParameter(System.Data.IDbCommand command, string name, object value)
         {
             System.Data.IDbDataParameter parameter = command.CreateParameter();
             parameter.ParameterName = name;
@@ -281,15 +284,15 @@ namespace DatabaseLayer
                 }
                 if ((this._UNDERLYING_VALUESelectFlag == true))
                 {
-                    Where = Where + " AND UNDERLYING_VALUE = '" + this._UNDERLYING_VALUE + "'";
+                    Where = Where + " AND UNDERLYING_VALUE = '" + this._UNDERLYING_VALUE.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if ((this._FEESelectFlag == true))
                 {
-                    Where = Where + " AND FEE = '" + this._FEE + "'";
+                    Where = Where + " AND FEE = '" + this._FEE.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if ((this._CLAIMSelectFlag == true))
                 {
-                    Where = Where + " AND CLAIM = '" + this._CLAIM + "'";
+                    Where = Where + " AND CLAIM = '" + this._CLAIM.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 System.Data.Common.DbDataAdapter adapter = ConnectionManager.get_adapter(SQL + Where);
                 // Parameters can only be added once the adapter has built its SelectCommand. Each
@@ -357,15 +360,15 @@ namespace DatabaseLayer
                 }
                 if ((this._UNDERLYING_VALUESelectFlag == true))
                 {
-                    Where = Where + " AND UNDERLYING_VALUE = '" + this._UNDERLYING_VALUE + "'";
+                    Where = Where + " AND UNDERLYING_VALUE = '" + this._UNDERLYING_VALUE.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if ((this._FEESelectFlag == true))
                 {
-                    Where = Where + " AND FEE = '" + this._FEE + "'";
+                    Where = Where + " AND FEE = '" + this._FEE.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if ((this._CLAIMSelectFlag == true))
                 {
-                    Where = Where + " AND CLAIM = '" + this._CLAIM + "'";
+                    Where = Where + " AND CLAIM = '" + this._CLAIM.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 System.Data.Common.DbDataAdapter adapter = ConnectionManager.get_adapter(SQL + Where);
                 if ((this._CALC_DTSelectFlag == true))
@@ -383,7 +386,7 @@ namespace DatabaseLayer
                 foreach (DataRow r in dt.Select())
                 {
                     this._CALC_DT = System.Convert.ToString((r[0]));
-                    this._POLICY_ID = System.Convert.ToInt32((r[1]));
+                    this._POLICY_ID = System.Convert.ToInt64((r[1]));
                     this._POLICY_TYP = System.Convert.ToInt32((r[2]));
                     this._REVISION_TYP = System.Convert.ToInt32((r[3]));
                     this._OPTION_TYP = System.Convert.ToInt32((r[4]));
@@ -392,6 +395,7 @@ namespace DatabaseLayer
                     this._UNDERLYING_VALUE = System.Convert.ToDouble((r[7]));
                     this._FEE = System.Convert.ToDouble((r[8]));
                     this._CLAIM = System.Convert.ToDouble((r[9]));
+                    this._original = this.Clone();
                 }
                 // The count lets the caller tell none, exactly one, or several matches apart.
                 return dt.Rows.Count;
@@ -421,9 +425,9 @@ namespace DatabaseLayer
                 SQL = SQL.Replace("@REVISION_TYP", "'" + this.REVISION_TYP + "'");
                 SQL = SQL.Replace("@OPTION_TYP", "'" + this.OPTION_TYP + "'");
                 SQL = SQL.Replace("@GRID_LOCATION", "'" + this.GRID_LOCATION + "'");
-                SQL = SQL.Replace("@UNDERLYING_VALUE", "'" + this.UNDERLYING_VALUE + "'");
-                SQL = SQL.Replace("@FEE", "'" + this.FEE + "'");
-                SQL = SQL.Replace("@CLAIM", "'" + this.CLAIM + "'");
+                SQL = SQL.Replace("@UNDERLYING_VALUE", "'" + this.UNDERLYING_VALUE.ToString(CultureInfo.InvariantCulture) + "'");
+                SQL = SQL.Replace("@FEE", "'" + this.FEE.ToString(CultureInfo.InvariantCulture) + "'");
+                SQL = SQL.Replace("@CLAIM", "'" + this.CLAIM.ToString(CultureInfo.InvariantCulture) + "'");
                 System.Data.IDbCommand idb = ConnectionManager.get_dbcommand(SQL);
                 AddParameter(idb, "@CALC_DT", this.CALC_DT);
                 AddParameter(idb, "@UNDERLYING_ID", this.UNDERLYING_ID);
@@ -453,7 +457,7 @@ namespace DatabaseLayer
                 // PropertyChanged for each. A later Select on this instance then filters on every
                 // column.
                 this.CALC_DT = values[0];
-                this.POLICY_ID = System.Convert.ToInt32(values[1]);
+                this.POLICY_ID = System.Convert.ToInt64(values[1]);
                 this.POLICY_TYP = System.Convert.ToInt32(values[2]);
                 this.REVISION_TYP = System.Convert.ToInt32(values[3]);
                 this.OPTION_TYP = System.Convert.ToInt32(values[4]);
@@ -480,21 +484,37 @@ namespace DatabaseLayer
             {
                 string SQL;
                 // Every column is compared, so the count returned by ExecuteNonQuery is the number
-                // of rows whose ten values all equal the current fields. SET and WHERE both take
-                // their values from those same fields.
-                SQL = "UPDATE LAW_HDAT_INSR_GRID_RESULT_TB SET CALC_DT = @CALC_DT,POLICY_ID = @POLICY_ID,POLICY_TYP = @POLICY_TYP,REVISION_TYP = @REVISION_TYP,OPTION_TYP = @OPTION_TYP,GRID_LOCATION = @GRID_LOCATION,UNDERLYING_ID = @UNDERLYING_ID,UNDERLYING_VALUE = @UNDERLYING_VALUE,FEE = @FEE,CLAIM = @CLAIM WHERE CALC_DT = @CALC_DT AND POLICY_ID = @POLICY_ID AND POLICY_TYP = @POLICY_TYP AND REVISION_TYP = @REVISION_TYP AND OPTION_TYP = @OPTION_TYP AND GRID_LOCATION = @GRID_LOCATION AND UNDERLYING_ID = @UNDERLYING_ID AND UNDERLYING_VALUE = @UNDERLYING_VALUE AND FEE = @FEE AND CLAIM = @CLAIM  ";
+                // of rows whose ten values all equal the values last read or written (the current
+                // fields when none were). SET takes the current fields.
+                SQL = "UPDATE LAW_HDAT_INSR_GRID_RESULT_TB SET CALC_DT = @CALC_DT,POLICY_ID = @POLICY_ID,POLICY_TYP = @POLICY_TYP,REVISION_TYP = @REVISION_TYP,OPTION_TYP = @OPTION_TYP,GRID_LOCATION = @GRID_LOCATION,UNDERLYING_ID = @UNDERLYING_ID,UNDERLYING_VALUE = @UNDERLYING_VALUE,FEE = @FEE,CLAIM = @CLAIM WHERE CALC_DT = @ORG_CALC_DT AND POLICY_ID = @ORG_POLICY_ID AND POLICY_TYP = @ORG_POLICY_TYP AND REVISION_TYP = @ORG_REVISION_TYP AND OPTION_TYP = @ORG_OPTION_TYP AND GRID_LOCATION = @ORG_GRID_LOCATION AND UNDERLYING_ID = @ORG_UNDERLYING_ID AND UNDERLYING_VALUE = @ORG_UNDERLYING_VALUE AND FEE = @ORG_FEE AND CLAIM = @ORG_CLAIM  ";
                 SQL = SQL.Replace("@POLICY_ID", "'" + this.POLICY_ID + "'");
                 SQL = SQL.Replace("@POLICY_TYP", "'" + this.POLICY_TYP + "'");
                 SQL = SQL.Replace("@REVISION_TYP", "'" + this.REVISION_TYP + "'");
                 SQL = SQL.Replace("@OPTION_TYP", "'" + this.OPTION_TYP + "'");
                 SQL = SQL.Replace("@GRID_LOCATION", "'" + this.GRID_LOCATION + "'");
-                SQL = SQL.Replace("@UNDERLYING_VALUE", "'" + this.UNDERLYING_VALUE + "'");
-                SQL = SQL.Replace("@FEE", "'" + this.FEE + "'");
-                SQL = SQL.Replace("@CLAIM", "'" + this.CLAIM + "'");
+                SQL = SQL.Replace("@UNDERLYING_VALUE", "'" + this.UNDERLYING_VALUE.ToString(CultureInfo.InvariantCulture) + "'");
+                SQL = SQL.Replace("@FEE", "'" + this.FEE.ToString(CultureInfo.InvariantCulture) + "'");
+                SQL = SQL.Replace("@CLAIM", "'" + this.CLAIM.ToString(CultureInfo.InvariantCulture) + "'");
                 System.Data.IDbCommand idb = ConnectionManager.get_dbcommand(SQL);
                 AddParameter(idb, "@CALC_DT", this.CALC_DT);
                 AddParameter(idb, "@UNDERLYING_ID", this.UNDERLYING_ID);
-                return idb.ExecuteNonQuery();
+                clsLAW_HDAT_INSR_GRID_RESULT_TB original = this._original ?? this;
+                AddParameter(idb, "@ORG_CALC_DT", original._CALC_DT);
+                AddParameter(idb, "@ORG_POLICY_ID", original._POLICY_ID);
+                AddParameter(idb, "@ORG_POLICY_TYP", original._POLICY_TYP);
+                AddParameter(idb, "@ORG_REVISION_TYP", original._REVISION_TYP);
+                AddParameter(idb, "@ORG_OPTION_TYP", original._OPTION_TYP);
+                AddParameter(idb, "@ORG_GRID_LOCATION", original._GRID_LOCATION);
+                AddParameter(idb, "@ORG_UNDERLYING_ID", original._UNDERLYING_ID);
+                AddParameter(idb, "@ORG_UNDERLYING_VALUE", original._UNDERLYING_VALUE);
+                AddParameter(idb, "@ORG_FEE", original._FEE);
+                AddParameter(idb, "@ORG_CLAIM", original._CLAIM);
+                int count = idb.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    this._original = this.Clone();
+                }
+                return count;
             }
             catch (Exception ex)
             {
@@ -519,9 +539,9 @@ namespace DatabaseLayer
                 SQL = SQL.Replace("@REVISION_TYP", "'" + this.REVISION_TYP + "'");
                 SQL = SQL.Replace("@OPTION_TYP", "'" + this.OPTION_TYP + "'");
                 SQL = SQL.Replace("@GRID_LOCATION", "'" + this.GRID_LOCATION + "'");
-                SQL = SQL.Replace("@UNDERLYING_VALUE", "'" + this.UNDERLYING_VALUE + "'");
-                SQL = SQL.Replace("@FEE", "'" + this.FEE + "'");
-                SQL = SQL.Replace("@CLAIM", "'" + this.CLAIM + "'");
+                SQL = SQL.Replace("@UNDERLYING_VALUE", "'" + this.UNDERLYING_VALUE.ToString(CultureInfo.InvariantCulture) + "'");
+                SQL = SQL.Replace("@FEE", "'" + this.FEE.ToString(CultureInfo.InvariantCulture) + "'");
+                SQL = SQL.Replace("@CLAIM", "'" + this.CLAIM.ToString(CultureInfo.InvariantCulture) + "'");
                 System.Data.IDbCommand idb = ConnectionManager.get_dbcommand(SQL);
                 AddParameter(idb, "@CALC_DT", this.CALC_DT);
                 AddParameter(idb, "@UNDERLYING_ID", this.UNDERLYING_ID);
@@ -567,7 +587,7 @@ namespace DatabaseLayer
                 // whole table until a property is set.
                 clsLAW_HDAT_INSR_GRID_RESULT_TB clsLAW_HDAT_INSR_GRID_RESULT_TB = new clsLAW_HDAT_INSR_GRID_RESULT_TB();
                 clsLAW_HDAT_INSR_GRID_RESULT_TB._CALC_DT = System.Convert.ToString((dr[0]));
-                clsLAW_HDAT_INSR_GRID_RESULT_TB._POLICY_ID = System.Convert.ToInt32((dr[1]));
+                clsLAW_HDAT_INSR_GRID_RESULT_TB._POLICY_ID = System.Convert.ToInt64((dr[1]));
                 clsLAW_HDAT_INSR_GRID_RESULT_TB._POLICY_TYP = System.Convert.ToInt32((dr[2]));
                 clsLAW_HDAT_INSR_GRID_RESULT_TB._REVISION_TYP = System.Convert.ToInt32((dr[3]));
                 clsLAW_HDAT_INSR_GRID_RESULT_TB._OPTION_TYP = System.Convert.ToInt32((dr[4]));
@@ -576,6 +596,7 @@ namespace DatabaseLayer
                 clsLAW_HDAT_INSR_GRID_RESULT_TB._UNDERLYING_VALUE = System.Convert.ToDouble((dr[7]));
                 clsLAW_HDAT_INSR_GRID_RESULT_TB._FEE = System.Convert.ToDouble((dr[8]));
                 clsLAW_HDAT_INSR_GRID_RESULT_TB._CLAIM = System.Convert.ToDouble((dr[9]));
+                clsLAW_HDAT_INSR_GRID_RESULT_TB._original = clsLAW_HDAT_INSR_GRID_RESULT_TB.Clone();
                 return clsLAW_HDAT_INSR_GRID_RESULT_TB;
             }
             catch (Exception ex)
