@@ -66,6 +66,15 @@ namespace DatabaseLayer
         private string _END_DT;
         private bool _END_DTSelectFlag;
 
+        // Column values as last read from or written to the table; Update locates the stored row
+        // by these. They stay null until then.
+        private string _ORG_COUNTRY_NM;
+        private int? _ORG_COUNTRY_TYP;
+        private string _ORG_HOLIDAY_DT;
+        private string _ORG_HOLIDAY_NM;
+        private string _ORG_START_DT;
+        private string _ORG_END_DT;
+
         public string COUNTRY_NM
         {
             get { return _COUNTRY_NM; }
@@ -160,6 +169,16 @@ namespace DatabaseLayer
             {
                 AddParameter(cmd, "@END_DT", _END_DT);
             }
+        }
+
+        private void KeepOriginal()
+        {
+            _ORG_COUNTRY_NM = _COUNTRY_NM;
+            _ORG_COUNTRY_TYP = _COUNTRY_TYP;
+            _ORG_HOLIDAY_DT = _HOLIDAY_DT;
+            _ORG_HOLIDAY_NM = _HOLIDAY_NM;
+            _ORG_START_DT = _START_DT;
+            _ORG_END_DT = _END_DT;
         }
 
         private void AddAllParameters(IDbCommand cmd)
@@ -306,6 +325,7 @@ namespace DatabaseLayer
                     _HOLIDAY_NM = Convert.ToString(dr[3]);
                     _START_DT = Convert.ToString(dr[4]);
                     _END_DT = Convert.ToString(dr[5]);
+                    KeepOriginal();
                 }
             }
             catch (Exception ex)
@@ -372,13 +392,25 @@ namespace DatabaseLayer
             try
             {
 
-                // The SET and WHERE clauses draw on the same six parameters. The return value is
-                // the number of affected rows.
-                string strSql = "UPDATE LORVIVIO_CALENDAR_TB SET COUNTRY_NM = @COUNTRY_NM,COUNTRY_TYP = @COUNTRY_TYP,HOLIDAY_DT = @HOLIDAY_DT,HOLIDAY_NM = @HOLIDAY_NM,START_DT = @START_DT,END_DT = @END_DT WHERE COUNTRY_NM = @COUNTRY_NM AND COUNTRY_TYP = @COUNTRY_TYP AND HOLIDAY_DT = @HOLIDAY_DT AND HOLIDAY_NM = @HOLIDAY_NM AND START_DT = @START_DT AND END_DT = @END_DT  ";
+                // The SET clause takes the current values and the WHERE clause the values last read
+                // or written, or the current ones when none were. The return value is the number
+                // of affected rows.
+                string strSql = "UPDATE LORVIVIO_CALENDAR_TB SET COUNTRY_NM = @COUNTRY_NM,COUNTRY_TYP = @COUNTRY_TYP,HOLIDAY_DT = @HOLIDAY_DT,HOLIDAY_NM = @HOLIDAY_NM,START_DT = @START_DT,END_DT = @END_DT WHERE COUNTRY_NM = @ORG_COUNTRY_NM AND COUNTRY_TYP = @ORG_COUNTRY_TYP AND HOLIDAY_DT = @ORG_HOLIDAY_DT AND HOLIDAY_NM = @ORG_HOLIDAY_NM AND START_DT = @ORG_START_DT AND END_DT = @ORG_END_DT  ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(strSql);
                 AddAllParameters(cmd);
-                return cmd.ExecuteNonQuery();
+                AddParameter(cmd, "@ORG_COUNTRY_NM", _ORG_COUNTRY_NM ?? COUNTRY_NM);
+                AddParameter(cmd, "@ORG_COUNTRY_TYP", _ORG_COUNTRY_TYP ?? COUNTRY_TYP);
+                AddParameter(cmd, "@ORG_HOLIDAY_DT", _ORG_HOLIDAY_DT ?? HOLIDAY_DT);
+                AddParameter(cmd, "@ORG_HOLIDAY_NM", _ORG_HOLIDAY_NM ?? HOLIDAY_NM);
+                AddParameter(cmd, "@ORG_START_DT", _ORG_START_DT ?? START_DT);
+                AddParameter(cmd, "@ORG_END_DT", _ORG_END_DT ?? END_DT);
+                int nCount = cmd.ExecuteNonQuery();
+                if (nCount > 0)
+                {
+                    KeepOriginal();
+                }
+                return nCount;
             }
             catch (Exception ex)
             {
@@ -439,6 +471,7 @@ namespace DatabaseLayer
                 oLORVIVIO_CALENDAR_TB._HOLIDAY_NM = Convert.ToString(dr[3]);
                 oLORVIVIO_CALENDAR_TB._START_DT = Convert.ToString(dr[4]);
                 oLORVIVIO_CALENDAR_TB._END_DT = Convert.ToString(dr[5]);
+                oLORVIVIO_CALENDAR_TB.KeepOriginal();
 
                 return oLORVIVIO_CALENDAR_TB;
             }
