@@ -221,6 +221,8 @@ namespace DatabaseLayer
             }
         }
         public String QuaryLog_ { get; set; }
+        // Values as last read from the table; Update locates the row by them.
+        private clsLORVIVIO_CASH_INSTOCK_TB _original;
 
 
         public clsLORVIVIO_CASH_INSTOCK_TB()
@@ -332,6 +334,7 @@ namespace DatabaseLayer
                     this._IN_OUT = System.Convert.ToInt32(dr[9]);
                     this._CASHFLOW_DOMESTIC = System.Convert.ToDouble(dr[10]);
                     this._CASHFLOW = System.Convert.ToDouble(dr[11]);
+                    this._original = this.Clone();
                 }
                 count_ = dt.Rows.Count;
             }
@@ -416,7 +419,7 @@ namespace DatabaseLayer
 
         /// <summary>
         /// Returns the number of affected rows. A row is matched only when all twelve columns equal
-        /// the current property values.
+        /// the values last read from the table, or the current property values when none were read.
         /// </summary>
         public int Update()
         {
@@ -424,7 +427,8 @@ namespace DatabaseLayer
             {
                 String sql;
 
-                sql = "UPDATE LORVIVIO_CASH_INSTOCK_TB SET NOTIONAL = @NOTIONAL,CASHFLOW_DT = @CASHFLOW_DT,CASHFLOW_TYP = @CASHFLOW_TYP,BOOK_CD = @BOOK_CD,CURR = @CURR,SEQ = @SEQ,CASH_MAST_ID = @CASH_MAST_ID,INSTRUMENT_ID = @INSTRUMENT_ID,INSTRUMENT_TYP = @INSTRUMENT_TYP,IN_OUT = @IN_OUT,CASHFLOW_DOMESTIC = @CASHFLOW_DOMESTIC,CASHFLOW = @CASHFLOW WHERE NOTIONAL = @NOTIONAL AND CASHFLOW_DT = @CASHFLOW_DT AND CASHFLOW_TYP = @CASHFLOW_TYP AND BOOK_CD = @BOOK_CD AND CURR = @CURR AND SEQ = @SEQ AND CASH_MAST_ID = @CASH_MAST_ID AND INSTRUMENT_ID = @INSTRUMENT_ID AND INSTRUMENT_TYP = @INSTRUMENT_TYP AND IN_OUT = @IN_OUT AND CASHFLOW_DOMESTIC = @CASHFLOW_DOMESTIC AND CASHFLOW = @CASHFLOW  ";
+                sql = "UPDATE LORVIVIO_CASH_INSTOCK_TB SET NOTIONAL = @NOTIONAL,CASHFLOW_DT = @CASHFLOW_DT,CASHFLOW_TYP = @CASHFLOW_TYP,BOOK_CD = @BOOK_CD,CURR = @CURR,SEQ = @SEQ,CASH_MAST_ID = @CASH_MAST_ID,INSTRUMENT_ID = @INSTRUMENT_ID,INSTRUMENT_TYP = @INSTRUMENT_TYP,IN_OUT = @IN_OUT,CASHFLOW_DOMESTIC = @CASHFLOW_DOMESTIC,CASHFLOW = @CASHFLOW WHERE NOTIONAL = @O_NOTIONAL AND CASHFLOW_DT = @O_CASHFLOW_DT AND CASHFLOW_TYP = @O_CASHFLOW_TYP AND BOOK_CD = @O_BOOK_CD AND CURR = @O_CURR AND SEQ = @O_SEQ AND CASH_MAST_ID = @O_CASH_MAST_ID AND INSTRUMENT_ID = @O_INSTRUMENT_ID AND INSTRUMENT_TYP = @O_INSTRUMENT_TYP AND IN_OUT = @O_IN_OUT AND CASHFLOW_DOMESTIC = @O_CASHFLOW_DOMESTIC AND CASHFLOW = @O_CASHFLOW  ";
+                clsLORVIVIO_CASH_INSTOCK_TB o = this._original ?? this;
 
                 System.Data.IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
                 AddParameter(cmd, "@NOTIONAL", this.NOTIONAL);
@@ -439,7 +443,21 @@ namespace DatabaseLayer
                 AddParameter(cmd, "@IN_OUT", this.IN_OUT);
                 AddParameter(cmd, "@CASHFLOW_DOMESTIC", this.CASHFLOW_DOMESTIC);
                 AddParameter(cmd, "@CASHFLOW", this.CASHFLOW);
-                return cmd.ExecuteNonQuery();
+                AddParameter(cmd, "@O_NOTIONAL", o._NOTIONAL);
+                AddParameter(cmd, "@O_CASHFLOW_DT", o._CASHFLOW_DT);
+                AddParameter(cmd, "@O_CASHFLOW_TYP", o._CASHFLOW_TYP);
+                AddParameter(cmd, "@O_BOOK_CD", o._BOOK_CD);
+                AddParameter(cmd, "@O_CURR", o._CURR);
+                AddParameter(cmd, "@O_SEQ", o._SEQ);
+                AddParameter(cmd, "@O_CASH_MAST_ID", o._CASH_MAST_ID);
+                AddParameter(cmd, "@O_INSTRUMENT_ID", o._INSTRUMENT_ID);
+                AddParameter(cmd, "@O_INSTRUMENT_TYP", o._INSTRUMENT_TYP);
+                AddParameter(cmd, "@O_IN_OUT", o._IN_OUT);
+                AddParameter(cmd, "@O_CASHFLOW_DOMESTIC", o._CASHFLOW_DOMESTIC);
+                AddParameter(cmd, "@O_CASHFLOW", o._CASHFLOW);
+                int affected = cmd.ExecuteNonQuery();
+                if (affected > 0) this._original = this.Clone();
+                return affected;
             }
             catch (Exception e)
             {
@@ -523,6 +541,7 @@ namespace DatabaseLayer
                 addClass._IN_OUT = System.Convert.ToInt32(dr[9]);
                 addClass._CASHFLOW_DOMESTIC = System.Convert.ToDouble(dr[10]);
                 addClass._CASHFLOW = System.Convert.ToDouble(dr[11]);
+                addClass._original = addClass.Clone();
 
                 return addClass;
             }
