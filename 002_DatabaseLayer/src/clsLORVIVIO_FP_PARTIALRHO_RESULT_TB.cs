@@ -74,6 +74,9 @@ namespace DatabaseLayer
 
         private int _CALCULATE_TYP;
         private bool _CALCULATE_TYPSelectFlag;
+
+        // Values as last read from or written to the table; Update finds the stored row by them.
+        private clsLORVIVIO_FP_PARTIALRHO_RESULT_TB _original;
         #region Property
 
         public string FP_PARTIALRHO_RESULT_ID
@@ -478,6 +481,7 @@ namespace DatabaseLayer
                     _CALCULATED_FLAG = Convert.ToInt32(dr1[11]);
                     _CALCULATED_TIME = Convert.ToString(dr1[12]);
                     _CALCULATE_TYP = Convert.ToInt32(dr1[13]);
+                    _original = Clone();
                 }
                 // The select flags are left untouched, so calling this again applies the same
                 // filter.
@@ -554,9 +558,9 @@ namespace DatabaseLayer
         }
 
         /// <summary>
-        /// Returns the number of rows affected. The SET list and the WHERE clause use the same 14
-        /// parameters, so a row is touched only when all 14 columns equal the current values. The
-        /// Float columns are compared by exact equality.
+        /// Returns the number of rows affected. The SET list takes the current values. A row is
+        /// touched only when all 14 columns equal the values last read or written (the current
+        /// values when none were). The Float columns are compared by exact equality.
         /// </summary>
         public int Update()
         {
@@ -580,25 +584,45 @@ namespace DatabaseLayer
                             "CALCULATED_TIME = @CALCULATED_TIME," +
                             "CALCULATE_TYP = @CALCULATE_TYP" +
                             " WHERE " +
-                            "FP_PARTIALRHO_RESULT_ID = @FP_PARTIALRHO_RESULT_ID AND "+
-                            "CALC_DT = @CALC_DT AND "+
-                            "INSTRUMENT_ID = @INSTRUMENT_ID AND "+
-                            "INSTRUMENT_TYP = @INSTRUMENT_TYP AND "+
-                            "UNDERLYING_ID = @UNDERLYING_ID AND "+
-                            "UNDERLYING_VALUE = @UNDERLYING_VALUE AND "+
-                            "PAY_REC = @PAY_REC AND "+
-                            "SEQ = @SEQ AND "+
-                            "TENOR = @TENOR AND "+
-                            "RHO = @RHO AND "+
-                            "CALC_PRICE = @CALC_PRICE AND "+
-                            "CALCULATED_FLAG = @CALCULATED_FLAG AND "+
-                            "CALCULATED_TIME = @CALCULATED_TIME AND "+
-                            "CALCULATE_TYP = @CALCULATE_TYP " +
+                            "FP_PARTIALRHO_RESULT_ID = @ORG_FP_PARTIALRHO_RESULT_ID AND "+
+                            "CALC_DT = @ORG_CALC_DT AND "+
+                            "INSTRUMENT_ID = @ORG_INSTRUMENT_ID AND "+
+                            "INSTRUMENT_TYP = @ORG_INSTRUMENT_TYP AND "+
+                            "UNDERLYING_ID = @ORG_UNDERLYING_ID AND "+
+                            "UNDERLYING_VALUE = @ORG_UNDERLYING_VALUE AND "+
+                            "PAY_REC = @ORG_PAY_REC AND "+
+                            "SEQ = @ORG_SEQ AND "+
+                            "TENOR = @ORG_TENOR AND "+
+                            "RHO = @ORG_RHO AND "+
+                            "CALC_PRICE = @ORG_CALC_PRICE AND "+
+                            "CALCULATED_FLAG = @ORG_CALCULATED_FLAG AND "+
+                            "CALCULATED_TIME = @ORG_CALCULATED_TIME AND "+
+                            "CALCULATE_TYP = @ORG_CALCULATE_TYP " +
                             " ";
                 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
                 AddAllParameters(cmd);
-                return cmd.ExecuteNonQuery();
+                clsLORVIVIO_FP_PARTIALRHO_RESULT_TB original = _original ?? this;
+                AddParameter(cmd, "@ORG_FP_PARTIALRHO_RESULT_ID", original._FP_PARTIALRHO_RESULT_ID);
+                AddParameter(cmd, "@ORG_CALC_DT", original._CALC_DT);
+                AddParameter(cmd, "@ORG_INSTRUMENT_ID", original._INSTRUMENT_ID);
+                AddParameter(cmd, "@ORG_INSTRUMENT_TYP", original._INSTRUMENT_TYP);
+                AddParameter(cmd, "@ORG_UNDERLYING_ID", original._UNDERLYING_ID);
+                AddParameter(cmd, "@ORG_UNDERLYING_VALUE", original._UNDERLYING_VALUE);
+                AddParameter(cmd, "@ORG_PAY_REC", original._PAY_REC);
+                AddParameter(cmd, "@ORG_SEQ", original._SEQ);
+                AddParameter(cmd, "@ORG_TENOR", original._TENOR);
+                AddParameter(cmd, "@ORG_RHO", original._RHO);
+                AddParameter(cmd, "@ORG_CALC_PRICE", original._CALC_PRICE);
+                AddParameter(cmd, "@ORG_CALCULATED_FLAG", original._CALCULATED_FLAG);
+                AddParameter(cmd, "@ORG_CALCULATED_TIME", original._CALCULATED_TIME);
+                AddParameter(cmd, "@ORG_CALCULATE_TYP", original._CALCULATE_TYP);
+                int count = cmd.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _original = Clone();
+                }
+                return count;
             }
             catch (Exception ex)
             {
@@ -684,6 +708,7 @@ namespace DatabaseLayer
                 clsLORVIVIO_FP_PARTIALRHO_RESULT_TB._CALCULATED_FLAG = Convert.ToInt32(dr[11]);
                 clsLORVIVIO_FP_PARTIALRHO_RESULT_TB._CALCULATED_TIME = Convert.ToString(dr[12]);
                 clsLORVIVIO_FP_PARTIALRHO_RESULT_TB._CALCULATE_TYP = Convert.ToInt32(dr[13]);
+                clsLORVIVIO_FP_PARTIALRHO_RESULT_TB._original = clsLORVIVIO_FP_PARTIALRHO_RESULT_TB.Clone();
                 return clsLORVIVIO_FP_PARTIALRHO_RESULT_TB;
             }
             catch (Exception ex)
@@ -777,14 +802,15 @@ namespace DatabaseLayer
             }
         }
         /// <summary>
-        /// Removes every row in LORVIVIO_FP_GREEKRESULT_TB for the given instrument, on all calculation
-        /// dates. A null instID is sent as ''. It returns true even when nothing was deleted.
+        /// Removes every row in LORVIVIO_FP_PARTIALRHO_RESULT_TB for the given instrument, on all
+        /// calculation dates. A null instID is sent as ''. It returns true even when nothing was
+        /// deleted.
         /// </summary>
         public bool DeleteInst(string instID)
         {
             try
             {
-                string sql = "DELETE FROM LORVIVIO_FP_GREEKRESULT_TB WHERE INSTRUMENT_ID = @INSTRUMENT_ID";
+                string sql = "DELETE FROM LORVIVIO_FP_PARTIALRHO_RESULT_TB WHERE INSTRUMENT_ID = @INSTRUMENT_ID";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
                 AddParameter(cmd, "@INSTRUMENT_ID", instID);
@@ -798,14 +824,14 @@ namespace DatabaseLayer
             }
         }
         /// <summary>
-        /// Removes rows in LORVIVIO_FP_GREEKRESULT_TB matching both the date string and the instrument.
-        /// The date is compared as text, so it must be written exactly as stored.
+        /// Removes rows in LORVIVIO_FP_PARTIALRHO_RESULT_TB matching both the date string and the
+        /// instrument. The date is compared as text, so it must be written exactly as stored.
         /// </summary>
         public bool DeleteInstDate(string calcDateStr, string instID)
         {
             try
             {
-                string sql = "DELETE FROM LORVIVIO_FP_GREEKRESULT_TB WHERE CALC_DT = @CALC_DT AND INSTRUMENT_ID = @INSTRUMENT_ID ";
+                string sql = "DELETE FROM LORVIVIO_FP_PARTIALRHO_RESULT_TB WHERE CALC_DT = @CALC_DT AND INSTRUMENT_ID = @INSTRUMENT_ID ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
                 AddParameter(cmd, "@CALC_DT", calcDateStr);
