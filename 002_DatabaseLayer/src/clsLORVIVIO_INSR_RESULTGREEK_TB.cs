@@ -6,6 +6,7 @@ namespace DatabaseLayer{
   using System.ComponentModel;
   using System.Data.SQLite;
   using System.Data.OleDb;
+  using System.Text.RegularExpressions;
 	
   
 	
@@ -87,10 +88,28 @@ namespace DatabaseLayer{
       get { return _CALCPRICE; }
       set { _CALCPRICESelectFlag = true;_CALCPRICE = value; RaisePropertyChangedEvent("CALCPRICE");}
     }
+    // Values as last read from or written to the table; Update finds the stored row by them.
+    private clsLORVIVIO_INSR_RESULTGREEK_TB _original;
     
 
     private static string EscapeSql(string value){
       return value == null ? null : value.Replace("'", "''");
+    }
+
+    private string ParamValue(string name){
+      switch(name){
+        case "CALC_DT": return CALC_DT;
+        case "POLICY_ID": return POLICY_ID;
+        case "POLICY_TYP": return POLICY_TYP;
+        case "OPTION_TYP": return OPTION_TYP;
+        case "UNDERLYING_ID": return UNDERLYING_ID;
+        case "SEQ": return SEQ;
+        case "DELTA": return DELTA;
+        case "GAMMA": return GAMMA;
+        case "VEGA": return VEGA;
+        case "CALCPRICE": return CALCPRICE;
+        default: return null;
+      }
     }
     
     #region Basic
@@ -188,6 +207,7 @@ namespace DatabaseLayer{
         _GAMMA =  Convert.ToString(dr[7]);
         _VEGA =  Convert.ToString(dr[8]);
         _CALCPRICE =  Convert.ToString(dr[9]);
+        _original = Clone();
         }
         return dt.Rows.Count;
       }catch (Exception e){
@@ -206,16 +226,7 @@ namespace DatabaseLayer{
         sql += " ( ";  
         sql += "@CALC_DT,@POLICY_ID,@POLICY_TYP,@OPTION_TYP,@UNDERLYING_ID,@SEQ,@DELTA,@GAMMA,@VEGA,@CALCPRICE";
         sql += " ) ";
-        sql = sql.Replace("@CALC_DT","'" + EscapeSql(CALC_DT) + "'");
-        sql = sql.Replace("@POLICY_ID","'" + EscapeSql(POLICY_ID) + "'");
-        sql = sql.Replace("@POLICY_TYP","'" + EscapeSql(POLICY_TYP) + "'");
-        sql = sql.Replace("@OPTION_TYP","'" + EscapeSql(OPTION_TYP) + "'");
-        sql = sql.Replace("@UNDERLYING_ID","'" + EscapeSql(UNDERLYING_ID) + "'");
-        sql = sql.Replace("@SEQ","'" + EscapeSql(SEQ) + "'");
-        sql = sql.Replace("@DELTA","'" + EscapeSql(DELTA) + "'");
-        sql = sql.Replace("@GAMMA","'" + EscapeSql(GAMMA) + "'");
-        sql = sql.Replace("@VEGA","'" + EscapeSql(VEGA) + "'");
-        sql = sql.Replace("@CALCPRICE","'" + EscapeSql(CALCPRICE) + "'");
+        sql = Regex.Replace(sql, "@(CALC_DT|POLICY_ID|POLICY_TYP|OPTION_TYP|UNDERLYING_ID|SEQ|DELTA|GAMMA|VEGA|CALCPRICE)", m => "'" + EscapeSql(ParamValue(m.Groups[1].Value)) + "'");
         var command = ConnectionManager.get_dbcommand(sql);
         command.ExecuteNonQuery();
         return true;
@@ -251,19 +262,16 @@ namespace DatabaseLayer{
         sql  = "UPDATE LORVIVIO_INSR_RESULTGREEK_TB SET ";; 
         sql +=  "CALC_DT = @CALC_DT" +  "," +  "POLICY_ID = @POLICY_ID" +  "," +  "POLICY_TYP = @POLICY_TYP" +  "," +  "OPTION_TYP = @OPTION_TYP" +  "," +  "UNDERLYING_ID = @UNDERLYING_ID" +  "," +  "SEQ = @SEQ" +  "," +  "DELTA = @DELTA" +  "," +  "GAMMA = @GAMMA" +  "," +  "VEGA = @VEGA" +  "," +  "CALCPRICE = @CALCPRICE"; 
         sql += " WHERE "; 
-        sql += @"CALC_DT = @CALC_DT AND POLICY_ID = @POLICY_ID AND POLICY_TYP = @POLICY_TYP AND OPTION_TYP = @OPTION_TYP AND UNDERLYING_ID = @UNDERLYING_ID AND SEQ = @SEQ AND DELTA = @DELTA AND GAMMA = @GAMMA AND VEGA = @VEGA AND CALCPRICE = @CALCPRICE "; 
-        sql = sql.Replace("@CALC_DT","'" + EscapeSql(CALC_DT) + "'");
-        sql = sql.Replace("@POLICY_ID","'" + EscapeSql(POLICY_ID) + "'");
-        sql = sql.Replace("@POLICY_TYP","'" + EscapeSql(POLICY_TYP) + "'");
-        sql = sql.Replace("@OPTION_TYP","'" + EscapeSql(OPTION_TYP) + "'");
-        sql = sql.Replace("@UNDERLYING_ID","'" + EscapeSql(UNDERLYING_ID) + "'");
-        sql = sql.Replace("@SEQ","'" + EscapeSql(SEQ) + "'");
-        sql = sql.Replace("@DELTA","'" + EscapeSql(DELTA) + "'");
-        sql = sql.Replace("@GAMMA","'" + EscapeSql(GAMMA) + "'");
-        sql = sql.Replace("@VEGA","'" + EscapeSql(VEGA) + "'");
-        sql = sql.Replace("@CALCPRICE","'" + EscapeSql(CALCPRICE) + "'");
+        sql += @"CALC_DT = @ORG_CALC_DT AND POLICY_ID = @ORG_POLICY_ID AND POLICY_TYP = @ORG_POLICY_TYP AND OPTION_TYP = @ORG_OPTION_TYP AND UNDERLYING_ID = @ORG_UNDERLYING_ID AND SEQ = @ORG_SEQ AND DELTA = @ORG_DELTA AND GAMMA = @ORG_GAMMA AND VEGA = @ORG_VEGA AND CALCPRICE = @ORG_CALCPRICE "; 
+        // @ORG_ names take the values last read or written, or the current ones when none were.
+        var original = _original ?? this;
+        sql = Regex.Replace(sql, "@(ORG_)?(CALC_DT|POLICY_ID|POLICY_TYP|OPTION_TYP|UNDERLYING_ID|SEQ|DELTA|GAMMA|VEGA|CALCPRICE)", m => "'" + EscapeSql((m.Groups[1].Success ? original : this).ParamValue(m.Groups[2].Value)) + "'");
         var command = ConnectionManager.get_dbcommand(sql);
-        return command.ExecuteNonQuery();
+        int count = command.ExecuteNonQuery();
+        if (count > 0){
+          _original = Clone();
+        }
+        return count;
       }catch (Exception e){
         throw new Exception(e.Message); 
       }
@@ -275,16 +283,7 @@ namespace DatabaseLayer{
         sql  = "DELETE FROM LORVIVIO_INSR_RESULTGREEK_TB ";; 
         sql += " WHERE "; 
         sql += @"CALC_DT = @CALC_DT AND POLICY_ID = @POLICY_ID AND POLICY_TYP = @POLICY_TYP AND OPTION_TYP = @OPTION_TYP AND UNDERLYING_ID = @UNDERLYING_ID AND SEQ = @SEQ AND DELTA = @DELTA AND GAMMA = @GAMMA AND VEGA = @VEGA AND CALCPRICE = @CALCPRICE "; 
-        sql = sql.Replace("@CALC_DT","'" + EscapeSql(CALC_DT) + "'");
-        sql = sql.Replace("@POLICY_ID","'" + EscapeSql(POLICY_ID) + "'");
-        sql = sql.Replace("@POLICY_TYP","'" + EscapeSql(POLICY_TYP) + "'");
-        sql = sql.Replace("@OPTION_TYP","'" + EscapeSql(OPTION_TYP) + "'");
-        sql = sql.Replace("@UNDERLYING_ID","'" + EscapeSql(UNDERLYING_ID) + "'");
-        sql = sql.Replace("@SEQ","'" + EscapeSql(SEQ) + "'");
-        sql = sql.Replace("@DELTA","'" + EscapeSql(DELTA) + "'");
-        sql = sql.Replace("@GAMMA","'" + EscapeSql(GAMMA) + "'");
-        sql = sql.Replace("@VEGA","'" + EscapeSql(VEGA) + "'");
-        sql = sql.Replace("@CALCPRICE","'" + EscapeSql(CALCPRICE) + "'");
+        sql = Regex.Replace(sql, "@(CALC_DT|POLICY_ID|POLICY_TYP|OPTION_TYP|UNDERLYING_ID|SEQ|DELTA|GAMMA|VEGA|CALCPRICE)", m => "'" + EscapeSql(ParamValue(m.Groups[1].Value)) + "'");
         var command = ConnectionManager.get_dbcommand(sql);
         command.ExecuteNonQuery();
         return true;
@@ -317,6 +316,7 @@ namespace DatabaseLayer{
         p._GAMMA =  Convert.ToString(dr[7]);
         p._VEGA =  Convert.ToString(dr[8]);
         p._CALCPRICE =  Convert.ToString(dr[9]);
+        p._original = p.Clone();
         return p;
       }catch (Exception e){
         throw new Exception(e.Message); 
