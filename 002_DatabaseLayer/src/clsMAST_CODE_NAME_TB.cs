@@ -39,6 +39,8 @@ namespace DatabaseLayer
             private bool _REUTERS_CDSelectFlag;
             private string _YAHOO_CD;
             private bool _YAHOO_CDSelectFlag;
+            // Values as last read from or written to the table; Update finds the stored row by them.
+            private clsMAST_CODE_NAME_TB _original;
         #endregion
 
         #region 코드/명칭
@@ -348,6 +350,7 @@ namespace DatabaseLayer
                     this._BLOOMBERG_CD = Convert.ToString(dr[8]);
                     this._REUTERS_CD = Convert.ToString(dr[9]);
                     this._YAHOO_CD = Convert.ToString(dr[10]);
+                    this._original = this.Clone();
                 }
 
                 // This is the number of rows matched, not a success flag. The caller decides
@@ -451,14 +454,31 @@ namespace DatabaseLayer
             try
             {  
                 //쿼리문 생성
-                string strQuery = "UPDATE MAST_CODE_NAME_TB SET CODE = @CODE,NAME_KR = @NAME_KR,NAME_EN = @NAME_EN,PROVIDER = @PROVIDER,KAP_CD = @KAP_CD,KISS_CD = @KISS_CD,NICE_CD = @NICE_CD,FNPRICING_CD = @FNPRICING_CD,BLOOMBERG_CD = @BLOOMBERG_CD,REUTERS_CD = @REUTERS_CD,YAHOO_CD = @YAHOO_CD WHERE CODE = @CODE AND NAME_KR = @NAME_KR AND NAME_EN = @NAME_EN AND PROVIDER = @PROVIDER AND KAP_CD = @KAP_CD AND KISS_CD = @KISS_CD AND NICE_CD = @NICE_CD AND FNPRICING_CD = @FNPRICING_CD AND BLOOMBERG_CD = @BLOOMBERG_CD AND REUTERS_CD = @REUTERS_CD AND YAHOO_CD = @YAHOO_CD  ";
+                string strQuery = "UPDATE MAST_CODE_NAME_TB SET CODE = @CODE,NAME_KR = @NAME_KR,NAME_EN = @NAME_EN,PROVIDER = @PROVIDER,KAP_CD = @KAP_CD,KISS_CD = @KISS_CD,NICE_CD = @NICE_CD,FNPRICING_CD = @FNPRICING_CD,BLOOMBERG_CD = @BLOOMBERG_CD,REUTERS_CD = @REUTERS_CD,YAHOO_CD = @YAHOO_CD WHERE CODE = @ORG_CODE AND NAME_KR = @ORG_NAME_KR AND NAME_EN = @ORG_NAME_EN AND PROVIDER = @ORG_PROVIDER AND KAP_CD = @ORG_KAP_CD AND KISS_CD = @ORG_KISS_CD AND NICE_CD = @ORG_NICE_CD AND FNPRICING_CD = @ORG_FNPRICING_CD AND BLOOMBERG_CD = @ORG_BLOOMBERG_CD AND REUTERS_CD = @ORG_REUTERS_CD AND YAHOO_CD = @ORG_YAHOO_CD  ";
 
                 //커맨드 준비
                 IDbCommand cmd = ConnectionManager.get_dbcommand(strQuery);
                 AddAllParameters(cmd);
+                // WHERE takes the values last read or written, or the current ones when none were.
+                clsMAST_CODE_NAME_TB original = _original ?? this;
+                AddParameter(cmd, "@ORG_CODE", original._CODE);
+                AddParameter(cmd, "@ORG_NAME_KR", original._NAME_KR);
+                AddParameter(cmd, "@ORG_NAME_EN", original._NAME_EN);
+                AddParameter(cmd, "@ORG_PROVIDER", original._PROVIDER);
+                AddParameter(cmd, "@ORG_KAP_CD", original._KAP_CD);
+                AddParameter(cmd, "@ORG_KISS_CD", original._KISS_CD);
+                AddParameter(cmd, "@ORG_NICE_CD", original._NICE_CD);
+                AddParameter(cmd, "@ORG_FNPRICING_CD", original._FNPRICING_CD);
+                AddParameter(cmd, "@ORG_BLOOMBERG_CD", original._BLOOMBERG_CD);
+                AddParameter(cmd, "@ORG_REUTERS_CD", original._REUTERS_CD);
+                AddParameter(cmd, "@ORG_YAHOO_CD", original._YAHOO_CD);
 
                 //커맨드 실행
                 int nResult = cmd.ExecuteNonQuery();
+                if (nResult > 0)
+                {
+                    _original = Clone();
+                }
 
                 //결과 행 수 반환
                 return nResult;
@@ -537,6 +557,7 @@ namespace DatabaseLayer
 				obj._BLOOMBERG_CD = Convert.ToString(dr[8]);
 				obj._REUTERS_CD = Convert.ToString(dr[9]);
 				obj._YAHOO_CD = Convert.ToString(dr[10]);
+				obj._original = obj.Clone();
 
 				return obj;
             }

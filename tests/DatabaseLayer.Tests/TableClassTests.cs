@@ -25,6 +25,9 @@ namespace DatabaseLayer.Tests
             Assert.Equal(1, c2.SelectOwn());
             Assert.Equal("En2", c2.NAME_EN);
             Assert.Equal(2, c2.PROVIDER);
+            c2.NAME_EN = "En2b";
+            Assert.Equal(1, c2.Update());
+            Assert.Equal("En2b", new clsMAST_CODE_NAME_TB { CODE = "C2" }.Select().Rows[0]["NAME_EN"]);
 
             DataRow row = new clsMAST_CODE_NAME_TB { CODE = "C1" }.Select().Rows[0];
             var created = clsMAST_CODE_NAME_TB.Create(row).Clone();
