@@ -46,6 +46,7 @@ namespace DatabaseLayer
         bool _EFFECTIVE_DTSelectFlag;
         string _MATURITY_DT;
         bool _MATURITY_DTSelectFlag;
+        clsMAST_FTP_DEPOSITELOAN_TB _Original;
 
         public String INSTRUMENT_ID
         {
@@ -131,6 +132,21 @@ namespace DatabaseLayer
             AddParameter(command, "@SPREAD", SPREAD);
             AddParameter(command, "@EFFECTIVE_DT", EFFECTIVE_DT);
             AddParameter(command, "@MATURITY_DT", MATURITY_DT);
+        }
+        private void AddOriginalParameters(IDbCommand command)
+        {
+            clsMAST_FTP_DEPOSITELOAN_TB o = _Original ?? this;
+            AddParameter(command, "@O_INSTRUMENT_ID", o.INSTRUMENT_ID);
+            AddParameter(command, "@O_INSTRUMENT_TYP", o.INSTRUMENT_TYP);
+            AddParameter(command, "@O_NOTIONAL", o.NOTIONAL);
+            AddParameter(command, "@O_QUANTITY", o.QUANTITY);
+            AddParameter(command, "@O_CURR", o.CURR);
+            AddParameter(command, "@O_DEPOSITELOAN_TYP", o.DEPOSITELOAN_TYP);
+            AddParameter(command, "@O_INDEX_CD", o.INDEX_CD);
+            AddParameter(command, "@O_INDEX_RATE", o.INDEX_RATE);
+            AddParameter(command, "@O_SPREAD", o.SPREAD);
+            AddParameter(command, "@O_EFFECTIVE_DT", o.EFFECTIVE_DT);
+            AddParameter(command, "@O_MATURITY_DT", o.MATURITY_DT);
         }
         private String BuildSelectWhere()
         {
@@ -252,6 +268,7 @@ namespace DatabaseLayer
                     _SPREAD = Convert.ToDouble(dr[8]);
                     _EFFECTIVE_DT = Convert.ToString(dr[9]);
                     _MATURITY_DT = Convert.ToString(dr[10]);
+                    _Original = Clone();
                 }
                 // The return value is the number of matching rows, not a success flag. A result
                 // above 1 means the loaded values came from only one of them.
@@ -271,6 +288,7 @@ namespace DatabaseLayer
                 var dbcommand_ = ConnectionManager.get_dbcommand(SqlString);
                 AddParameters(dbcommand_);
                 dbcommand_.ExecuteNonQuery();
+                _Original = Clone();
                 return true;
             }
             catch (Exception ex)
@@ -316,12 +334,15 @@ namespace DatabaseLayer
             try
             {
                 String SqlString;
-                // Rows are matched on all eleven columns using the instance's current values. The
-                // return value is the number of rows the database reports as affected.
-                SqlString = "UPDATE MAST_FTP_DEPOSITELOAN_TB SET INSTRUMENT_ID = @INSTRUMENT_ID,INSTRUMENT_TYP = @INSTRUMENT_TYP,NOTIONAL = @NOTIONAL,QUANTITY = @QUANTITY,CURR = @CURR,DEPOSITELOAN_TYP = @DEPOSITELOAN_TYP,INDEX_CD = @INDEX_CD,INDEX_RATE = @INDEX_RATE,SPREAD = @SPREAD,EFFECTIVE_DT = @EFFECTIVE_DT,MATURITY_DT = @MATURITY_DT WHERE INSTRUMENT_ID = @INSTRUMENT_ID AND INSTRUMENT_TYP = @INSTRUMENT_TYP AND NOTIONAL = @NOTIONAL AND QUANTITY = @QUANTITY AND CURR = @CURR AND DEPOSITELOAN_TYP = @DEPOSITELOAN_TYP AND INDEX_CD = @INDEX_CD AND INDEX_RATE = @INDEX_RATE AND SPREAD = @SPREAD AND EFFECTIVE_DT = @EFFECTIVE_DT AND MATURITY_DT = @MATURITY_DT  ";
+                // Rows are matched on all eleven columns using the values last loaded or saved, or
+                // the current values if none were. The return value is the number of rows the
+                // database reports as affected.
+                SqlString = "UPDATE MAST_FTP_DEPOSITELOAN_TB SET INSTRUMENT_ID = @INSTRUMENT_ID,INSTRUMENT_TYP = @INSTRUMENT_TYP,NOTIONAL = @NOTIONAL,QUANTITY = @QUANTITY,CURR = @CURR,DEPOSITELOAN_TYP = @DEPOSITELOAN_TYP,INDEX_CD = @INDEX_CD,INDEX_RATE = @INDEX_RATE,SPREAD = @SPREAD,EFFECTIVE_DT = @EFFECTIVE_DT,MATURITY_DT = @MATURITY_DT WHERE INSTRUMENT_ID = @O_INSTRUMENT_ID AND INSTRUMENT_TYP = @O_INSTRUMENT_TYP AND NOTIONAL = @O_NOTIONAL AND QUANTITY = @O_QUANTITY AND CURR = @O_CURR AND DEPOSITELOAN_TYP = @O_DEPOSITELOAN_TYP AND INDEX_CD = @O_INDEX_CD AND INDEX_RATE = @O_INDEX_RATE AND SPREAD = @O_SPREAD AND EFFECTIVE_DT = @O_EFFECTIVE_DT AND MATURITY_DT = @O_MATURITY_DT  ";
                 var dbcommand_ = ConnectionManager.get_dbcommand(SqlString);
                 AddParameters(dbcommand_);
+                AddOriginalParameters(dbcommand_);
                 int InstanceResult_ = dbcommand_.ExecuteNonQuery();
+                if (InstanceResult_ > 0) _Original = Clone();
                 return InstanceResult_;
             }
             catch (Exception ex)
@@ -386,6 +407,7 @@ namespace DatabaseLayer
                 clsMAST_FTP_DEPOSITELOAN_TB_._SPREAD = Convert.ToDouble(dr[8]);
                 clsMAST_FTP_DEPOSITELOAN_TB_._EFFECTIVE_DT = Convert.ToString(dr[9]);
                 clsMAST_FTP_DEPOSITELOAN_TB_._MATURITY_DT = Convert.ToString(dr[10]);
+                clsMAST_FTP_DEPOSITELOAN_TB_._Original = clsMAST_FTP_DEPOSITELOAN_TB_.Clone();
                 return clsMAST_FTP_DEPOSITELOAN_TB_;
             }
             catch (Exception ex)
