@@ -510,17 +510,7 @@ namespace DatabaseLayer
 		            "MATURITY_DT = @MATURITY_DT" +
                     
                     " WHERE " +
-                " INSTRUMENT_ID = @INSTRUMENT_ID" + " AND " +
-		            " INSTRUMENT_TYP = @INSTRUMENT_TYP" + " AND " +
-		            " NOTIONAL = @NOTIONAL" + " AND " +
-		            " QUANTITY = @QUANTITY" + " AND " +
-		            " INDEX_MULTIPLIER = @INDEX_MULTIPLIER" + " AND " +
-		            " UNDERLYING_INDEX_CD = @UNDERLYING_INDEX_CD" + " AND " +
-		            " OPTION_TYP = @OPTION_TYP" + " AND " +
-		            " STRIKE = @STRIKE" + " AND " +
-		            " CURR = @CURR" + " AND " +
-		            " EFFECTIVE_DT = @EFFECTIVE_DT" + " AND " +
-		            " MATURITY_DT = @MATURITY_DT" + " " +
+                " INSTRUMENT_ID = @INSTRUMENT_ID" + " " +
 		
             "";
                 var _with4 = ConnectionManager.get_dbcommand(strQuary);
@@ -535,8 +525,8 @@ namespace DatabaseLayer
                 AddParameter(_with4, "@CURR", CURR);
                 AddParameter(_with4, "@EFFECTIVE_DT", EFFECTIVE_DT);
                 AddParameter(_with4, "@MATURITY_DT", MATURITY_DT);
-                // The result is the number of rows the statement matched. The SET list and the
-                // WHERE clause bind the same eleven parameters.
+                // The result is the number of rows the statement matched. The WHERE clause
+                // matches on INSTRUMENT_ID alone, as DeleteID does.
                 return _with4.ExecuteNonQuery();
             }
             catch (Exception ex)
