@@ -1275,10 +1275,10 @@ public static int TableCreate() {
 		query += "CREATE TABLE MAST_INSR_POLICY_TB_MIRROR (" ;
 		// In this variant both dates are stored as text. Select compares them as text, so the
 		// stored format and the filter value must match character for character.
-		query += "  Cal_Date NVarChar"  ;
+		query += "  Cal_Date NVarChar(50)"  ;
 		query += ",  Pdt_Type Int"  ;
 		query += ",  Sales_Ch Int"  ;
-		query += ",  Po_Date NVarChar"  ;
+		query += ",  Po_Date NVarChar(50)"  ;
 		query += ",  IR_Code BigInt"  ;
 		query += ",  Po_PmType Int"  ;
 		query += ",  Po_No BigInt"  ;
