@@ -139,6 +139,41 @@ namespace DatabaseLayer
 
         public String QuaryLog_ { get; set; }
 
+        private bool _OrgLoaded;
+        private String _ORG_INSTRUMENT_ID;
+        private int _ORG_LEG_TYP;
+        private double _ORG_NOTIONAL;
+        private String _ORG_CURR;
+        private String _ORG_EFFECTIVE_DT;
+        private String _ORG_MATURITY_DT;
+        private String _ORG_LEG_TENOR;
+        private double _ORG_FIXED_RATE;
+
+        private void KeepOriginal()
+        {
+            _ORG_INSTRUMENT_ID = _INSTRUMENT_ID;
+            _ORG_LEG_TYP = _LEG_TYP;
+            _ORG_NOTIONAL = _NOTIONAL;
+            _ORG_CURR = _CURR;
+            _ORG_EFFECTIVE_DT = _EFFECTIVE_DT;
+            _ORG_MATURITY_DT = _MATURITY_DT;
+            _ORG_LEG_TENOR = _LEG_TENOR;
+            _ORG_FIXED_RATE = _FIXED_RATE;
+            _OrgLoaded = true;
+        }
+
+        private void AddOriginalParameters(IDbCommand dbCommand)
+        {
+            AddParameter(dbCommand, "@ORG_INSTRUMENT_ID", _OrgLoaded ? _ORG_INSTRUMENT_ID : INSTRUMENT_ID);
+            AddParameter(dbCommand, "@ORG_LEG_TYP", _OrgLoaded ? _ORG_LEG_TYP : LEG_TYP);
+            AddParameter(dbCommand, "@ORG_NOTIONAL", _OrgLoaded ? _ORG_NOTIONAL : NOTIONAL);
+            AddParameter(dbCommand, "@ORG_CURR", _OrgLoaded ? _ORG_CURR : CURR);
+            AddParameter(dbCommand, "@ORG_EFFECTIVE_DT", _OrgLoaded ? _ORG_EFFECTIVE_DT : EFFECTIVE_DT);
+            AddParameter(dbCommand, "@ORG_MATURITY_DT", _OrgLoaded ? _ORG_MATURITY_DT : MATURITY_DT);
+            AddParameter(dbCommand, "@ORG_LEG_TENOR", _OrgLoaded ? _ORG_LEG_TENOR : LEG_TENOR);
+            AddParameter(dbCommand, "@ORG_FIXED_RATE", _OrgLoaded ? _ORG_FIXED_RATE : FIXED_RATE);
+        }
+
         private static void AddParameter(IDbCommand dbCommand, String name, Object value)
         {
             IDbDataParameter parameter = dbCommand.CreateParameter();
@@ -323,6 +358,7 @@ namespace DatabaseLayer
                     _MATURITY_DT = Convert.ToString(dataRow[5]);
                     _LEG_TENOR = Convert.ToString(dataRow[6]);
                     _FIXED_RATE = Convert.ToDouble(dataRow[7]);
+                    KeepOriginal();
                 }
 
                 return dataTable.Rows.Count;
@@ -394,16 +430,22 @@ namespace DatabaseLayer
             try
             {
 
-                // SET and WHERE use the same eight parameters, one per column. The return value is
-                // the affected-row count, which is 0 when no row equals the current values on
-                // every column.
+                // SET uses the current values; WHERE uses the values last loaded from the table, or
+                // the current values when nothing was loaded. The return value is the affected-row
+                // count, which is 0 when no row equals those values on every column.
                 String strSql = "UPDATE MAST_LEGINFO_FIXED_TB SET INSTRUMENT_ID = @INSTRUMENT_ID,LEG_TYP = @LEG_TYP,NOTIONAL = @NOTIONAL,CURR = @CURR,EFFECTIVE_DT = @EFFECTIVE_DT,MATURITY_DT = @MATURITY_DT,LEG_TENOR = @LEG_TENOR,FIXED_RATE = @FIXED_RATE "
-                  + "WHERE INSTRUMENT_ID = @INSTRUMENT_ID AND LEG_TYP = @LEG_TYP AND NOTIONAL = @NOTIONAL AND CURR = @CURR AND EFFECTIVE_DT = @EFFECTIVE_DT AND MATURITY_DT = @MATURITY_DT AND LEG_TENOR = @LEG_TENOR AND FIXED_RATE = @FIXED_RATE  ";
+                  + "WHERE INSTRUMENT_ID = @ORG_INSTRUMENT_ID AND LEG_TYP = @ORG_LEG_TYP AND NOTIONAL = @ORG_NOTIONAL AND CURR = @ORG_CURR AND EFFECTIVE_DT = @ORG_EFFECTIVE_DT AND MATURITY_DT = @ORG_MATURITY_DT AND LEG_TENOR = @ORG_LEG_TENOR AND FIXED_RATE = @ORG_FIXED_RATE  ";
 
                 IDbCommand dbCommand = ConnectionManager.get_dbcommand(strSql);
                 AddRowParameters(dbCommand);
+                AddOriginalParameters(dbCommand);
 
-                return dbCommand.ExecuteNonQuery();
+                int count = dbCommand.ExecuteNonQuery();
+                if (count > 0 && _OrgLoaded)
+                {
+                    KeepOriginal();
+                }
+                return count;
             }
             catch (Exception Err)
             {
@@ -463,6 +505,7 @@ namespace DatabaseLayer
                 clsMAST_LEGINFO_FIXED_TB._MATURITY_DT = Convert.ToString(dr[5]);
                 clsMAST_LEGINFO_FIXED_TB._LEG_TENOR = Convert.ToString(dr[6]);
                 clsMAST_LEGINFO_FIXED_TB._FIXED_RATE = Convert.ToDouble(dr[7]);
+                clsMAST_LEGINFO_FIXED_TB.KeepOriginal();
 
                 return clsMAST_LEGINFO_FIXED_TB;
 
