@@ -80,6 +80,9 @@ namespace DatabaseLayer
 		private int _INARREAR;
 		
 		private bool _INARREARSelectFlag;
+		
+		// Values last loaded or saved; Update finds the stored row by them.
+		private clsMAST_LEGINFO_VANILLA_FLOATING_TB _original;
 		#endregion
 
 		#region "Properties"
@@ -514,6 +517,7 @@ namespace DatabaseLayer
 			 	_CAP=Convert.ToDouble(dataRow[10]);
 			 	_FLOOR=Convert.ToDouble(dataRow[11]);
 			 	_INARREAR=Convert.ToInt32(dataRow[12]);
+			 	_original=Clone();
 			}
 			count=dataTable.Rows.Count;
 			return count;
@@ -539,6 +543,7 @@ namespace DatabaseLayer
 						IDbCommand dbCommand=ConnectionManager.get_dbcommand(query);
 			AddFieldParameters(dbCommand);
 			dbCommand.ExecuteNonQuery();
+			_original=Clone();
 			return true;
 			}catch(Exception Exc)
 			{
@@ -605,23 +610,38 @@ namespace DatabaseLayer
 						  +"FLOOR = @FLOOR,"
 						  +"INARREAR = @INARREAR"
 			+" WHERE "
-						  +"INSTRUMENT_ID = @INSTRUMENT_ID AND "
-						  +"LEG_TYP = @LEG_TYP AND "
-						  +"NOTIONAL = @NOTIONAL AND "
-						  +"CURR = @CURR AND "
-						  +"EFFECTIVE_DT = @EFFECTIVE_DT AND "
-						  +"MATURITY_DT = @MATURITY_DT AND "
-						  +"LEG_TENOR = @LEG_TENOR AND "
-						  +"FIXING_INDEX_CD = @FIXING_INDEX_CD AND "
-						  +"GREARING = @GREARING AND "
-						  +"SPREAD = @SPREAD AND "
-						  +"CAP = @CAP AND "
-						  +"FLOOR = @FLOOR AND "
-						  +"INARREAR = @INARREAR  "
+						  +"INSTRUMENT_ID = @ORG_INSTRUMENT_ID AND "
+						  +"LEG_TYP = @ORG_LEG_TYP AND "
+						  +"NOTIONAL = @ORG_NOTIONAL AND "
+						  +"CURR = @ORG_CURR AND "
+						  +"EFFECTIVE_DT = @ORG_EFFECTIVE_DT AND "
+						  +"MATURITY_DT = @ORG_MATURITY_DT AND "
+						  +"LEG_TENOR = @ORG_LEG_TENOR AND "
+						  +"FIXING_INDEX_CD = @ORG_FIXING_INDEX_CD AND "
+						  +"GREARING = @ORG_GREARING AND "
+						  +"SPREAD = @ORG_SPREAD AND "
+						  +"CAP = @ORG_CAP AND "
+						  +"FLOOR = @ORG_FLOOR AND "
+						  +"INARREAR = @ORG_INARREAR  "
 						  ;
 						IDbCommand dbCommand=ConnectionManager.get_dbcommand(query);
 			AddFieldParameters(dbCommand);
+			clsMAST_LEGINFO_VANILLA_FLOATING_TB org=_original ?? this;
+			AddParameter(dbCommand, "@ORG_INSTRUMENT_ID", org.INSTRUMENT_ID);
+			AddParameter(dbCommand, "@ORG_LEG_TYP", org.LEG_TYP);
+			AddParameter(dbCommand, "@ORG_NOTIONAL", org.NOTIONAL);
+			AddParameter(dbCommand, "@ORG_CURR", org.CURR);
+			AddParameter(dbCommand, "@ORG_EFFECTIVE_DT", org.EFFECTIVE_DT);
+			AddParameter(dbCommand, "@ORG_MATURITY_DT", org.MATURITY_DT);
+			AddParameter(dbCommand, "@ORG_LEG_TENOR", org.LEG_TENOR);
+			AddParameter(dbCommand, "@ORG_FIXING_INDEX_CD", org.FIXING_INDEX_CD);
+			AddParameter(dbCommand, "@ORG_GREARING", org.GREARING);
+			AddParameter(dbCommand, "@ORG_SPREAD", org.SPREAD);
+			AddParameter(dbCommand, "@ORG_CAP", org.CAP);
+			AddParameter(dbCommand, "@ORG_FLOOR", org.FLOOR);
+			AddParameter(dbCommand, "@ORG_INARREAR", org.INARREAR);
 			int recordAffected=dbCommand.ExecuteNonQuery();
+			if(recordAffected>0) _original=Clone();
 			return recordAffected;
 			}catch(Exception Exc)
 			{
@@ -690,6 +710,7 @@ namespace DatabaseLayer
 			 	mAST_LEGINFO_VANILLA_FLOATING_TB._CAP=Convert.ToDouble(dr[10]);
 			 	mAST_LEGINFO_VANILLA_FLOATING_TB._FLOOR=Convert.ToDouble(dr[11]);
 			 	mAST_LEGINFO_VANILLA_FLOATING_TB._INARREAR=Convert.ToInt32(dr[12]);
+			 	mAST_LEGINFO_VANILLA_FLOATING_TB._original=mAST_LEGINFO_VANILLA_FLOATING_TB.Clone();
 			
 			return mAST_LEGINFO_VANILLA_FLOATING_TB;
 			}catch(Exception Exc)
