@@ -96,6 +96,9 @@ public class clsMAST_VANILLA_SWAP_INFO_TB : INotifyPropertyChanged
     private int _FIXED_LEG_DC;
     private bool _FIXED_LEG_DCSelectFlag = false;
 
+	// Values last loaded or saved; Update finds the stored row by them.
+	private clsMAST_VANILLA_SWAP_INFO_TB _original;
+
 	public string INSTRUMENT_ID 
 	{
 		get { return _INSTRUMENT_ID; }
@@ -415,6 +418,7 @@ public class clsMAST_VANILLA_SWAP_INFO_TB : INotifyPropertyChanged
                 _FLOATING_LEG_DC = Convert.ToInt32(dr[10]);
                 _FIXED_LEG_BDC = Convert.ToInt32(dr[11]);
                 _FIXED_LEG_DC = Convert.ToInt32(dr[12]);
+                _original = Clone();
             }
 			// The count is taken from the full result, not from how many rows the object kept.
 			return r1_dt.Rows.Count;			
@@ -443,6 +447,7 @@ public class clsMAST_VANILLA_SWAP_INFO_TB : INotifyPropertyChanged
 			IDbCommand dbcmd = ConnectionManager.get_dbcommand(ins_sqlStr);
 			AddAllParameters(dbcmd);
 			dbcmd.ExecuteNonQuery();
+			_original = Clone();
 			return true;
 		}
 		catch(Exception errExc_)
@@ -489,7 +494,8 @@ public class clsMAST_VANILLA_SWAP_INFO_TB : INotifyPropertyChanged
 	}
 
 	/// <summary>
-	/// The same parameters feed both SET and WHERE. Returns the number of rows affected.
+	/// SET takes the current values; WHERE takes the values last loaded or saved, or the current
+	/// values when there are none. Returns the number of rows affected.
 	/// </summary>
 	public int Update()
 	{
@@ -502,15 +508,31 @@ public class clsMAST_VANILLA_SWAP_INFO_TB : INotifyPropertyChanged
 				"COUPON_TENOR = @COUPON_TENOR,MATURITY_TENOR = @MATURITY_TENOR,PAY_REC = @PAY_REC," +
 				"FLOATING_LEG_BDC = @FLOATING_LEG_BDC,FLOATING_LEG_DC = @FLOATING_LEG_DC," +
                 "FIXED_LEG_BDC = @FIXED_LEG_BDC,FIXED_LEG_DC = @FIXED_LEG_DC" + 
-				" WHERE INSTRUMENT_ID = @INSTRUMENT_ID AND INSTRUMENT_TYP = @INSTRUMENT_TYP AND NOTIONAL = @NOTIONAL AND " +
-				"CURR = @CURR AND EFFECTIVE_DT = @EFFECTIVE_DT AND MATURITY_DT = @MATURITY_DT AND COUPON_TENOR = @COUPON_TENOR AND " +
-				"MATURITY_TENOR = @MATURITY_TENOR AND PAY_REC = @PAY_REC AND FLOATING_LEG_BDC = @FLOATING_LEG_BDC AND " +
-				"FLOATING_LEG_DC = @FLOATING_LEG_DC AND FIXED_LEG_BDC = @FIXED_LEG_BDC AND FIXED_LEG_DC = @FIXED_LEG_DC " +
+				" WHERE INSTRUMENT_ID = @ORG_INSTRUMENT_ID AND INSTRUMENT_TYP = @ORG_INSTRUMENT_TYP AND NOTIONAL = @ORG_NOTIONAL AND " +
+				"CURR = @ORG_CURR AND EFFECTIVE_DT = @ORG_EFFECTIVE_DT AND MATURITY_DT = @ORG_MATURITY_DT AND COUPON_TENOR = @ORG_COUPON_TENOR AND " +
+				"MATURITY_TENOR = @ORG_MATURITY_TENOR AND PAY_REC = @ORG_PAY_REC AND FLOATING_LEG_BDC = @ORG_FLOATING_LEG_BDC AND " +
+				"FLOATING_LEG_DC = @ORG_FLOATING_LEG_DC AND FIXED_LEG_BDC = @ORG_FIXED_LEG_BDC AND FIXED_LEG_DC = @ORG_FIXED_LEG_DC " +
 				" ";
 
 			IDbCommand dbcmd = ConnectionManager.get_dbcommand(Cmdstr);
 			AddAllParameters(dbcmd);
-			return dbcmd.ExecuteNonQuery();
+			clsMAST_VANILLA_SWAP_INFO_TB org = _original ?? this;
+			AddParameter(dbcmd, "@ORG_INSTRUMENT_ID", org.INSTRUMENT_ID);
+			AddParameter(dbcmd, "@ORG_INSTRUMENT_TYP", org.INSTRUMENT_TYP);
+			AddParameter(dbcmd, "@ORG_NOTIONAL", org.NOTIONAL);
+			AddParameter(dbcmd, "@ORG_CURR", org.CURR);
+			AddParameter(dbcmd, "@ORG_EFFECTIVE_DT", org.EFFECTIVE_DT);
+			AddParameter(dbcmd, "@ORG_MATURITY_DT", org.MATURITY_DT);
+			AddParameter(dbcmd, "@ORG_COUPON_TENOR", org.COUPON_TENOR);
+			AddParameter(dbcmd, "@ORG_MATURITY_TENOR", org.MATURITY_TENOR);
+			AddParameter(dbcmd, "@ORG_PAY_REC", org.PAY_REC);
+			AddParameter(dbcmd, "@ORG_FLOATING_LEG_BDC", org.FLOATING_LEG_BDC);
+			AddParameter(dbcmd, "@ORG_FLOATING_LEG_DC", org.FLOATING_LEG_DC);
+			AddParameter(dbcmd, "@ORG_FIXED_LEG_BDC", org.FIXED_LEG_BDC);
+			AddParameter(dbcmd, "@ORG_FIXED_LEG_DC", org.FIXED_LEG_DC);
+			int count = dbcmd.ExecuteNonQuery();
+			if (count > 0) _original = Clone();
+			return count;
 		}
 		catch(Exception errExc_)
 		{
@@ -585,6 +607,7 @@ public class clsMAST_VANILLA_SWAP_INFO_TB : INotifyPropertyChanged
 			objclsMAST_VANILLA_SWAP_INFO_TB._FLOATING_LEG_DC = Convert.ToInt32(dr[10]);
 			objclsMAST_VANILLA_SWAP_INFO_TB._FIXED_LEG_BDC = Convert.ToInt32(dr[11]);
 			objclsMAST_VANILLA_SWAP_INFO_TB._FIXED_LEG_DC = Convert.ToInt32(dr[12]);
+			objclsMAST_VANILLA_SWAP_INFO_TB._original = objclsMAST_VANILLA_SWAP_INFO_TB.Clone();
 
 			return objclsMAST_VANILLA_SWAP_INFO_TB;
 		}
