@@ -146,6 +146,17 @@ namespace DatabaseLayer
 		}
 
 		/// <summary>
+		/// LIKEパターンのエスケープ
+		/// </summary>
+		private static string EscapeLike(string value)
+		{
+			// PARA_TXT is Text, which SQL Server cannot compare with "=". With '!' as the escape
+			// character, LIKE matches the whole value literally on every engine; SQLite ignores
+			// ASCII case in LIKE.
+			return (value ?? string.Empty).Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
+		}
+
+		/// <summary>
 		/// 検索条件のパラメータ設定
 		/// </summary>
 		private void SetSelectParameters(IDbCommand dbCmd)
@@ -165,7 +176,7 @@ namespace DatabaseLayer
 
 			if (_PARA_TXTSelectFlag)
 			{
-				AddParameter(dbCmd, "@PARA_TXT", _PARA_TXT);
+				AddParameter(dbCmd, "@PARA_TXT", EscapeLike(_PARA_TXT));
 			}
 		}
 
@@ -200,7 +211,7 @@ namespace DatabaseLayer
 
 				if (_PARA_TXTSelectFlag)
 				{
-					whereSQL = whereSQL + " AND PARA_TXT = @PARA_TXT";
+					whereSQL = whereSQL + " AND PARA_TXT LIKE @PARA_TXT ESCAPE '!'";
 				}
 
 				// 結合
@@ -251,7 +262,7 @@ namespace DatabaseLayer
 
 				if (_PARA_TXTSelectFlag)
 				{
-					whereSQL = whereSQL + " AND PARA_TXT = @PARA_TXT";
+					whereSQL = whereSQL + " AND PARA_TXT LIKE @PARA_TXT ESCAPE '!'";
 				}
 
 				// 結合
@@ -329,9 +340,11 @@ namespace DatabaseLayer
 				"REF_DT = @REF_DT," +
 				"INSTRUMENT_ID = @INSTRUMENT_ID," +
 				"PARA_TXT = @PARA_TXT " +
-				"WHERE REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND PARA_TXT = @PARA_TXT  " ;
+				"WHERE REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID  " ;
 
 				// 取得実施
+				// The rows are found by date and instrument, the rows DeleteID removes, so a new
+				// PARA_TXT replaces the stored one.
 				IDbCommand dbCmd = ConnectionManager.get_dbcommand(strSQL);
 				AddParameter(dbCmd, "@REF_DT", REF_DT);
 				AddParameter(dbCmd, "@INSTRUMENT_ID", INSTRUMENT_ID);
@@ -352,14 +365,14 @@ namespace DatabaseLayer
 			try
 			{
 				//SQL文
-				string strSQL = "DELETE FROM PARA_CALC_TXT_TB WHERE REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND PARA_TXT = @PARA_TXT  ";
+				string strSQL = "DELETE FROM PARA_CALC_TXT_TB WHERE REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND PARA_TXT LIKE @PARA_TXT ESCAPE '!'  ";
 
 				// 取得実施
 				IDbCommand dbCmd = ConnectionManager.get_dbcommand(strSQL);
 				// Removes every row equal on all three columns, not just one.
 				AddParameter(dbCmd, "@REF_DT", REF_DT);
 				AddParameter(dbCmd, "@INSTRUMENT_ID", INSTRUMENT_ID);
-				AddParameter(dbCmd, "@PARA_TXT", PARA_TXT);
+				AddParameter(dbCmd, "@PARA_TXT", EscapeLike(PARA_TXT));
 				dbCmd.ExecuteNonQuery();
 
 				return true;
