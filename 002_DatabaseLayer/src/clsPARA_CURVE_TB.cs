@@ -286,6 +286,11 @@ namespace DatabaseLayer
 			}
 		}
 
+		/// <summary>
+		/// 読込時の値(更新時の検索条件)
+		/// </summary>
+		private clsPARA_CURVE_TB _original;
+
 		private string _QuaryLog_;
 
 		public string QuaryLog_
@@ -492,6 +497,11 @@ namespace DatabaseLayer
 					_CALC_TYP = Convert.ToString(dr[ "CALC_TYP" ]);
 				}
 
+				if (dT.Rows.Count > 0)
+				{
+					_original = Clone();
+				}
+
 				// 0 means nothing was loaded. A value above 1 means the filter matched more than
 				// one row.
 				return dT.Rows.Count;
@@ -563,11 +573,21 @@ namespace DatabaseLayer
 				"TENOR = @TENOR," +
 				"VALUE = @VALUE," +
 				"CALC_TYP = @CALC_TYP " +
-				"WHERE REF_DT = @REF_DT AND PARA_CD = @PARA_CD AND PARA_NM = @PARA_NM AND PARA_TYP = @PARA_TYP AND MODEL_TYP = @MODEL_TYP AND TENOR_SEQ = @TENOR_SEQ AND TENOR = @TENOR AND VALUE = @VALUE AND CALC_TYP = @CALC_TYP  ";
+				"WHERE REF_DT = @ORG_REF_DT AND PARA_CD = @ORG_PARA_CD AND PARA_NM = @ORG_PARA_NM AND PARA_TYP = @ORG_PARA_TYP AND MODEL_TYP = @ORG_MODEL_TYP AND TENOR_SEQ = @ORG_TENOR_SEQ AND TENOR = @ORG_TENOR AND VALUE = @ORG_VALUE AND CALC_TYP = @ORG_CALC_TYP  ";
 
 				// オブジェクト作成
 				IDbCommand dbCmd = ConnectionManager.get_dbcommand(strSQL);
 
+				clsPARA_CURVE_TB org = _original ?? this;
+				dbCmd.Parameters.Add(new SqlParameter("@ORG_REF_DT", org.REF_DT));
+				dbCmd.Parameters.Add(new SqlParameter("@ORG_PARA_CD", org.PARA_CD));
+				dbCmd.Parameters.Add(new SqlParameter("@ORG_PARA_NM", org.PARA_NM));
+				dbCmd.Parameters.Add(new SqlParameter("@ORG_PARA_TYP", org.PARA_TYP));
+				dbCmd.Parameters.Add(new SqlParameter("@ORG_MODEL_TYP", org.MODEL_TYP));
+				dbCmd.Parameters.Add(new SqlParameter("@ORG_TENOR_SEQ", org.TENOR_SEQ));
+				dbCmd.Parameters.Add(new SqlParameter("@ORG_TENOR", org.TENOR));
+				dbCmd.Parameters.Add(new SqlParameter("@ORG_VALUE", org.VALUE));
+				dbCmd.Parameters.Add(new SqlParameter("@ORG_CALC_TYP", org.CALC_TYP));
 				dbCmd.Parameters.Add(new SqlParameter("@REF_DT", REF_DT));
 				dbCmd.Parameters.Add(new SqlParameter("@PARA_CD", PARA_CD));
 				dbCmd.Parameters.Add(new SqlParameter("@PARA_NM", PARA_NM));
@@ -579,7 +599,12 @@ namespace DatabaseLayer
 				dbCmd.Parameters.Add(new SqlParameter("@CALC_TYP", CALC_TYP));
 				QuaryLog_ = dbCmd.CommandText;
 
-				return dbCmd.ExecuteNonQuery();
+				int count = dbCmd.ExecuteNonQuery();
+				if (count > 0)
+				{
+					_original = Clone();
+				}
+				return count;
 			}
 			catch (Exception e)
 			{
@@ -664,6 +689,7 @@ namespace DatabaseLayer
 				clsPARA_CURVE_TB._TENOR = Convert.ToString(dr[6]);
 				clsPARA_CURVE_TB._VALUE = Convert.ToDouble(dr[7]);
 				clsPARA_CURVE_TB._CALC_TYP = Convert.ToString(dr[8]);
+				clsPARA_CURVE_TB._original = clsPARA_CURVE_TB.Clone();
 				return clsPARA_CURVE_TB;
 			}
 			catch (Exception e)
