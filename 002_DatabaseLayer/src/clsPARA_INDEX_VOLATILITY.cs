@@ -90,6 +90,8 @@ namespace DatabaseLayer
         private bool _STRIKESelectFlag;
         private double _VOL;
         private bool _VOLSelectFlag;
+        // Values of the row as last read from or written to the table, used to find it in Update.
+        private clsPARA_INDEX_VOLATILITY _loadedRow;
 
         public string REF_DT
         {
@@ -197,6 +199,21 @@ namespace DatabaseLayer
             AddParameter(cmd, "@VOL", VOL);
         }
 
+        private static void AddRowParameters(IDbCommand cmd, clsPARA_INDEX_VOLATILITY row)
+        {
+            AddParameter(cmd, "@W_REF_DT", row.REF_DT);
+            AddParameter(cmd, "@W_INDEX_CD", row.INDEX_CD);
+            AddParameter(cmd, "@W_INDEX_TYP", row.INDEX_TYP);
+            AddParameter(cmd, "@W_UNDERLYING_CD", row.UNDERLYING_CD);
+            AddParameter(cmd, "@W_TENOR_SEQ", row.TENOR_SEQ);
+            AddParameter(cmd, "@W_TENOR", row.TENOR);
+            AddParameter(cmd, "@W_MATURITY_SEQ", row.MATURITY_SEQ);
+            AddParameter(cmd, "@W_MATURITY", row.MATURITY);
+            AddParameter(cmd, "@W_STRIKE_SEQ", row.STRIKE_SEQ);
+            AddParameter(cmd, "@W_STRIKE", row.STRIKE);
+            AddParameter(cmd, "@W_VOL", row.VOL);
+        }
+
         public DataTable Select()
         {
             DataTable dt = new DataTable();
@@ -281,6 +298,7 @@ namespace DatabaseLayer
                 }
 
                 _CNT = dt.Rows.Count;
+                if (_CNT > 0) _loadedRow = Clone();
                 return _CNT;
             }
             catch(Exception ex)
@@ -346,13 +364,16 @@ namespace DatabaseLayer
         {
             try
             {
-                string spName = "UPDATE PARA_INDEX_VOLATILITY SET REF_DT = @REF_DT,INDEX_CD = @INDEX_CD,INDEX_TYP = @INDEX_TYP,UNDERLYING_CD = @UNDERLYING_CD,TENOR_SEQ = @TENOR_SEQ,TENOR = @TENOR,MATURITY_SEQ = @MATURITY_SEQ,MATURITY = @MATURITY,STRIKE_SEQ = @STRIKE_SEQ,STRIKE = @STRIKE,VOL = @VOL WHERE REF_DT = @REF_DT AND INDEX_CD = @INDEX_CD AND INDEX_TYP = @INDEX_TYP AND UNDERLYING_CD = @UNDERLYING_CD AND TENOR_SEQ = @TENOR_SEQ AND TENOR = @TENOR AND MATURITY_SEQ = @MATURITY_SEQ AND MATURITY = @MATURITY AND STRIKE_SEQ = @STRIKE_SEQ AND STRIKE = @STRIKE AND VOL = @VOL  ";
+                string spName = "UPDATE PARA_INDEX_VOLATILITY SET REF_DT = @REF_DT,INDEX_CD = @INDEX_CD,INDEX_TYP = @INDEX_TYP,UNDERLYING_CD = @UNDERLYING_CD,TENOR_SEQ = @TENOR_SEQ,TENOR = @TENOR,MATURITY_SEQ = @MATURITY_SEQ,MATURITY = @MATURITY,STRIKE_SEQ = @STRIKE_SEQ,STRIKE = @STRIKE,VOL = @VOL WHERE REF_DT = @W_REF_DT AND INDEX_CD = @W_INDEX_CD AND INDEX_TYP = @W_INDEX_TYP AND UNDERLYING_CD = @W_UNDERLYING_CD AND TENOR_SEQ = @W_TENOR_SEQ AND TENOR = @W_TENOR AND MATURITY_SEQ = @W_MATURITY_SEQ AND MATURITY = @W_MATURITY AND STRIKE_SEQ = @W_STRIKE_SEQ AND STRIKE = @W_STRIKE AND VOL = @W_VOL  ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(spName);
                 AddAllParameters(cmd);
+                AddRowParameters(cmd, _loadedRow ?? this);
 
                 // Returns the number of rows the provider reports as affected.
-                return cmd.ExecuteNonQuery();
+                int count = cmd.ExecuteNonQuery();
+                if (count > 0) _loadedRow = Clone();
+                return count;
             }
             catch(Exception ex)
             {
@@ -420,6 +441,7 @@ namespace DatabaseLayer
                 ret._STRIKE_SEQ = Convert.ToInt32(dr[8]);
                 ret._STRIKE = Convert.ToDouble(dr[9]);
                 ret._VOL = Convert.ToDouble(dr[10]);
+                ret._loadedRow = ret.Clone();
 
                 return ret;
             }
