@@ -46,6 +46,9 @@ namespace DatabaseLayer
         private string _CALC_TYP;
         private bool   _CALC_TYPSelectFlag;
         
+        // Values as last read from or written to the table; Update matches the row by these.
+        private clsPARA_VALUE_TB _original;
+        
         /*' [Constructor] CodeType:VARIABLE , DataType:NONE , Option:NONE] */ 
         public clsPARA_VALUE_TB()
         {
@@ -323,6 +326,7 @@ namespace DatabaseLayer
                     _MODEL_TYP = Convert.ToString(dr[4]);
                     _VALUE = Convert.ToDouble(dr[5]);
                     _CALC_TYP = Convert.ToString(dr[6]);
+                    _original = Clone();
                     
                 }
                 return dtbl.Rows.Count;
@@ -403,7 +407,7 @@ namespace DatabaseLayer
                 strSQL += ",CALC_TYP = @CALC_TYP";
                 
                 
-                strSQL += @" WHERE REF_DT = @REF_DT AND PARA_CD = @PARA_CD AND PARA_NM = @PARA_NM AND PARA_TYP = @PARA_TYP AND MODEL_TYP = @MODEL_TYP AND VALUE = @VALUE AND CALC_TYP = @CALC_TYP  ";
+                strSQL += @" WHERE REF_DT = @O_REF_DT AND PARA_CD = @O_PARA_CD AND PARA_NM = @O_PARA_NM AND PARA_TYP = @O_PARA_TYP AND MODEL_TYP = @O_MODEL_TYP AND VALUE = @O_VALUE AND CALC_TYP = @O_CALC_TYP  ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(strSQL);
 
@@ -423,8 +427,27 @@ namespace DatabaseLayer
                     new SqlParameter("@CALC_TYP", CALC_TYP));
                 
 
+                clsPARA_VALUE_TB org = _original ?? this;
+                cmd.Parameters.Add(
+                    new SqlParameter("@O_REF_DT", org._REF_DT));
+                cmd.Parameters.Add(
+                    new SqlParameter("@O_PARA_CD", org._PARA_CD));
+                cmd.Parameters.Add(
+                    new SqlParameter("@O_PARA_NM", org._PARA_NM));
+                cmd.Parameters.Add(
+                    new SqlParameter("@O_PARA_TYP", org._PARA_TYP));
+                cmd.Parameters.Add(
+                    new SqlParameter("@O_MODEL_TYP", org._MODEL_TYP));
+                cmd.Parameters.Add(
+                    new SqlParameter("@O_VALUE", org._VALUE));
+                cmd.Parameters.Add(
+                    new SqlParameter("@O_CALC_TYP", org._CALC_TYP));
+
                 QuaryLog_ = cmd.CommandText;
-                return cmd.ExecuteNonQuery();
+                int rows = cmd.ExecuteNonQuery();
+                if (rows > 0)
+                    _original = Clone();
+                return rows;
 
             }
             catch (Exception updateEx)
@@ -518,6 +541,7 @@ namespace DatabaseLayer
                 clsObject._MODEL_TYP = Convert.ToString(dr[4]);
                 clsObject._VALUE = Convert.ToDouble(dr[5]);
                 clsObject._CALC_TYP = Convert.ToString(dr[6]);
+                clsObject._original = clsObject.Clone();
                 return clsObject;
             }
             catch (Exception e)
