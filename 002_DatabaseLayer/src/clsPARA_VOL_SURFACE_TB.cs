@@ -469,7 +469,7 @@ namespace DatabaseLayer
 
 
                 // Returns true on success; any failure surfaces as an exception. Null string
-                // properties are passed to the parameter as they are, with none of the
+                // properties are sent as DBNull and stored as NULL, with none of the
                 // empty-string mapping that Select applies.
                 string QueryStr_ = "INSERT INTO PARA_VOL_SURFACE_TB ( REF_DT,PARA_CD,PARA_NM,PARA_TYP,TENOR_SEQ,TENOR,MATURITY_SEQ,MATURITY,STRIKE_SEQ,STRIKE,VOL,CALC_TYP ) "
                                     + "VALUES ( @REF_DT,@PARA_CD,@PARA_NM,@PARA_TYP,@TENOR_SEQ,@TENOR,@MATURITY_SEQ,@MATURITY,@STRIKE_SEQ,@STRIKE,@VOL,@CALC_TYP ) ";
@@ -478,18 +478,18 @@ namespace DatabaseLayer
 
                 myCommand = ConnectionManager.get_dbcommand(QueryStr_);
 
-                myCommand.Parameters.Add(new SqlParameter("@REF_DT", REF_DT));
-				myCommand.Parameters.Add(new SqlParameter("@PARA_CD", PARA_CD));
-				myCommand.Parameters.Add(new SqlParameter("@PARA_NM", PARA_NM));
-				myCommand.Parameters.Add(new SqlParameter("@PARA_TYP", PARA_TYP));
+                myCommand.Parameters.Add(new SqlParameter("@REF_DT", (object)REF_DT ?? DBNull.Value));
+				myCommand.Parameters.Add(new SqlParameter("@PARA_CD", (object)PARA_CD ?? DBNull.Value));
+				myCommand.Parameters.Add(new SqlParameter("@PARA_NM", (object)PARA_NM ?? DBNull.Value));
+				myCommand.Parameters.Add(new SqlParameter("@PARA_TYP", (object)PARA_TYP ?? DBNull.Value));
 				myCommand.Parameters.Add(new SqlParameter("@TENOR_SEQ", TENOR_SEQ));
-				myCommand.Parameters.Add(new SqlParameter("@TENOR", TENOR));
+				myCommand.Parameters.Add(new SqlParameter("@TENOR", (object)TENOR ?? DBNull.Value));
 				myCommand.Parameters.Add(new SqlParameter("@MATURITY_SEQ", MATURITY_SEQ));
-				myCommand.Parameters.Add(new SqlParameter("@MATURITY", MATURITY));
+				myCommand.Parameters.Add(new SqlParameter("@MATURITY", (object)MATURITY ?? DBNull.Value));
 				myCommand.Parameters.Add(new SqlParameter("@STRIKE_SEQ", STRIKE_SEQ));
 				myCommand.Parameters.Add(new SqlParameter("@STRIKE", STRIKE));
 				myCommand.Parameters.Add(new SqlParameter("@VOL", VOL));
-				myCommand.Parameters.Add(new SqlParameter("@CALC_TYP", CALC_TYP));
+				myCommand.Parameters.Add(new SqlParameter("@CALC_TYP", (object)CALC_TYP ?? DBNull.Value));
 
 				QuaryLog_ = myCommand.CommandText;
 
