@@ -228,6 +228,8 @@ namespace DatabaseLayer
 				#endregion
 			//***************Auto Created Part
 			public string QuaryLog_ {get; set;}
+			// Values last loaded from or written to the table; Update uses them to find the row.
+			clsPRODUCT_GRID_VALUE_TB _Original;
 			#endregion Public Properties
 		#region INotifyPropertyChanged Members
         public event PropertyChangedEventHandler PropertyChanged;
@@ -435,6 +437,7 @@ namespace DatabaseLayer
 					_Fee = Convert.ToDouble(dr[7]);
 					_Claim = Convert.ToDouble(dr[8]);
 					_FairValue = Convert.ToDouble(dr[9]);
+					_Original = Clone();
 				}
 				// The count, not the loaded values, tells the caller whether zero, one or several
 				// rows matched.
@@ -476,6 +479,7 @@ namespace DatabaseLayer
 				AddParameter(cmd, "@Claim", Claim);
 				AddParameter(cmd, "@FairValue", FairValue);
 				cmd.ExecuteNonQuery();
+				_Original = Clone();
 				
 				return true;
 			}
@@ -533,7 +537,7 @@ namespace DatabaseLayer
 			{
 				string sqlString = "UPDATE PRODUCT_GRID_VALUE_TB SET "+								         "Cal_Date = @Cal_Date,Pdt_Type = @Pdt_Type,Pdt_Code = @Pdt_Code,Option_Type = @Option_Type,Simulation_Num = @Simulation_Num,Eq_h = @Eq_h,IR_h = @IR_h,Fee = @Fee,Claim = @Claim,FairValue = @FairValue "+
 								   "WHERE "+
-								   "Cal_Date = @Cal_Date AND Pdt_Type = @Pdt_Type AND Pdt_Code = @Pdt_Code AND Option_Type = @Option_Type AND Simulation_Num = @Simulation_Num AND Eq_h = @Eq_h AND IR_h = @IR_h AND Fee = @Fee AND Claim = @Claim AND FairValue = @FairValue  ";
+								   "Cal_Date = @Old_Cal_Date AND Pdt_Type = @Old_Pdt_Type AND Pdt_Code = @Old_Pdt_Code AND Option_Type = @Old_Option_Type AND Simulation_Num = @Old_Simulation_Num AND Eq_h = @Old_Eq_h AND IR_h = @Old_IR_h AND Fee = @Old_Fee AND Claim = @Old_Claim AND FairValue = @Old_FairValue  ";
 								   
 				var cmd = ConnectionManager.get_dbcommand(sqlString);
 				AddParameter(cmd, "@Cal_Date", (object)Cal_Date ?? "");
@@ -546,9 +550,25 @@ namespace DatabaseLayer
 				AddParameter(cmd, "@Fee", Fee);
 				AddParameter(cmd, "@Claim", Claim);
 				AddParameter(cmd, "@FairValue", FairValue);
-				// Returns the number of rows the WHERE clause matched. SET and WHERE take the same
-				// parameter values.
-				return cmd.ExecuteNonQuery();
+				var original = _Original ?? this;
+				AddParameter(cmd, "@Old_Cal_Date", (object)original._Cal_Date ?? "");
+				AddParameter(cmd, "@Old_Pdt_Type", original._Pdt_Type);
+				AddParameter(cmd, "@Old_Pdt_Code", original._Pdt_Code);
+				AddParameter(cmd, "@Old_Option_Type", original._Option_Type);
+				AddParameter(cmd, "@Old_Simulation_Num", original._Simulation_Num);
+				AddParameter(cmd, "@Old_Eq_h", original._Eq_h);
+				AddParameter(cmd, "@Old_IR_h", original._IR_h);
+				AddParameter(cmd, "@Old_Fee", original._Fee);
+				AddParameter(cmd, "@Old_Claim", original._Claim);
+				AddParameter(cmd, "@Old_FairValue", original._FairValue);
+				// Returns the number of rows the WHERE clause matched. WHERE takes the values last
+				// loaded or written, or the current values when none are held.
+				int count = cmd.ExecuteNonQuery();
+				if (count > 0)
+				{
+					_Original = Clone();
+				}
+				return count;
 			}
 			catch(Exception ex)
 			{
@@ -639,6 +659,7 @@ namespace DatabaseLayer
 				BaseObject._Fee = Convert.ToDouble(dr[7]);
 				BaseObject._Claim = Convert.ToDouble(dr[8]);
 				BaseObject._FairValue = Convert.ToDouble(dr[9]);
+				BaseObject._Original = BaseObject.Clone();
 				return BaseObject;
 			}
 			catch(Exception ex)
