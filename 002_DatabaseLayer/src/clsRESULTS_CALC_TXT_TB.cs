@@ -107,6 +107,12 @@ namespace DatabaseLayer
 
         }
         bool _RESULTS_TXTSelectFlag;
+
+        // Values of the row as last loaded or saved; Update uses them to find that row.
+        string _REF_DTOriginal;
+        string _INSTRUMENT_IDOriginal;
+        string _RESULTS_TXTOriginal;
+        bool _originalKept;
         #endregion
 
 
@@ -144,7 +150,7 @@ namespace DatabaseLayer
                 }
                 if(_RESULTS_TXTSelectFlag==true)
                 {
-                    _whereStr += " AND RESULTS_TXT = '" + EscapeLiteral(_RESULTS_TXT) + "'";
+                    _whereStr += " AND RESULTS_TXT LIKE '" + EscapeLiteral(EscapeLike(_RESULTS_TXT)) + "' ESCAPE '!'";
                 }
 
                 
@@ -199,7 +205,7 @@ namespace DatabaseLayer
                 }
                 if(_RESULTS_TXTSelectFlag==true)
                 {
-                    _whereStr += " AND RESULTS_TXT = '" + EscapeLiteral(_RESULTS_TXT) + "'";
+                    _whereStr += " AND RESULTS_TXT LIKE '" + EscapeLiteral(EscapeLike(_RESULTS_TXT)) + "' ESCAPE '!'";
                 }
 
                 
@@ -219,6 +225,7 @@ namespace DatabaseLayer
 
                 }
 
+                if(_dt_.Rows.Count > 0) KeepOriginal();
                 return _dt_.Rows.Count;
 
 
@@ -268,6 +275,7 @@ namespace DatabaseLayer
                 AddParameter(_command, "@RESULTS_TXT", RESULTS_TXT);
 
                 _command.ExecuteNonQuery();
+                KeepOriginal();
 
                 return true;
                         }
@@ -336,14 +344,20 @@ namespace DatabaseLayer
 				",RESULTS_TXT = @RESULTS_TXT" +
 
                             " WHERE " +
-                               " REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND RESULTS_TXT = @RESULTS_TXT " ;
+                               " REF_DT = @ORG_REF_DT AND INSTRUMENT_ID = @ORG_INSTRUMENT_ID AND RESULTS_TXT LIKE @ORG_RESULTS_TXT ESCAPE '!' " ;
 
+                if(!_originalKept) KeepOriginal();
                 IDbCommand _command = ConnectionManager.get_dbcommand(_updateStr);
                 AddParameter(_command, "@REF_DT", REF_DT);
                 AddParameter(_command, "@INSTRUMENT_ID", INSTRUMENT_ID);
                 AddParameter(_command, "@RESULTS_TXT", RESULTS_TXT);
+                AddParameter(_command, "@ORG_REF_DT", _REF_DTOriginal);
+                AddParameter(_command, "@ORG_INSTRUMENT_ID", _INSTRUMENT_IDOriginal);
+                AddParameter(_command, "@ORG_RESULTS_TXT", EscapeLike(_RESULTS_TXTOriginal));
 
-                return _command.ExecuteNonQuery();
+                int _count = _command.ExecuteNonQuery();
+                if(_count > 0) KeepOriginal();
+                return _count;
             }
 
             catch(Exception e)
@@ -374,12 +388,12 @@ namespace DatabaseLayer
                   " DELETE " +
                   " FROM RESULTS_CALC_TXT_TB" +	
                             " WHERE " +
-                               " REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND RESULTS_TXT = @RESULTS_TXT " ;
+                               " REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND RESULTS_TXT LIKE @RESULTS_TXT ESCAPE '!' " ;
 
                 IDbCommand _command = ConnectionManager.get_dbcommand(_updateStr);
                 AddParameter(_command, "@REF_DT", REF_DT);
                 AddParameter(_command, "@INSTRUMENT_ID", INSTRUMENT_ID);
-                AddParameter(_command, "@RESULTS_TXT", RESULTS_TXT);
+                AddParameter(_command, "@RESULTS_TXT", EscapeLike(RESULTS_TXT));
 
                 _command.ExecuteNonQuery();
                 return true;
@@ -409,7 +423,7 @@ namespace DatabaseLayer
             {
 
             string _updateStr =
-                  " DELETE " +
+                  " DELETE FROM " +
                   " RESULTS_CALC_TXT_TB";
 
 
@@ -442,6 +456,7 @@ namespace DatabaseLayer
                 _RESULTS_CALC_TXT_TB._REF_DT = Convert.ToString(dr[0]);
 _RESULTS_CALC_TXT_TB._INSTRUMENT_ID = Convert.ToString(dr[1]);
 _RESULTS_CALC_TXT_TB._RESULTS_TXT = Convert.ToString(dr[2]);
+_RESULTS_CALC_TXT_TB.KeepOriginal();
 
 
                         return _RESULTS_CALC_TXT_TB;
@@ -579,6 +594,19 @@ _RESULTS_CALC_TXT_TB._RESULTS_TXT = this._RESULTS_TXT;
         private static string EscapeLiteral(string value)
         {
             return value == null ? string.Empty : value.Replace("'", "''");
+        }
+
+        private static string EscapeLike(string value)
+        {
+            return (value ?? string.Empty).Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
+        }
+
+        private void KeepOriginal()
+        {
+            _REF_DTOriginal = _REF_DT;
+            _INSTRUMENT_IDOriginal = _INSTRUMENT_ID;
+            _RESULTS_TXTOriginal = _RESULTS_TXT;
+            _originalKept = true;
         }
 
 
