@@ -142,6 +142,9 @@ namespace DatabaseLayer
 
         }
         bool _OPEN_TIMESelectFlag;
+
+        // Values of the row as last loaded or saved; Update uses them to find that row.
+        clsSCENARIO_FILE_HISTORY_TB _original;
         #endregion
 
 
@@ -310,6 +313,7 @@ namespace DatabaseLayer
 
                 }
 
+                if(_dt_.Rows.Count > 0) _original = Clone();
                 return _dt_.Rows.Count;
 
 
@@ -369,6 +373,7 @@ namespace DatabaseLayer
                 QuaryLog_ = _command.CommandText;
 
                 _command.ExecuteNonQuery();
+                _original = Clone();
 
                 return true;
                         }
@@ -389,8 +394,8 @@ namespace DatabaseLayer
 
         #region アップデート処理
         /// <summary>
-        /// The SET values and the WHERE values come from the same properties. Returns the number of
-        /// rows affected.
+        /// The WHERE values are those last loaded or saved through this object (the current values
+        /// if none). Returns the number of rows affected.
         /// </summary>
         public int Update()
         {
@@ -408,18 +413,26 @@ namespace DatabaseLayer
 				",OPEN_TIME = @OPEN_TIME" +
 
                             " WHERE " +
-                               " FILE_NM = @FILE_NM AND FILE_FULLPATH = @FILE_FULLPATH AND FILE_TYPE = @FILE_TYPE AND SAVE_TIME = @SAVE_TIME AND OPEN_TIME = @OPEN_TIME " ;
+                               " FILE_NM = @ORG_FILE_NM AND FILE_FULLPATH = @ORG_FILE_FULLPATH AND FILE_TYPE = @ORG_FILE_TYPE AND SAVE_TIME = @ORG_SAVE_TIME AND OPEN_TIME = @ORG_OPEN_TIME " ;
 
+                clsSCENARIO_FILE_HISTORY_TB _org = _original ?? this;
                 IDbCommand _command = ConnectionManager.get_dbcommand(_updateStr);
-                _command.Parameters.Add(new SqlParameter("@FILE_NM", FILE_NM));
-                _command.Parameters.Add(new SqlParameter("@FILE_FULLPATH", FILE_FULLPATH));
-                _command.Parameters.Add(new SqlParameter("@FILE_TYPE", FILE_TYPE));
-                _command.Parameters.Add(new SqlParameter("@SAVE_TIME", SAVE_TIME));
-                _command.Parameters.Add(new SqlParameter("@OPEN_TIME", OPEN_TIME));
+                AddParameter(_command, "@FILE_NM", FILE_NM);
+                AddParameter(_command, "@FILE_FULLPATH", FILE_FULLPATH);
+                AddParameter(_command, "@FILE_TYPE", FILE_TYPE);
+                AddParameter(_command, "@SAVE_TIME", SAVE_TIME);
+                AddParameter(_command, "@OPEN_TIME", OPEN_TIME);
+                AddParameter(_command, "@ORG_FILE_NM", _org.FILE_NM);
+                AddParameter(_command, "@ORG_FILE_FULLPATH", _org.FILE_FULLPATH);
+                AddParameter(_command, "@ORG_FILE_TYPE", _org.FILE_TYPE);
+                AddParameter(_command, "@ORG_SAVE_TIME", _org.SAVE_TIME);
+                AddParameter(_command, "@ORG_OPEN_TIME", _org.OPEN_TIME);
                 // Recorded before execution. It contains the placeholders, not the values.
                 QuaryLog_ = _command.CommandText;
 
-                return _command.ExecuteNonQuery();
+                int _count = _command.ExecuteNonQuery();
+                if(_count > 0) _original = Clone();
+                return _count;
             }
 
             catch(Exception e)
@@ -447,17 +460,17 @@ namespace DatabaseLayer
             {
 
                 string _updateStr =
-                      " DELETE " +
+                      " DELETE FROM " +
                       " SCENARIO_FILE_HISTORY_TB" +
                                 " WHERE " +
                                    " FILE_NM = @FILE_NM AND FILE_FULLPATH = @FILE_FULLPATH AND FILE_TYPE = @FILE_TYPE AND SAVE_TIME = @SAVE_TIME AND OPEN_TIME = @OPEN_TIME ";
 
                 IDbCommand _command = ConnectionManager.get_dbcommand(_updateStr);
-                _command.Parameters.Add(new SqlParameter("@FILE_NM", FILE_NM));
-                _command.Parameters.Add(new SqlParameter("@FILE_FULLPATH", FILE_FULLPATH));
-                _command.Parameters.Add(new SqlParameter("@FILE_TYPE", FILE_TYPE));
-                _command.Parameters.Add(new SqlParameter("@SAVE_TIME", SAVE_TIME));
-                _command.Parameters.Add(new SqlParameter("@OPEN_TIME", OPEN_TIME));
+                AddParameter(_command, "@FILE_NM", FILE_NM);
+                AddParameter(_command, "@FILE_FULLPATH", FILE_FULLPATH);
+                AddParameter(_command, "@FILE_TYPE", FILE_TYPE);
+                AddParameter(_command, "@SAVE_TIME", SAVE_TIME);
+                AddParameter(_command, "@OPEN_TIME", OPEN_TIME);
                 QuaryLog_ = _command.CommandText;
                 _command.ExecuteNonQuery();
 
@@ -524,7 +537,7 @@ namespace DatabaseLayer
             {
 
             string _updateStr =
-                  " DELETE " +
+                  " DELETE FROM " +
                   " SCENARIO_FILE_HISTORY_TB";
 
 
@@ -560,6 +573,7 @@ _SCENARIO_FILE_HISTORY_TB._FILE_FULLPATH = Convert.ToString(dr[1]);
 _SCENARIO_FILE_HISTORY_TB._FILE_TYPE = Convert.ToString(dr[2]);
 _SCENARIO_FILE_HISTORY_TB._SAVE_TIME = Convert.ToString(dr[3]);
 _SCENARIO_FILE_HISTORY_TB._OPEN_TIME = Convert.ToString(dr[4]);
+_SCENARIO_FILE_HISTORY_TB._original = _SCENARIO_FILE_HISTORY_TB.Clone();
 
 
                         return _SCENARIO_FILE_HISTORY_TB;
