@@ -24,6 +24,8 @@ namespace DatabaseLayer
 		private bool _LAST_DTSelectFlag;
 		private string _DESCRIPTION;
 		private bool _DESCRIPTIONSelectFlag;
+		// Values of the row as last loaded or saved; Update uses them to find that row.
+		private clsSCENARIO_SET_TEMPLATE_INFO_TB _original;
 
 		public clsSCENARIO_SET_TEMPLATE_INFO_TB()
 		{
@@ -131,6 +133,15 @@ namespace DatabaseLayer
 			command.Parameters.Add(parameter);
 		}
 
+		private static string EscapeLike(string value)
+		{
+			if (value == null)
+			{
+				return null;
+			}
+			return value.Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
+		}
+
 		private string BuildSelectWhere()
 		{
 			// Starting with an always-true condition lets every filter be appended with " AND".
@@ -154,7 +165,7 @@ namespace DatabaseLayer
 			}
 			if (this._DESCRIPTIONSelectFlag)
 			{
-				text2 = text2 + " AND DESCRIPTION = @DESCRIPTION";
+				text2 = text2 + " AND DESCRIPTION LIKE @DESCRIPTION ESCAPE '!'";
 			}
 			return text2;
 		}
@@ -179,7 +190,7 @@ namespace DatabaseLayer
 			}
 			if (this._DESCRIPTIONSelectFlag)
 			{
-				AddParameter(command, "@DESCRIPTION", this._DESCRIPTION);
+				AddParameter(command, "@DESCRIPTION", EscapeLike(this._DESCRIPTION));
 			}
 		}
 
@@ -237,6 +248,10 @@ namespace DatabaseLayer
 						}
 					}
 					rows_Count = dataTable.Rows.Count;
+					if (rows_Count > 0)
+					{
+						this._original = this.Clone();
+					}
 				}
 			}
 			catch (Exception ex)
@@ -261,6 +276,7 @@ namespace DatabaseLayer
 					AddParameter(dbcommand, "@LAST_DT", this.LAST_DT);
 					AddParameter(dbcommand, "@DESCRIPTION", this.DESCRIPTION);
 					dbcommand.ExecuteNonQuery();
+					this._original = this.Clone();
 					result = true;
 				}
 			}
@@ -305,15 +321,25 @@ namespace DatabaseLayer
 			int result;
 			try
 			{
-				string text = "UPDATE SCENARIO_SET_TEMPLATE_INFO_TB SET SCENARIOSET_ID = @SCENARIOSET_ID,SCENARIOSET_NM = @SCENARIOSET_NM,SCENARIO_NUM = @SCENARIO_NUM,LAST_DT = @LAST_DT,DESCRIPTION = @DESCRIPTION WHERE SCENARIOSET_ID = @SCENARIOSET_ID AND SCENARIOSET_NM = @SCENARIOSET_NM AND SCENARIO_NUM = @SCENARIO_NUM AND LAST_DT = @LAST_DT AND DESCRIPTION = @DESCRIPTION  ";
+				string text = "UPDATE SCENARIO_SET_TEMPLATE_INFO_TB SET SCENARIOSET_ID = @SCENARIOSET_ID,SCENARIOSET_NM = @SCENARIOSET_NM,SCENARIO_NUM = @SCENARIO_NUM,LAST_DT = @LAST_DT,DESCRIPTION = @DESCRIPTION WHERE SCENARIOSET_ID = @ORG_SCENARIOSET_ID AND SCENARIOSET_NM = @ORG_SCENARIOSET_NM AND SCENARIO_NUM = @ORG_SCENARIO_NUM AND LAST_DT = @ORG_LAST_DT AND DESCRIPTION LIKE @ORG_DESCRIPTION ESCAPE '!'  ";
+				clsSCENARIO_SET_TEMPLATE_INFO_TB original = this._original ?? this;
 				IDbCommand dbcommand = ConnectionManager.get_dbcommand(text);
 				AddParameter(dbcommand, "@SCENARIOSET_ID", this.SCENARIOSET_ID);
 				AddParameter(dbcommand, "@SCENARIOSET_NM", this.SCENARIOSET_NM);
 				AddParameter(dbcommand, "@SCENARIO_NUM", this.SCENARIO_NUM);
 				AddParameter(dbcommand, "@LAST_DT", this.LAST_DT);
 				AddParameter(dbcommand, "@DESCRIPTION", this.DESCRIPTION);
+				AddParameter(dbcommand, "@ORG_SCENARIOSET_ID", original.SCENARIOSET_ID);
+				AddParameter(dbcommand, "@ORG_SCENARIOSET_NM", original.SCENARIOSET_NM);
+				AddParameter(dbcommand, "@ORG_SCENARIO_NUM", original.SCENARIO_NUM);
+				AddParameter(dbcommand, "@ORG_LAST_DT", original.LAST_DT);
+				AddParameter(dbcommand, "@ORG_DESCRIPTION", EscapeLike(original.DESCRIPTION));
 				// Returns the number of affected rows, so 0 means nothing matched.
 				result = dbcommand.ExecuteNonQuery();
+				if (result > 0)
+				{
+					this._original = this.Clone();
+				}
 			}
 			catch (Exception ex)
 			{
@@ -327,7 +353,7 @@ namespace DatabaseLayer
 			bool result;
 			try
 			{
-				string text = "DELETE FROM SCENARIO_SET_TEMPLATE_INFO_TB WHERE SCENARIOSET_ID = @SCENARIOSET_ID AND SCENARIOSET_NM = @SCENARIOSET_NM AND SCENARIO_NUM = @SCENARIO_NUM AND LAST_DT = @LAST_DT AND DESCRIPTION = @DESCRIPTION  ";
+				string text = "DELETE FROM SCENARIO_SET_TEMPLATE_INFO_TB WHERE SCENARIOSET_ID = @SCENARIOSET_ID AND SCENARIOSET_NM = @SCENARIOSET_NM AND SCENARIO_NUM = @SCENARIO_NUM AND LAST_DT = @LAST_DT AND DESCRIPTION LIKE @DESCRIPTION ESCAPE '!'  ";
 				checked
 				{
 					IDbCommand dbcommand = ConnectionManager.get_dbcommand(text);
@@ -335,7 +361,7 @@ namespace DatabaseLayer
 					AddParameter(dbcommand, "@SCENARIOSET_NM", this.SCENARIOSET_NM);
 					AddParameter(dbcommand, "@SCENARIO_NUM", this.SCENARIO_NUM);
 					AddParameter(dbcommand, "@LAST_DT", this.LAST_DT);
-					AddParameter(dbcommand, "@DESCRIPTION", this.DESCRIPTION);
+					AddParameter(dbcommand, "@DESCRIPTION", EscapeLike(this.DESCRIPTION));
 					// The result is true whenever the command runs without error, even when no row
 					// matched all five values.
 					dbcommand.ExecuteNonQuery();
@@ -353,7 +379,7 @@ namespace DatabaseLayer
 		{
 			try
 			{
-				string text = "DELETE SCENARIO_SET_TEMPLATE_INFO_TB ";
+				string text = "DELETE FROM SCENARIO_SET_TEMPLATE_INFO_TB ";
 				IDbCommand dbcommand = ConnectionManager.get_dbcommand(text);
 				checked
 				{
@@ -381,6 +407,7 @@ namespace DatabaseLayer
 					clsSCENARIO_SET_TEMPLATE_INFO_TB._SCENARIO_NUM = Convert.ToInt32(dr[2]);
 					clsSCENARIO_SET_TEMPLATE_INFO_TB._LAST_DT = Convert.ToString(dr[3]);
 					clsSCENARIO_SET_TEMPLATE_INFO_TB._DESCRIPTION = Convert.ToString(dr[4]);
+					clsSCENARIO_SET_TEMPLATE_INFO_TB._original = clsSCENARIO_SET_TEMPLATE_INFO_TB.Clone();
 					result = clsSCENARIO_SET_TEMPLATE_INFO_TB;
 				}
 			}
