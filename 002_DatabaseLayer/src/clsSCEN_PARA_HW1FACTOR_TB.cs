@@ -214,6 +214,9 @@ namespace DatabaseLayer
         }
         public string QuaryLog_ { get; set; }
 
+        // Values of the row as last loaded, inserted or updated through this object.
+        private clsSCEN_PARA_HW1FACTOR_TB _loaded;
+
         /// <summary>
         /// A null value is sent as an empty string, not as DBNull. A null string property is
         /// therefore stored as '' and, in a WHERE clause, matches '' rather than NULL.
@@ -227,8 +230,8 @@ namespace DatabaseLayer
         }
 
         /// <summary>
-        /// Binds all twelve columns by name. Update and Delete reuse the same names in both SET and
-        /// WHERE, so one value per name serves both.
+        /// Binds all twelve columns by name. Delete reuses the same names in its WHERE, while Update
+        /// binds its WHERE values under @O_ names of their own.
         /// </summary>
         private void AddParameters(IDbCommand cmd)
         {
@@ -375,6 +378,7 @@ namespace DatabaseLayer
                     _SIGMA = Convert.ToDouble(row[9]);
                     _RELATIVE_ERR = Convert.ToDouble(row[10]);
                     _STATUS = Convert.ToInt32(row[11]);
+                    _loaded = Clone();
                 }
                 return dt.Rows.Count;
             }
@@ -395,6 +399,7 @@ namespace DatabaseLayer
                 var cmd = ConnectionManager.get_dbcommand(sql);
                 AddParameters(cmd);
                 cmd.ExecuteNonQuery();
+                _loaded = Clone();
                 return true;
             }
             catch (Exception ex)
@@ -436,19 +441,36 @@ namespace DatabaseLayer
             }
         }
         /// <summary>
-        /// Rows are matched on all twelve current values, including the Float columns, and the same
-        /// values are written back. Returns the number of rows affected, which is 0 when nothing
+        /// Rows are matched on all twelve values as last loaded, inserted or updated through this
+        /// object (the current values if none), including the Float columns, and the current
+        /// values are written. Returns the number of rows affected, which is 0 when nothing
         /// matches exactly.
         /// </summary>
         public int Update()
         {
             try
             {
-                string sql = "UPDATE SCEN_PARA_HW1FACTOR_TB SET REF_DT = @REF_DT,CALIBRATE_ID = @CALIBRATE_ID,CALIBRATE_TOOLS = @CALIBRATE_TOOLS,PROCESS_NM = @PROCESS_NM,TENOR = @TENOR,SEQ = @SEQ,ALPHA_FIXED = @ALPHA_FIXED,ALPHA = @ALPHA,SIGMA_FIXED = @SIGMA_FIXED,SIGMA = @SIGMA,RELATIVE_ERR = @RELATIVE_ERR,STATUS = @STATUS WHERE REF_DT = @REF_DT AND CALIBRATE_ID = @CALIBRATE_ID AND CALIBRATE_TOOLS = @CALIBRATE_TOOLS AND PROCESS_NM = @PROCESS_NM AND TENOR = @TENOR AND SEQ = @SEQ AND ALPHA_FIXED = @ALPHA_FIXED AND ALPHA = @ALPHA AND SIGMA_FIXED = @SIGMA_FIXED AND SIGMA = @SIGMA AND RELATIVE_ERR = @RELATIVE_ERR AND STATUS = @STATUS  ";
+                string sql = "UPDATE SCEN_PARA_HW1FACTOR_TB SET REF_DT = @REF_DT,CALIBRATE_ID = @CALIBRATE_ID,CALIBRATE_TOOLS = @CALIBRATE_TOOLS,PROCESS_NM = @PROCESS_NM,TENOR = @TENOR,SEQ = @SEQ,ALPHA_FIXED = @ALPHA_FIXED,ALPHA = @ALPHA,SIGMA_FIXED = @SIGMA_FIXED,SIGMA = @SIGMA,RELATIVE_ERR = @RELATIVE_ERR,STATUS = @STATUS WHERE REF_DT = @O_REF_DT AND CALIBRATE_ID = @O_CALIBRATE_ID AND CALIBRATE_TOOLS = @O_CALIBRATE_TOOLS AND PROCESS_NM = @O_PROCESS_NM AND TENOR = @O_TENOR AND SEQ = @O_SEQ AND ALPHA_FIXED = @O_ALPHA_FIXED AND ALPHA = @O_ALPHA AND SIGMA_FIXED = @O_SIGMA_FIXED AND SIGMA = @O_SIGMA AND RELATIVE_ERR = @O_RELATIVE_ERR AND STATUS = @O_STATUS  ";
                 //쿼리실행
                 var cmd = ConnectionManager.get_dbcommand(sql);
                 AddParameters(cmd);
-                return (cmd.ExecuteNonQuery());
+                clsSCEN_PARA_HW1FACTOR_TB o = _loaded ?? this;
+                AddParameter(cmd, "@O_REF_DT", o._REF_DT);
+                AddParameter(cmd, "@O_CALIBRATE_ID", o._CALIBRATE_ID);
+                AddParameter(cmd, "@O_CALIBRATE_TOOLS", o._CALIBRATE_TOOLS);
+                AddParameter(cmd, "@O_PROCESS_NM", o._PROCESS_NM);
+                AddParameter(cmd, "@O_TENOR", o._TENOR);
+                AddParameter(cmd, "@O_SEQ", o._SEQ);
+                AddParameter(cmd, "@O_ALPHA_FIXED", o._ALPHA_FIXED);
+                AddParameter(cmd, "@O_ALPHA", o._ALPHA);
+                AddParameter(cmd, "@O_SIGMA_FIXED", o._SIGMA_FIXED);
+                AddParameter(cmd, "@O_SIGMA", o._SIGMA);
+                AddParameter(cmd, "@O_RELATIVE_ERR", o._RELATIVE_ERR);
+                AddParameter(cmd, "@O_STATUS", o._STATUS);
+                int n = cmd.ExecuteNonQuery();
+                if (n > 0)
+                    _loaded = Clone();
+                return n;
             }
             catch (Exception ex)
             {
@@ -479,7 +501,7 @@ namespace DatabaseLayer
         {
             try
             {
-                string sql = "DELETE SCEN_PARA_HW1FACTOR_TB ";
+                string sql = "DELETE FROM SCEN_PARA_HW1FACTOR_TB ";
                 var cmd = ConnectionManager.get_dbcommand(sql);
                 cmd.ExecuteNonQuery();
             }
@@ -512,6 +534,7 @@ namespace DatabaseLayer
                 cls._SIGMA = Convert.ToDouble(dr[9]);
                 cls._RELATIVE_ERR = Convert.ToDouble(dr[10]);
                 cls._STATUS = Convert.ToInt32(dr[11]);
+                cls._loaded = cls.Clone();
                 return cls;
             }
             catch (Exception ex)
