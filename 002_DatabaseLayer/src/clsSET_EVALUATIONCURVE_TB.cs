@@ -95,6 +95,31 @@ namespace DatabaseLayer {
 		//クエリーログ出力プロパティ
 		public string QuaryLog_ { get; set; }
 
+		// 読込時の値（更新対象の行を特定する）
+		private string _ORG_SETTING_ID;
+		private string _ORG_INDEX_CD;
+		private string _ORG_CURVE_ID;
+		private string _ORG_START_DT;
+		private string _ORG_END_DT;
+
+		// 現在の値を読込時の値として保持する
+		private void KeepOriginalValues() {
+			_ORG_SETTING_ID = _SETTING_ID;
+			_ORG_INDEX_CD = _INDEX_CD;
+			_ORG_CURVE_ID = _CURVE_ID;
+			_ORG_START_DT = _START_DT;
+			_ORG_END_DT = _END_DT;
+		}
+
+		// 更新対象行のパラメータを設定する（読込前は現在の値を使う）
+		private void SetOriginalParameters(IDbCommand command) {
+			AddParameter(command, "@ORG_SETTING_ID", _ORG_SETTING_ID ?? _SETTING_ID);
+			AddParameter(command, "@ORG_INDEX_CD", _ORG_INDEX_CD ?? _INDEX_CD);
+			AddParameter(command, "@ORG_CURVE_ID", _ORG_CURVE_ID ?? _CURVE_ID);
+			AddParameter(command, "@ORG_START_DT", _ORG_START_DT ?? _START_DT);
+			AddParameter(command, "@ORG_END_DT", _ORG_END_DT ?? _END_DT);
+		}
+
 		// SQLパラメータを追加する
 		private static void AddParameter(IDbCommand command, string name, string value) {
 			IDbDataParameter parameter = command.CreateParameter();
@@ -204,6 +229,7 @@ namespace DatabaseLayer {
 					_CURVE_ID = Convert.ToString(dataRow[2]);
 					_START_DT = Convert.ToString(dataRow[3]);
 					_END_DT = Convert.ToString(dataRow[4]);
+					KeepOriginalValues();
 				}
 				return dataTable.Rows.Count;
 			} catch (Exception ex) {
@@ -252,12 +278,17 @@ namespace DatabaseLayer {
 			try {
 				string sqlUpdate = "UPDATE SET_EVALUATIONCURVE_TB " +
 								   "SET SETTING_ID = @SETTING_ID,INDEX_CD = @INDEX_CD,CURVE_ID = @CURVE_ID,START_DT = @START_DT,END_DT = @END_DT " +
-								   "WHERE SETTING_ID = @SETTING_ID AND INDEX_CD = @INDEX_CD AND CURVE_ID = @CURVE_ID AND START_DT = @START_DT AND END_DT = @END_DT  ";
+								   "WHERE SETTING_ID = @ORG_SETTING_ID AND INDEX_CD = @ORG_INDEX_CD AND CURVE_ID = @ORG_CURVE_ID AND START_DT = @ORG_START_DT AND END_DT = @ORG_END_DT  ";
 
 				IDbCommand cmdInsert = ConnectionManager.get_dbcommand(sqlUpdate);
 				SetAllParameters(cmdInsert);
+				SetOriginalParameters(cmdInsert);
 				// Returns the number of rows affected, 0 when none matched.
-				return cmdInsert.ExecuteNonQuery();
+				int count = cmdInsert.ExecuteNonQuery();
+				if (count > 0) {
+					KeepOriginalValues();
+				}
+				return count;
 			} catch (Exception ex) {
 				throw new Exception(ex.Message);
 			}
@@ -303,6 +334,7 @@ namespace DatabaseLayer {
 				buffer._CURVE_ID = Convert.ToString(dr[2]);
 				buffer._START_DT = Convert.ToString(dr[3]);
 				buffer._END_DT = Convert.ToString(dr[4]);
+				buffer.KeepOriginalValues();
 
 				return buffer;
 			} catch (Exception ex) {
@@ -321,6 +353,11 @@ namespace DatabaseLayer {
 				buffer._CURVE_ID = _CURVE_ID;
 				buffer._START_DT = _START_DT;
 				buffer._END_DT = _END_DT;
+				buffer._ORG_SETTING_ID = _ORG_SETTING_ID;
+				buffer._ORG_INDEX_CD = _ORG_INDEX_CD;
+				buffer._ORG_CURVE_ID = _ORG_CURVE_ID;
+				buffer._ORG_START_DT = _ORG_START_DT;
+				buffer._ORG_END_DT = _ORG_END_DT;
 				return buffer;
 			} catch (Exception ex) {
 				throw new Exception(ex.Message);
