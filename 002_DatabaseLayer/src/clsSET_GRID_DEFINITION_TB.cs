@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Data.SqlClient;
@@ -18,6 +19,9 @@ namespace DatabaseLayer
 		public static SqlTransaction SqlTransaction_ { get; set; }
 
 		public string QuaryLog_ { get; set; }
+
+		// Values of the row as last loaded or saved; Update uses them to find that row.
+		private clsSET_GRID_DEFINITION_TB _original;
 
 		// on PropertyChanged Start
 		private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
@@ -167,15 +171,15 @@ namespace DatabaseLayer
 				// '2'". With no flags set, every row is returned.
 				String SQLWhere = "WHERE 1=1";
 				if(_UNDERLYING_IDSelectFlag){ SQLWhere = SQLWhere + " AND UNDERLYING_ID = @UNDERLYING_ID";}
-				// Numbers are written as quoted text using the current culture's formatting. A
-				// double filter matches only when the stored value compares equal to that text.
+				// Numbers are written as quoted text in the invariant culture's formatting. A double
+				// filter matches only when the stored value compares equal to that text.
 				if(_UNDERLYING_TYPSelectFlag){ SQLWhere = SQLWhere + " AND UNDERLYING_TYP = '" + _UNDERLYING_TYP + "'";}
-				if(_VALUE_UUUSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_UUU = '" + _VALUE_UUU + "'";}
-				if(_VALUE_UUSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_UU = '" + _VALUE_UU + "'";}
-				if(_VALUE_USelectFlag){ SQLWhere = SQLWhere + " AND VALUE_U = '" + _VALUE_U + "'";}
-				if(_VALUE_DDDSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_DDD = '" + _VALUE_DDD + "'";}
-				if(_VALUE_DDSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_DD = '" + _VALUE_DD + "'";}
-				if(_VALUE_DSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_D = '" + _VALUE_D + "'";}
+				if(_VALUE_UUUSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_UUU = '" + _VALUE_UUU.ToString(CultureInfo.InvariantCulture) + "'";}
+				if(_VALUE_UUSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_UU = '" + _VALUE_UU.ToString(CultureInfo.InvariantCulture) + "'";}
+				if(_VALUE_USelectFlag){ SQLWhere = SQLWhere + " AND VALUE_U = '" + _VALUE_U.ToString(CultureInfo.InvariantCulture) + "'";}
+				if(_VALUE_DDDSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_DDD = '" + _VALUE_DDD.ToString(CultureInfo.InvariantCulture) + "'";}
+				if(_VALUE_DDSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_DD = '" + _VALUE_DD.ToString(CultureInfo.InvariantCulture) + "'";}
+				if(_VALUE_DSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_D = '" + _VALUE_D.ToString(CultureInfo.InvariantCulture) + "'";}
 				System.Data.Common.DbDataAdapter adapter = ConnectionManager.get_adapter(SQLSelect  + SQLWhere);
 				// Only UNDERLYING_ID goes through a parameter. The placeholder is in the SQL only
 				// when the flag is set, and this same condition keeps the two in step.
@@ -202,12 +206,12 @@ namespace DatabaseLayer
 				String SQLWhere = "WHERE 1=1";
 				if(_UNDERLYING_IDSelectFlag){ SQLWhere = SQLWhere + " AND UNDERLYING_ID = @UNDERLYING_ID";}
 				if(_UNDERLYING_TYPSelectFlag){ SQLWhere = SQLWhere + " AND UNDERLYING_TYP = '" + _UNDERLYING_TYP + "'";}
-				if(_VALUE_UUUSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_UUU = '" + _VALUE_UUU + "'";}
-				if(_VALUE_UUSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_UU = '" + _VALUE_UU + "'";}
-				if(_VALUE_USelectFlag){ SQLWhere = SQLWhere + " AND VALUE_U = '" + _VALUE_U + "'";}
-				if(_VALUE_DDDSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_DDD = '" + _VALUE_DDD + "'";}
-				if(_VALUE_DDSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_DD = '" + _VALUE_DD + "'";}
-				if(_VALUE_DSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_D = '" + _VALUE_D + "'";}
+				if(_VALUE_UUUSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_UUU = '" + _VALUE_UUU.ToString(CultureInfo.InvariantCulture) + "'";}
+				if(_VALUE_UUSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_UU = '" + _VALUE_UU.ToString(CultureInfo.InvariantCulture) + "'";}
+				if(_VALUE_USelectFlag){ SQLWhere = SQLWhere + " AND VALUE_U = '" + _VALUE_U.ToString(CultureInfo.InvariantCulture) + "'";}
+				if(_VALUE_DDDSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_DDD = '" + _VALUE_DDD.ToString(CultureInfo.InvariantCulture) + "'";}
+				if(_VALUE_DDSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_DD = '" + _VALUE_DD.ToString(CultureInfo.InvariantCulture) + "'";}
+				if(_VALUE_DSelectFlag){ SQLWhere = SQLWhere + " AND VALUE_D = '" + _VALUE_D.ToString(CultureInfo.InvariantCulture) + "'";}
 				System.Data.Common.DbDataAdapter adapter = ConnectionManager.get_adapter(SQLSelect  + SQLWhere);
 				if(_UNDERLYING_IDSelectFlag){ AddParameter(adapter.SelectCommand, "@UNDERLYING_ID", _UNDERLYING_ID);}
 				adapter.Fill(dataTable);
@@ -225,6 +229,7 @@ namespace DatabaseLayer
 					_VALUE_DD = Convert.ToDouble(dataRow[6]);
 					_VALUE_D = Convert.ToDouble(dataRow[7]);
 				}
+				if(dataTable.Rows.Count > 0){ _original = Clone();}
 				return dataTable.Rows.Count;
 		    }
 		    catch (Exception e)
@@ -244,15 +249,16 @@ namespace DatabaseLayer
 				// Replacing @VALUE_U first would rewrite the start of @VALUE_UUU and leave a
 				// broken token.
 				SQLInsert = SQLInsert.Replace("@UNDERLYING_TYP", "'" + UNDERLYING_TYP + "'");
-				SQLInsert = SQLInsert.Replace("@VALUE_UUU", "'" + VALUE_UUU + "'");
-				SQLInsert = SQLInsert.Replace("@VALUE_UU", "'" + VALUE_UU + "'");
-				SQLInsert = SQLInsert.Replace("@VALUE_U", "'" + VALUE_U + "'");
-				SQLInsert = SQLInsert.Replace("@VALUE_DDD", "'" + VALUE_DDD + "'");
-				SQLInsert = SQLInsert.Replace("@VALUE_DD", "'" + VALUE_DD + "'");
-				SQLInsert = SQLInsert.Replace("@VALUE_D", "'" + VALUE_D + "'");
+				SQLInsert = SQLInsert.Replace("@VALUE_UUU", "'" + VALUE_UUU.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLInsert = SQLInsert.Replace("@VALUE_UU", "'" + VALUE_UU.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLInsert = SQLInsert.Replace("@VALUE_U", "'" + VALUE_U.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLInsert = SQLInsert.Replace("@VALUE_DDD", "'" + VALUE_DDD.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLInsert = SQLInsert.Replace("@VALUE_DD", "'" + VALUE_DD.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLInsert = SQLInsert.Replace("@VALUE_D", "'" + VALUE_D.ToString(CultureInfo.InvariantCulture) + "'");
 				var dbcommand = ConnectionManager.get_dbcommand(SQLInsert);
 				AddParameter(dbcommand, "@UNDERLYING_ID", UNDERLYING_ID);
 				dbcommand.ExecuteNonQuery();
+				_original = Clone();
 				return true;
 			}
 			catch (Exception e)
@@ -298,20 +304,31 @@ namespace DatabaseLayer
 		{
 			try
 			{
-				string SQLUpdate = "UPDATE SET_GRID_DEFINITION_TB SET UNDERLYING_ID = @UNDERLYING_ID,UNDERLYING_TYP = @UNDERLYING_TYP,VALUE_UUU = @VALUE_UUU,VALUE_UU = @VALUE_UU,VALUE_U = @VALUE_U,VALUE_DDD = @VALUE_DDD,VALUE_DD = @VALUE_DD,VALUE_D = @VALUE_D WHERE UNDERLYING_ID = @UNDERLYING_ID AND UNDERLYING_TYP = @UNDERLYING_TYP AND VALUE_UUU = @VALUE_UUU AND VALUE_UU = @VALUE_UU AND VALUE_U = @VALUE_U AND VALUE_DDD = @VALUE_DDD AND VALUE_DD = @VALUE_DD AND VALUE_D = @VALUE_D  ";
-				// The same replacement order as in Insert applies here. Each name occurs in both
-				// SET and WHERE, and Replace substitutes both occurrences.
+				string SQLUpdate = "UPDATE SET_GRID_DEFINITION_TB SET UNDERLYING_ID = @UNDERLYING_ID,UNDERLYING_TYP = @UNDERLYING_TYP,VALUE_UUU = @VALUE_UUU,VALUE_UU = @VALUE_UU,VALUE_U = @VALUE_U,VALUE_DDD = @VALUE_DDD,VALUE_DD = @VALUE_DD,VALUE_D = @VALUE_D WHERE UNDERLYING_ID = @ORG_UNDERLYING_ID AND UNDERLYING_TYP = @ORG_UNDERLYING_TYP AND VALUE_UUU = @ORG_VALUE_UUU AND VALUE_UU = @ORG_VALUE_UU AND VALUE_U = @ORG_VALUE_U AND VALUE_DDD = @ORG_VALUE_DDD AND VALUE_DD = @ORG_VALUE_DD AND VALUE_D = @ORG_VALUE_D  ";
+				// The same replacement order as in Insert applies here. SET takes the current
+				// values, WHERE the values last loaded or saved (the current values if none).
+				var original = _original ?? this;
 				SQLUpdate = SQLUpdate.Replace("@UNDERLYING_TYP", "'" + UNDERLYING_TYP + "'");
-				SQLUpdate = SQLUpdate.Replace("@VALUE_UUU", "'" + VALUE_UUU + "'");
-				SQLUpdate = SQLUpdate.Replace("@VALUE_UU", "'" + VALUE_UU + "'");
-				SQLUpdate = SQLUpdate.Replace("@VALUE_U", "'" + VALUE_U + "'");
-				SQLUpdate = SQLUpdate.Replace("@VALUE_DDD", "'" + VALUE_DDD + "'");
-				SQLUpdate = SQLUpdate.Replace("@VALUE_DD", "'" + VALUE_DD + "'");
-				SQLUpdate = SQLUpdate.Replace("@VALUE_D", "'" + VALUE_D + "'");
+				SQLUpdate = SQLUpdate.Replace("@VALUE_UUU", "'" + VALUE_UUU.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLUpdate = SQLUpdate.Replace("@VALUE_UU", "'" + VALUE_UU.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLUpdate = SQLUpdate.Replace("@VALUE_U", "'" + VALUE_U.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLUpdate = SQLUpdate.Replace("@VALUE_DDD", "'" + VALUE_DDD.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLUpdate = SQLUpdate.Replace("@VALUE_DD", "'" + VALUE_DD.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLUpdate = SQLUpdate.Replace("@VALUE_D", "'" + VALUE_D.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLUpdate = SQLUpdate.Replace("@ORG_UNDERLYING_TYP", "'" + original.UNDERLYING_TYP + "'");
+				SQLUpdate = SQLUpdate.Replace("@ORG_VALUE_UUU", "'" + original.VALUE_UUU.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLUpdate = SQLUpdate.Replace("@ORG_VALUE_UU", "'" + original.VALUE_UU.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLUpdate = SQLUpdate.Replace("@ORG_VALUE_U", "'" + original.VALUE_U.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLUpdate = SQLUpdate.Replace("@ORG_VALUE_DDD", "'" + original.VALUE_DDD.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLUpdate = SQLUpdate.Replace("@ORG_VALUE_DD", "'" + original.VALUE_DD.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLUpdate = SQLUpdate.Replace("@ORG_VALUE_D", "'" + original.VALUE_D.ToString(CultureInfo.InvariantCulture) + "'");
 				var dbcommand = ConnectionManager.get_dbcommand(SQLUpdate);
 				AddParameter(dbcommand, "@UNDERLYING_ID", UNDERLYING_ID);
+				AddParameter(dbcommand, "@ORG_UNDERLYING_ID", original.UNDERLYING_ID);
 				// Returns the number of rows affected as reported by the provider.
-				return dbcommand.ExecuteNonQuery();
+				int count = dbcommand.ExecuteNonQuery();
+				if(count > 0){ _original = Clone();}
+				return count;
 			}
 			catch (Exception e)
 			{
@@ -329,12 +346,12 @@ namespace DatabaseLayer
 				// It returns true even when no row matched.
 				string SQLDelete = "DELETE FROM SET_GRID_DEFINITION_TB WHERE UNDERLYING_ID = @UNDERLYING_ID AND UNDERLYING_TYP = @UNDERLYING_TYP AND VALUE_UUU = @VALUE_UUU AND VALUE_UU = @VALUE_UU AND VALUE_U = @VALUE_U AND VALUE_DDD = @VALUE_DDD AND VALUE_DD = @VALUE_DD AND VALUE_D = @VALUE_D  ";
 				SQLDelete = SQLDelete.Replace("@UNDERLYING_TYP", "'" + UNDERLYING_TYP + "'");
-				SQLDelete = SQLDelete.Replace("@VALUE_UUU", "'" + VALUE_UUU + "'");
-				SQLDelete = SQLDelete.Replace("@VALUE_UU", "'" + VALUE_UU + "'");
-				SQLDelete = SQLDelete.Replace("@VALUE_U", "'" + VALUE_U + "'");
-				SQLDelete = SQLDelete.Replace("@VALUE_DDD", "'" + VALUE_DDD + "'");
-				SQLDelete = SQLDelete.Replace("@VALUE_DD", "'" + VALUE_DD + "'");
-				SQLDelete = SQLDelete.Replace("@VALUE_D", "'" + VALUE_D + "'");
+				SQLDelete = SQLDelete.Replace("@VALUE_UUU", "'" + VALUE_UUU.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLDelete = SQLDelete.Replace("@VALUE_UU", "'" + VALUE_UU.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLDelete = SQLDelete.Replace("@VALUE_U", "'" + VALUE_U.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLDelete = SQLDelete.Replace("@VALUE_DDD", "'" + VALUE_DDD.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLDelete = SQLDelete.Replace("@VALUE_DD", "'" + VALUE_DD.ToString(CultureInfo.InvariantCulture) + "'");
+				SQLDelete = SQLDelete.Replace("@VALUE_D", "'" + VALUE_D.ToString(CultureInfo.InvariantCulture) + "'");
 				var dbcommand = ConnectionManager.get_dbcommand(SQLDelete);
 				AddParameter(dbcommand, "@UNDERLYING_ID", UNDERLYING_ID);
 				dbcommand.ExecuteNonQuery();
@@ -381,6 +398,7 @@ namespace DatabaseLayer
 				model._VALUE_DDD = Convert.ToDouble(dr[5]);
 				model._VALUE_DD = Convert.ToDouble(dr[6]);
 				model._VALUE_D = Convert.ToDouble(dr[7]);
+				model._original = model.Clone();
 				return model;
 			}
 			catch (Exception e)
