@@ -17,6 +17,7 @@ namespace DatabaseLayer
         private PropertyChangedEventHandler PropertyChanged_;
         public static string EXPORTLOCATION = "EXPORTLOCATION";
         public static string SAVELOCATION = "SAVELOCATION";
+        private string[] _original;
         #endregion
 
         #region Constructor/Destructor
@@ -284,6 +285,7 @@ public int SelectOwn()
 			this._VARIABLE_TYP = Convert.ToString(dr[1]);
 			this._VALUE = Convert.ToString(dr[2]);
 			this._SET_TIME = Convert.ToString(dr[3]);
+			this._original = new string[] { this._VARIABLE_NM, this._VARIABLE_TYP, this._VALUE, this._SET_TIME };
 		}
 		int result = dt.Rows.Count;
 		return result;
@@ -365,7 +367,7 @@ public int Update()
 	{
         string sql = "UPDATE SET_SYSTEM_VARIABLE_TB SET " +
             "VARIABLE_NM = @VARIABLE_NM,VARIABLE_TYP = @VARIABLE_TYP,VALUE = @VALUE,SET_TIME = @SET_TIME " +
-            "WHERE VARIABLE_NM = @VARIABLE_NM AND VARIABLE_TYP = @VARIABLE_TYP AND VALUE = @VALUE AND SET_TIME = @SET_TIME  ";
+            "WHERE VARIABLE_NM = @ORG_VARIABLE_NM AND VARIABLE_TYP = @ORG_VARIABLE_TYP AND VALUE = @ORG_VALUE AND SET_TIME = @ORG_SET_TIME  ";
 
         System.Data.IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
 
@@ -373,8 +375,18 @@ public int Update()
       	AddParameter(cmd, "@VARIABLE_TYP", VARIABLE_TYP);
       	AddParameter(cmd, "@VALUE", VALUE);
       	AddParameter(cmd, "@SET_TIME", SET_TIME);
+      	string[] original = _original ?? new string[] { VARIABLE_NM, VARIABLE_TYP, VALUE, SET_TIME };
+      	AddParameter(cmd, "@ORG_VARIABLE_NM", original[0]);
+      	AddParameter(cmd, "@ORG_VARIABLE_TYP", original[1]);
+      	AddParameter(cmd, "@ORG_VALUE", original[2]);
+      	AddParameter(cmd, "@ORG_SET_TIME", original[3]);
 
-        return cmd.ExecuteNonQuery();
+        int result = cmd.ExecuteNonQuery();
+        if (result > 0)
+        {
+            _original = new string[] { VARIABLE_NM, VARIABLE_TYP, VALUE, SET_TIME };
+        }
+        return result;
 	}
 	catch(Exception e)
 	{
@@ -418,7 +430,7 @@ public static void TableClear()
 {
 	try
 	{
-		string sql = "DELETE SET_SYSTEM_VARIABLE_TB ";
+		string sql = "DELETE FROM SET_SYSTEM_VARIABLE_TB ";
 
 		System.Data.IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
 		cmd.ExecuteNonQuery();
@@ -445,6 +457,7 @@ public static clsSET_SYSTEM_VARIABLE_TB Create(DataRow dr)
 		create._VARIABLE_TYP = Convert.ToString(dr[1]); 
 		create._VALUE = Convert.ToString(dr[2]); 
 		create._SET_TIME = Convert.ToString(dr[3]); 
+		create._original = new string[] { create._VARIABLE_NM, create._VARIABLE_TYP, create._VALUE, create._SET_TIME };
 
 		return create;
     }
@@ -469,6 +482,7 @@ public clsSET_SYSTEM_VARIABLE_TB Clone()
 		create._VARIABLE_TYP = this._VARIABLE_TYP; 
 		create._VALUE = this._VALUE; 
 		create._SET_TIME = this._SET_TIME; 
+		create._original = this._original;
 
 		return create;
     }
