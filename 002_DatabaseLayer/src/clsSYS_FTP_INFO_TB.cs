@@ -166,6 +166,12 @@ namespace DatabaseLayer
             }
         }
 		private bool _USER_PWSelectFlag;
+		// Column values as last read from or written to the database; used to find the row in Update.
+		private string _URLOriginal;
+		private string _NAMEOriginal;
+		private string _PROVIDEROriginal;
+		private string _USER_IDOriginal;
+		private string _USER_PWOriginal;
 		
 		/// <summary>
 		/// QuaryLog member
@@ -304,6 +310,11 @@ public int SelectOwn()
 			this._PROVIDER = Convert.ToString(dr[2]);
 			this._USER_ID = Convert.ToString(dr[3]);
 			this._USER_PW = Convert.ToString(dr[4]);
+			this._URLOriginal = this._URL;
+			this._NAMEOriginal = this._NAME;
+			this._PROVIDEROriginal = this._PROVIDER;
+			this._USER_IDOriginal = this._USER_ID;
+			this._USER_PWOriginal = this._USER_PW;
 		}
 		int result = dt.Rows.Count;
 		return result;
@@ -385,7 +396,7 @@ public int Update()
 	{
         string sql = "UPDATE SYS_FTP_INFO_TB SET " +
             "URL = @URL,NAME = @NAME,PROVIDER = @PROVIDER,USER_ID = @USER_ID,USER_PW = @USER_PW " +
-            "WHERE URL = @URL AND NAME = @NAME AND PROVIDER = @PROVIDER AND USER_ID = @USER_ID AND USER_PW = @USER_PW  ";
+            "WHERE URL = @O_URL AND NAME = @O_NAME AND PROVIDER = @O_PROVIDER AND USER_ID = @O_USER_ID AND USER_PW = @O_USER_PW  ";
 
         System.Data.IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
 
@@ -394,8 +405,22 @@ public int Update()
       	AddParameter(cmd, "@PROVIDER", PROVIDER);
       	AddParameter(cmd, "@USER_ID", USER_ID);
       	AddParameter(cmd, "@USER_PW", USER_PW);
+      	AddParameter(cmd, "@O_URL", _URLOriginal ?? URL);
+      	AddParameter(cmd, "@O_NAME", _NAMEOriginal ?? NAME);
+      	AddParameter(cmd, "@O_PROVIDER", _PROVIDEROriginal ?? PROVIDER);
+      	AddParameter(cmd, "@O_USER_ID", _USER_IDOriginal ?? USER_ID);
+      	AddParameter(cmd, "@O_USER_PW", _USER_PWOriginal ?? USER_PW);
 
-        return cmd.ExecuteNonQuery();
+        int result = cmd.ExecuteNonQuery();
+        if (result > 0)
+        {
+            _URLOriginal = URL;
+            _NAMEOriginal = NAME;
+            _PROVIDEROriginal = PROVIDER;
+            _USER_IDOriginal = USER_ID;
+            _USER_PWOriginal = USER_PW;
+        }
+        return result;
 	}
 	catch(Exception e)
 	{
@@ -469,6 +494,11 @@ public static clsSYS_FTP_INFO_TB Create(DataRow dr)
 		create._PROVIDER = Convert.ToString(dr[2]); 
 		create._USER_ID = Convert.ToString(dr[3]); 
 		create._USER_PW = Convert.ToString(dr[4]); 
+		create._URLOriginal = create._URL;
+		create._NAMEOriginal = create._NAME;
+		create._PROVIDEROriginal = create._PROVIDER;
+		create._USER_IDOriginal = create._USER_ID;
+		create._USER_PWOriginal = create._USER_PW;
 
 		return create;
     }
@@ -493,6 +523,11 @@ public clsSYS_FTP_INFO_TB Clone()
 		create._PROVIDER = this._PROVIDER; 
 		create._USER_ID = this._USER_ID; 
 		create._USER_PW = this._USER_PW; 
+		create._URLOriginal = this._URLOriginal;
+		create._NAMEOriginal = this._NAMEOriginal;
+		create._PROVIDEROriginal = this._PROVIDEROriginal;
+		create._USER_IDOriginal = this._USER_IDOriginal;
+		create._USER_PWOriginal = this._USER_PWOriginal;
 
 		return create;
     }
