@@ -212,6 +212,22 @@ namespace DatabaseLayer
             AddParameter(cmd, "@ISPASSWORDSAVE", ISPASSWORDSAVE);
             AddParameter(cmd, "@LASTTIMESTAMP", LASTTIMESTAMP);
         }
+        private string[] _originalValues;
+        private void KeepOriginalValues()
+        {
+            _originalValues = new[] { _WINID, _EMAIL, _MODULUS, _EXPONENT, _PASSWORD_HASH, _ISPASSWORDSAVE, _LASTTIMESTAMP };
+        }
+        private void AddOriginalParameters(IDbCommand cmd)
+        {
+            string[] o = _originalValues ?? new[] { _WINID, _EMAIL, _MODULUS, _EXPONENT, _PASSWORD_HASH, _ISPASSWORDSAVE, _LASTTIMESTAMP };
+            AddParameter(cmd, "@OLD_WINID", o[0]);
+            AddParameter(cmd, "@OLD_EMAIL", o[1]);
+            AddParameter(cmd, "@OLD_MODULUS", o[2]);
+            AddParameter(cmd, "@OLD_EXPONENT", o[3]);
+            AddParameter(cmd, "@OLD_PASSWORD_HASH", o[4]);
+            AddParameter(cmd, "@OLD_ISPASSWORDSAVE", o[5]);
+            AddParameter(cmd, "@OLD_LASTTIMESTAMP", o[6]);
+        }
         private static bool IsPlainIdentifier(string name)
         {
             // Null or empty is rejected. char.IsLetterOrDigit also accepts non-ASCII letters.
@@ -294,6 +310,8 @@ namespace DatabaseLayer
                     _ISPASSWORDSAVE = Convert.ToString(dr[5]);
                     _LASTTIMESTAMP = Convert.ToString(dr[6]);
                 }
+                if (dt.Rows.Count > 0)
+                    KeepOriginalValues();
                 // Returns the number of rows matched. Callers can use it to tell "none" from
                 // "many".
                 return dt.Rows.Count;
@@ -312,6 +330,7 @@ namespace DatabaseLayer
                 IDbCommand cmd = ConnectionManager.get_dbcommand(sqlInsert);
                 AddValueParameters(cmd);
                 cmd.ExecuteNonQuery();
+                KeepOriginalValues();
 
                 // Always true. A failed insert throws instead of returning false.
                 return true;
@@ -351,15 +370,20 @@ namespace DatabaseLayer
         {
             try
             {
-                // Every column is in the WHERE clause and bound to the current values. Rows
+                // Every column is in the WHERE clause and bound to the values last loaded or
+                // saved (the current values if there are none). Rows
                 // holding NULL in any column cannot match.
-                string sqlUpdate = "UPDATE SYS_USER_INFO_TB SET WINID = @WINID,EMAIL = @EMAIL,MODULUS = @MODULUS,EXPONENT = @EXPONENT,PASSWORD_HASH = @PASSWORD_HASH,ISPASSWORDSAVE = @ISPASSWORDSAVE,LASTTIMESTAMP = @LASTTIMESTAMP WHERE WINID = @WINID AND EMAIL = @EMAIL AND MODULUS = @MODULUS AND EXPONENT = @EXPONENT AND PASSWORD_HASH = @PASSWORD_HASH AND ISPASSWORDSAVE = @ISPASSWORDSAVE AND LASTTIMESTAMP = @LASTTIMESTAMP  ";
+                string sqlUpdate = "UPDATE SYS_USER_INFO_TB SET WINID = @WINID,EMAIL = @EMAIL,MODULUS = @MODULUS,EXPONENT = @EXPONENT,PASSWORD_HASH = @PASSWORD_HASH,ISPASSWORDSAVE = @ISPASSWORDSAVE,LASTTIMESTAMP = @LASTTIMESTAMP WHERE WINID = @OLD_WINID AND EMAIL = @OLD_EMAIL AND MODULUS = @OLD_MODULUS AND EXPONENT = @OLD_EXPONENT AND PASSWORD_HASH = @OLD_PASSWORD_HASH AND ISPASSWORDSAVE = @OLD_ISPASSWORDSAVE AND LASTTIMESTAMP = @OLD_LASTTIMESTAMP  ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(sqlUpdate);
                 AddValueParameters(cmd);
+                AddOriginalParameters(cmd);
 
                 // Returns the affected row count, which can be zero or more than one.
-                return cmd.ExecuteNonQuery();
+                int count = cmd.ExecuteNonQuery();
+                if (count > 0)
+                    KeepOriginalValues();
+                return count;
             }
             catch (Exception ex)
             {
@@ -389,7 +413,7 @@ namespace DatabaseLayer
             try
             {
                 // No WHERE clause: removes every row in the table.
-                string sqlTableClear = "DELETE SYS_USER_INFO_TB ";
+                string sqlTableClear = "DELETE FROM SYS_USER_INFO_TB ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(sqlTableClear);
                 cmd.ExecuteNonQuery();
@@ -416,6 +440,7 @@ namespace DatabaseLayer
                 tmp._PASSWORD_HASH = Convert.ToString(dr[4]);
                 tmp._ISPASSWORDSAVE = Convert.ToString(dr[5]);
                 tmp._LASTTIMESTAMP = Convert.ToString(dr[6]);
+                tmp.KeepOriginalValues();
 
                 return tmp;
             }
@@ -541,6 +566,8 @@ namespace DatabaseLayer
                     _ISPASSWORDSAVE = Convert.ToString(dr[5]);
                     _LASTTIMESTAMP = Convert.ToString(dr[6]);
                 }
+                if (dt.Rows.Count > 0)
+                    KeepOriginalValues();
                 return dt.Rows.Count;
             }
             catch (Exception ex)
