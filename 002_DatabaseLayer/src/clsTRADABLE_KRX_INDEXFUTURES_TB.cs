@@ -52,8 +52,18 @@ namespace DatabaseLayer
 		private string _BROKER_CD;
 		private bool _BROKER_CDSelectFlag;
 
+		/// <summary>
+		/// Values as last read from or written to the database; Update matches the row on these.
+		/// </summary>
+		private clsTRADABLE_KRX_INDEXFUTURES_TB _Original;
+
 		public clsTRADABLE_KRX_INDEXFUTURES_TB()
 		{
+		}
+
+		private void KeepOriginal()
+		{
+			_Original = Clone();
 		}
 
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
@@ -311,6 +321,8 @@ namespace DatabaseLayer
 					_INDEX_MULTIPLIER = System.Convert.ToInt32(R[5]);
 					_BROKER_CD = System.Convert.ToString(R[6]);
 				}
+				if (Dtbl.Rows.Count > 0)
+					KeepOriginal();
 				return Dtbl.Rows.Count;
 			}
 			catch (System.Exception E)
@@ -338,6 +350,7 @@ namespace DatabaseLayer
 				AddParameter(Cmd, "@INDEX_MULTIPLIER", INDEX_MULTIPLIER);
 				AddParameter(Cmd, "@BROKER_CD", BROKER_CD);
 				Cmd.ExecuteNonQuery();
+				KeepOriginal();
 				return true;
 			}
 			catch (System.Exception E)
@@ -386,7 +399,9 @@ namespace DatabaseLayer
 			{
 				string Qry;
 
-				Qry = "UPDATE TRADABLE_KRX_INDEXFUTURES_TB SET INST_KRX_CD = @INST_KRX_CD,INST_NM = @INST_NM,EFFECTIVE_DT = @EFFECTIVE_DT,MATURITY_DT = @MATURITY_DT,UNDERLYING_CD = @UNDERLYING_CD,INDEX_MULTIPLIER = @INDEX_MULTIPLIER,BROKER_CD = @BROKER_CD WHERE INST_KRX_CD = @INST_KRX_CD AND INST_NM = @INST_NM AND EFFECTIVE_DT = @EFFECTIVE_DT AND MATURITY_DT = @MATURITY_DT AND UNDERLYING_CD = @UNDERLYING_CD AND INDEX_MULTIPLIER = @INDEX_MULTIPLIER AND BROKER_CD = @BROKER_CD  ";
+				if (_Original == null)
+					KeepOriginal();
+				Qry = "UPDATE TRADABLE_KRX_INDEXFUTURES_TB SET INST_KRX_CD = @INST_KRX_CD,INST_NM = @INST_NM,EFFECTIVE_DT = @EFFECTIVE_DT,MATURITY_DT = @MATURITY_DT,UNDERLYING_CD = @UNDERLYING_CD,INDEX_MULTIPLIER = @INDEX_MULTIPLIER,BROKER_CD = @BROKER_CD WHERE INST_KRX_CD = @O_INST_KRX_CD AND INST_NM = @O_INST_NM AND EFFECTIVE_DT = @O_EFFECTIVE_DT AND MATURITY_DT = @O_MATURITY_DT AND UNDERLYING_CD = @O_UNDERLYING_CD AND INDEX_MULTIPLIER = @O_INDEX_MULTIPLIER AND BROKER_CD = @O_BROKER_CD  ";
 				System.Data.IDbCommand Cmd = ConnectionManager.get_dbcommand(Qry);
 				AddParameter(Cmd, "@INST_KRX_CD", INST_KRX_CD);
 				AddParameter(Cmd, "@INST_NM", INST_NM);
@@ -395,7 +410,17 @@ namespace DatabaseLayer
 				AddParameter(Cmd, "@UNDERLYING_CD", UNDERLYING_CD);
 				AddParameter(Cmd, "@INDEX_MULTIPLIER", INDEX_MULTIPLIER);
 				AddParameter(Cmd, "@BROKER_CD", BROKER_CD);
-				return Cmd.ExecuteNonQuery();
+				AddParameter(Cmd, "@O_INST_KRX_CD", _Original._INST_KRX_CD);
+				AddParameter(Cmd, "@O_INST_NM", _Original._INST_NM);
+				AddParameter(Cmd, "@O_EFFECTIVE_DT", _Original._EFFECTIVE_DT);
+				AddParameter(Cmd, "@O_MATURITY_DT", _Original._MATURITY_DT);
+				AddParameter(Cmd, "@O_UNDERLYING_CD", _Original._UNDERLYING_CD);
+				AddParameter(Cmd, "@O_INDEX_MULTIPLIER", _Original._INDEX_MULTIPLIER);
+				AddParameter(Cmd, "@O_BROKER_CD", _Original._BROKER_CD);
+				int Count = Cmd.ExecuteNonQuery();
+				if (Count > 0)
+					KeepOriginal();
+				return Count;
 			}
 			catch (System.Exception E)
 			{
@@ -467,6 +492,7 @@ namespace DatabaseLayer
 				cls._UNDERLYING_CD = System.Convert.ToString(dr[4]);
 				cls._INDEX_MULTIPLIER = System.Convert.ToInt32(dr[5]);
 				cls._BROKER_CD = System.Convert.ToString(dr[6]);
+				cls.KeepOriginal();
 				return cls;
 			}
 			catch (System.Exception E)
