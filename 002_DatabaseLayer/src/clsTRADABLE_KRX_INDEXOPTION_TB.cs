@@ -157,6 +157,23 @@ namespace DatabaseLayer
 
         public string QuaryLog_ { get; set; }
 
+		// Values of the row as last loaded or saved; Update matches the stored row on these.
+		private clsTRADABLE_KRX_INDEXOPTION_TB _original;
+
+		private void AddOriginalParameters(IDbCommand cmd)
+		{
+			clsTRADABLE_KRX_INDEXOPTION_TB o = _original ?? this;
+			AddParameter(cmd, "@O_INST_KRX_CD", o._INST_KRX_CD);
+			AddParameter(cmd, "@O_INST_NM", o._INST_NM);
+			AddParameter(cmd, "@O_INST_BROKER_CD", o._INST_BROKER_CD);
+			AddParameter(cmd, "@O_MATURITY_DT", o._MATURITY_DT);
+			AddParameter(cmd, "@O_UNDERLYING_CD", o._UNDERLYING_CD);
+			AddParameter(cmd, "@O_OPTION_TYP", o._OPTION_TYP);
+			AddParameter(cmd, "@O_STRIKE", o._STRIKE);
+			AddParameter(cmd, "@O_INDEX_MULTIPLIER", o._INDEX_MULTIPLIER);
+			AddParameter(cmd, "@O_BROKER_CD", o._BROKER_CD);
+		}
+
 		#region P__A__R__A__M__E__T__E__R
 		private static void AddParameter(IDbCommand cmd, string name, object value)
 		{
@@ -344,6 +361,8 @@ namespace DatabaseLayer
 					_INDEX_MULTIPLIER = Convert.ToInt32(dr[7]);
 					_BROKER_CD = Convert.ToString(dr[8]);
 				}
+				if(resultTable.Rows.Count > 0)
+					_original = Clone();
 				// Returns the number of matching rows. Callers can use 0 as "not found" and more
 				// than 1 as "ambiguous".
 				return resultTable.Rows.Count;
@@ -429,21 +448,25 @@ namespace DatabaseLayer
 				StrQuery += "INDEX_MULTIPLIER = @INDEX_MULTIPLIER,";
 				StrQuery += "BROKER_CD = @BROKER_CD ";
 				StrQuery += "WHERE ";
-				StrQuery += "INST_KRX_CD = @INST_KRX_CD";
-				StrQuery += " AND INST_NM = @INST_NM";
-				StrQuery += " AND INST_BROKER_CD = @INST_BROKER_CD";
-				StrQuery += " AND MATURITY_DT = @MATURITY_DT";
-				StrQuery += " AND UNDERLYING_CD = @UNDERLYING_CD";
-				StrQuery += " AND OPTION_TYP = @OPTION_TYP";
-				StrQuery += " AND STRIKE = @STRIKE";
-				StrQuery += " AND INDEX_MULTIPLIER = @INDEX_MULTIPLIER";
-				StrQuery += " AND BROKER_CD = @BROKER_CD  ";
+				StrQuery += "INST_KRX_CD = @O_INST_KRX_CD";
+				StrQuery += " AND INST_NM = @O_INST_NM";
+				StrQuery += " AND INST_BROKER_CD = @O_INST_BROKER_CD";
+				StrQuery += " AND MATURITY_DT = @O_MATURITY_DT";
+				StrQuery += " AND UNDERLYING_CD = @O_UNDERLYING_CD";
+				StrQuery += " AND OPTION_TYP = @O_OPTION_TYP";
+				StrQuery += " AND STRIKE = @O_STRIKE";
+				StrQuery += " AND INDEX_MULTIPLIER = @O_INDEX_MULTIPLIER";
+				StrQuery += " AND BROKER_CD = @O_BROKER_CD  ";
 
 				IDbCommand cmd = ConnectionManager.get_dbcommand(StrQuery); 
 				AddParameters(cmd);
+				AddOriginalParameters(cmd);
 
 				// Returns the number of rows affected as reported by the provider.
-				return cmd.ExecuteNonQuery(); 
+				int count = cmd.ExecuteNonQuery(); 
+				if(count > 0)
+					_original = Clone();
+				return count;
 			}
 			catch(Exception ex)
 			{
@@ -531,6 +554,7 @@ namespace DatabaseLayer
 				retValue._STRIKE = Convert.ToDouble(dr[6]);
 				retValue._INDEX_MULTIPLIER = Convert.ToInt32(dr[7]);
 				retValue._BROKER_CD = Convert.ToString(dr[8]);
+				retValue._original = retValue.Clone();
 				return retValue;
 			}
 			catch (Exception ex)
