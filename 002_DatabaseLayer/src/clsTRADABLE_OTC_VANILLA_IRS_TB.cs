@@ -6,6 +6,7 @@ namespace DatabaseLayer
     using System.ComponentModel;
     using System.Data.SqlClient;
     using System.Collections.Generic;
+    using System.Text.RegularExpressions;
 
     ///<summary>
     ///This class is used to represent a row in the TRADABLE_OTC_VANILLA_IRS_TB table.
@@ -24,6 +25,9 @@ namespace DatabaseLayer
         #region Save Log
 
         public string QuaryLog_ {get; set;}
+
+        // Values of the row as last loaded or saved; Update uses them to find that row.
+        private clsTRADABLE_OTC_VANILLA_IRS_TB _original;
 
         #endregion
 
@@ -381,6 +385,10 @@ namespace DatabaseLayer
                     _COUNTERPARTY_CD = Convert.ToString(dr[7]);
                 }
 
+                if (dataTable_.Rows.Count > 0)
+                {
+                    _original = Clone();
+                }
                 return dataTable_.Rows.Count;
             }
             catch (Exception ex)
@@ -418,21 +426,23 @@ namespace DatabaseLayer
                                       "@DAYCOUNTER," +
                                       "@COUNTERPARTY_CD " +
                                       ") ";
-                // Values are spliced in as text, not bound as parameters. No placeholder name is a
-                // prefix of another, so replacement order does not matter; a new column must keep
-                // that true.
-                InsertQuery_ = InsertQuery_.Replace("@INST_CD", Quote(INST_CD));
-                InsertQuery_ = InsertQuery_.Replace("@INST_NM", Quote(INST_NM));
-                InsertQuery_ = InsertQuery_.Replace("@SEQ", ("'" + SEQ + "'"));
-                InsertQuery_ = InsertQuery_.Replace("@LEG_TENOR", Quote(LEG_TENOR));
-                InsertQuery_ = InsertQuery_.Replace("@MATURITY_TENOR", Quote(MATURITY_TENOR));
-                InsertQuery_ = InsertQuery_.Replace("@FLOATING_INDEX_CD", Quote(FLOATING_INDEX_CD));
-                InsertQuery_ = InsertQuery_.Replace("@DAYCOUNTER", ("'" + DAYCOUNTER + "'"));
-                InsertQuery_ = InsertQuery_.Replace("@COUNTERPARTY_CD", Quote(COUNTERPARTY_CD));
+                // Values are spliced in as text, not bound as parameters. All placeholders are
+                // replaced in a single pass, so text inside an inserted value is never rescanned.
+                Dictionary<string, string> values_ = new Dictionary<string, string>();
+                values_["@INST_CD"] = Quote(INST_CD);
+                values_["@INST_NM"] = Quote(INST_NM);
+                values_["@SEQ"] = ("'" + SEQ + "'");
+                values_["@LEG_TENOR"] = Quote(LEG_TENOR);
+                values_["@MATURITY_TENOR"] = Quote(MATURITY_TENOR);
+                values_["@FLOATING_INDEX_CD"] = Quote(FLOATING_INDEX_CD);
+                values_["@DAYCOUNTER"] = ("'" + DAYCOUNTER + "'");
+                values_["@COUNTERPARTY_CD"] = Quote(COUNTERPARTY_CD);
+                InsertQuery_ = Regex.Replace(InsertQuery_, "@[A-Z_]+", m => values_[m.Value]);
 
                 var cmd = ConnectionManager.get_dbcommand(InsertQuery_);
 
                 cmd.ExecuteNonQuery();
+                _original = Clone();
 
                 // Success always returns true. Failure surfaces only as an exception, never as
                 // false.
@@ -497,29 +507,46 @@ this.COUNTERPARTY_CD = s[7];
                                 "DAYCOUNTER = @DAYCOUNTER," +
                                 "COUNTERPARTY_CD = @COUNTERPARTY_CD " +
                                 "WHERE " +
-                                "INST_CD = @INST_CD AND " +
-                                "INST_NM = @INST_NM AND " +
-                                "SEQ = @SEQ AND " +
-                                "LEG_TENOR = @LEG_TENOR AND " +
-                                "MATURITY_TENOR = @MATURITY_TENOR AND " +
-                                "FLOATING_INDEX_CD = @FLOATING_INDEX_CD AND " +
-                                "DAYCOUNTER = @DAYCOUNTER AND " +
-                                "COUNTERPARTY_CD = @COUNTERPARTY_CD  ";
-                // Same splicing rules as Insert. The SET and WHERE clauses both take the current
-                // property values.
-                updateQuery = updateQuery.Replace("@INST_CD", Quote(INST_CD));
-                updateQuery = updateQuery.Replace("@INST_NM", Quote(INST_NM));
-                updateQuery = updateQuery.Replace("@SEQ", ("'" + SEQ + "'"));
-                updateQuery = updateQuery.Replace("@LEG_TENOR", Quote(LEG_TENOR));
-                updateQuery = updateQuery.Replace("@MATURITY_TENOR", Quote(MATURITY_TENOR));
-                updateQuery = updateQuery.Replace("@FLOATING_INDEX_CD", Quote(FLOATING_INDEX_CD));
-                updateQuery = updateQuery.Replace("@DAYCOUNTER", ("'" + DAYCOUNTER + "'"));
-                updateQuery = updateQuery.Replace("@COUNTERPARTY_CD", Quote(COUNTERPARTY_CD));
+                                "INST_CD = @ORG_INST_CD AND " +
+                                "INST_NM = @ORG_INST_NM AND " +
+                                "SEQ = @ORG_SEQ AND " +
+                                "LEG_TENOR = @ORG_LEG_TENOR AND " +
+                                "MATURITY_TENOR = @ORG_MATURITY_TENOR AND " +
+                                "FLOATING_INDEX_CD = @ORG_FLOATING_INDEX_CD AND " +
+                                "DAYCOUNTER = @ORG_DAYCOUNTER AND " +
+                                "COUNTERPARTY_CD = @ORG_COUNTERPARTY_CD  ";
+                // Same splicing rules as Insert, in a single pass. The SET clause takes the
+                // current property values, the WHERE clause the values last loaded or saved (the
+                // current values if none).
+                clsTRADABLE_OTC_VANILLA_IRS_TB original_ = _original ?? this;
+                Dictionary<string, string> values_ = new Dictionary<string, string>();
+                values_["@INST_CD"] = Quote(INST_CD);
+                values_["@INST_NM"] = Quote(INST_NM);
+                values_["@SEQ"] = ("'" + SEQ + "'");
+                values_["@LEG_TENOR"] = Quote(LEG_TENOR);
+                values_["@MATURITY_TENOR"] = Quote(MATURITY_TENOR);
+                values_["@FLOATING_INDEX_CD"] = Quote(FLOATING_INDEX_CD);
+                values_["@DAYCOUNTER"] = ("'" + DAYCOUNTER + "'");
+                values_["@COUNTERPARTY_CD"] = Quote(COUNTERPARTY_CD);
+                values_["@ORG_INST_CD"] = Quote(original_.INST_CD);
+                values_["@ORG_INST_NM"] = Quote(original_.INST_NM);
+                values_["@ORG_SEQ"] = ("'" + original_.SEQ + "'");
+                values_["@ORG_LEG_TENOR"] = Quote(original_.LEG_TENOR);
+                values_["@ORG_MATURITY_TENOR"] = Quote(original_.MATURITY_TENOR);
+                values_["@ORG_FLOATING_INDEX_CD"] = Quote(original_.FLOATING_INDEX_CD);
+                values_["@ORG_DAYCOUNTER"] = ("'" + original_.DAYCOUNTER + "'");
+                values_["@ORG_COUNTERPARTY_CD"] = Quote(original_.COUNTERPARTY_CD);
+                updateQuery = Regex.Replace(updateQuery, "@[A-Z_]+", m => values_[m.Value]);
 
                 var cmd = ConnectionManager.get_dbcommand(updateQuery);
 
                 // Returns the affected row count as the provider reports it.
-                return cmd.ExecuteNonQuery();
+                int count_ = cmd.ExecuteNonQuery();
+                if (count_ > 0)
+                {
+                    _original = Clone();
+                }
+                return count_;
             }
             catch (Exception ex)
             {
@@ -539,14 +566,17 @@ this.COUNTERPARTY_CD = s[7];
                 // All eight columns must match. The table has no key, so identical duplicate rows
                 // are removed together.
                 String DeleteQuery_ = "DELETE FROM TRADABLE_OTC_VANILLA_IRS_TB WHERE INST_CD = @INST_CD AND INST_NM = @INST_NM AND SEQ = @SEQ AND LEG_TENOR = @LEG_TENOR AND MATURITY_TENOR = @MATURITY_TENOR AND FLOATING_INDEX_CD = @FLOATING_INDEX_CD AND DAYCOUNTER = @DAYCOUNTER AND COUNTERPARTY_CD = @COUNTERPARTY_CD  ";
-                DeleteQuery_ = DeleteQuery_.Replace("@INST_CD", Quote(INST_CD));
-                DeleteQuery_ = DeleteQuery_.Replace("@INST_NM", Quote(INST_NM));
-                DeleteQuery_ = DeleteQuery_.Replace("@SEQ", ("'" + SEQ + "'"));
-                DeleteQuery_ = DeleteQuery_.Replace("@LEG_TENOR", Quote(LEG_TENOR));
-                DeleteQuery_ = DeleteQuery_.Replace("@MATURITY_TENOR", Quote(MATURITY_TENOR));
-                DeleteQuery_ = DeleteQuery_.Replace("@FLOATING_INDEX_CD", Quote(FLOATING_INDEX_CD));
-                DeleteQuery_ = DeleteQuery_.Replace("@DAYCOUNTER", ("'" + DAYCOUNTER + "'"));
-                DeleteQuery_ = DeleteQuery_.Replace("@COUNTERPARTY_CD", Quote(COUNTERPARTY_CD));
+                // Spliced in a single pass, as in Insert.
+                Dictionary<string, string> values_ = new Dictionary<string, string>();
+                values_["@INST_CD"] = Quote(INST_CD);
+                values_["@INST_NM"] = Quote(INST_NM);
+                values_["@SEQ"] = ("'" + SEQ + "'");
+                values_["@LEG_TENOR"] = Quote(LEG_TENOR);
+                values_["@MATURITY_TENOR"] = Quote(MATURITY_TENOR);
+                values_["@FLOATING_INDEX_CD"] = Quote(FLOATING_INDEX_CD);
+                values_["@DAYCOUNTER"] = ("'" + DAYCOUNTER + "'");
+                values_["@COUNTERPARTY_CD"] = Quote(COUNTERPARTY_CD);
+                DeleteQuery_ = Regex.Replace(DeleteQuery_, "@[A-Z_]+", m => values_[m.Value]);
 
                 var cmd = ConnectionManager.get_dbcommand(DeleteQuery_);
 
@@ -600,6 +630,7 @@ dac._MATURITY_TENOR = Convert.ToString(dr[4]);
 dac._FLOATING_INDEX_CD = Convert.ToString(dr[5]);
 dac._DAYCOUNTER = Convert.ToInt32(dr[6]);
 dac._COUNTERPARTY_CD = Convert.ToString(dr[7]);
+                dac._original = dac.Clone();
                 return dac;
             }
             catch (Exception ex)
