@@ -46,7 +46,7 @@ namespace DatabaseLayer
                 fp_tb.REF_DT = row[0].ToString().Trim();
                 fp_tb.FUND_CD = row[1].ToString().Trim();
                 fp_tb.FUND_NM = row[2].ToString().Trim();
-                fp_tb.FUND_PRICE = Convert.ToDouble(row[3].ToString().Trim());
+                fp_tb.FUND_PRICE = Convert.ToDouble(row[3].ToString().Trim(), System.Globalization.CultureInfo.InvariantCulture);
                 fp_tb.ACC_UNIT = Convert.ToInt64(row[4].ToString().Trim());
                 fp_tb.INFLOW_UNIT = Convert.ToInt64(row[5].ToString().Trim());
                 fp_tb.OUTFLOW_UNIT = Convert.ToInt64(row[6].ToString().Trim());

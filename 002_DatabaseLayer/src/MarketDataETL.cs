@@ -67,15 +67,15 @@ namespace DatabaseLayer
                         {
                             tb.INDEX_CD = "KOSPI200";
                         }
-                        tb.LAST = (Convert.ToDouble(row[6].ToString().Trim())) / 100.0d;
-                        tb.LOW = (Convert.ToDouble(row[7].ToString().Trim())) / 100.0d;
-                        tb.HIGH = (Convert.ToDouble(row[8].ToString().Trim())) / 100.0d; ;
+                        tb.LAST = (Convert.ToDouble(row[6].ToString().Trim(), System.Globalization.CultureInfo.InvariantCulture)) / 100.0d;
+                        tb.LOW = (Convert.ToDouble(row[7].ToString().Trim(), System.Globalization.CultureInfo.InvariantCulture)) / 100.0d;
+                        tb.HIGH = (Convert.ToDouble(row[8].ToString().Trim(), System.Globalization.CultureInfo.InvariantCulture)) / 100.0d; ;
                     }
                     else
                     {
-                         tb.LAST = Convert.ToDouble(row[6].ToString().Trim());
-                        tb.LOW = Convert.ToDouble(row[7].ToString().Trim());
-                        tb.HIGH = Convert.ToDouble(row[8].ToString().Trim());
+                         tb.LAST = Convert.ToDouble(row[6].ToString().Trim(), System.Globalization.CultureInfo.InvariantCulture);
+                        tb.LOW = Convert.ToDouble(row[7].ToString().Trim(), System.Globalization.CultureInfo.InvariantCulture);
+                        tb.HIGH = Convert.ToDouble(row[8].ToString().Trim(), System.Globalization.CultureInfo.InvariantCulture);
                     }
                     
                     tb.Insert();
@@ -136,7 +136,7 @@ namespace DatabaseLayer
                         tb.TENOR_SEQ = i + 1;
                         // Converts percent to a fraction rounded to 5 places, e.g. "2.345" becomes
                         // 0.02345. A blank rate throws FormatException.
-                        tb.RATE = Math.Round(Convert.ToDouble(curveRow[i+3].ToString()) / 100.0d, 5);
+                        tb.RATE = Math.Round(Convert.ToDouble(curveRow[i+3].ToString(), System.Globalization.CultureInfo.InvariantCulture) / 100.0d, 5);
                         tb.Insert();
                     }
                 }
