@@ -50,6 +50,7 @@ namespace BrareFen
                 foreach (var code in codes)
                 {
                     var response = await client.GetAsync(api_url + code);
+                    response.EnsureSuccessStatusCode();
                     var ret = await response.Content.ReadAsStreamAsync();
 
                     if (ret != null)

@@ -62,6 +62,7 @@ namespace BrareFen
                     foreach (var base_currency in bases)
                     {
                         var response = await CoinBenePrice.client.GetAsync(this.api_url + base_currency);
+                        response.EnsureSuccessStatusCode();
                         var stream = await response.Content.ReadAsStreamAsync();
 
                         if (stream != null)

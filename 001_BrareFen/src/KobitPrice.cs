@@ -91,6 +91,7 @@ namespace BrareFen
                     // Builds e.g. "detailed?currency_pair=btc_krw" on api_url; every pair is
                     // quoted in KRW.
                     var responseMessage = await client.GetAsync(api_url + "detailed?currency_pair=" + code.ToLower() + "_krw");
+                    responseMessage.EnsureSuccessStatusCode();
                     Stream stm = (await responseMessage.Content.ReadAsStreamAsync());
 
                     var jsonSerializerSetting = new JsonSerializerSettings();

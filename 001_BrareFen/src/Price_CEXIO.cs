@@ -67,6 +67,7 @@ namespace BrareFen
                     // For example, the "EUR" market becomes ".../tickers/BTC/EUR".
                     var target_url = $"{api_url}/{market}";
                     var response = await client.GetAsync(target_url);
+                    response.EnsureSuccessStatusCode();
                     var stream = await response.Content.ReadAsStreamAsync();
                     if (stream != null)
                     {
