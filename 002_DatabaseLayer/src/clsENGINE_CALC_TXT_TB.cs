@@ -93,6 +93,18 @@ namespace DatabaseLayer
 			command.Parameters.Add(parameter);
 		}
 
+		// Values as last read from or written to the table; null until then.
+		private string _ORG_REF_DT;
+		private string _ORG_INSTRUMENT_ID;
+		private string _ORG_ENGINE_TXT;
+
+		// ENGINE_TXT is a Text column, which SQL Server cannot compare with "=", so it is matched
+		// with LIKE ... ESCAPE '!' and this escapes the pattern characters in the value.
+		private static string EscapeLike(string value)
+		{
+			return (value ?? "").Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
+		}
+
 
 
         public static int TableCreate()
@@ -155,7 +167,7 @@ namespace DatabaseLayer
 					whereString += " AND INSTRUMENT_ID = @INSTRUMENT_ID";
 				}
 				if(_ENGINE_TXTSelectFlag){
-					whereString += " AND ENGINE_TXT = @ENGINE_TXT";
+					whereString += " AND ENGINE_TXT LIKE @ENGINE_TXT ESCAPE '!'";
 				}
 
                 DbDataAdapter dataAdapter = ConnectionManager.get_adapter(qry + whereString);
@@ -166,7 +178,7 @@ namespace DatabaseLayer
 					AddParameter(dataAdapter.SelectCommand, "@INSTRUMENT_ID", _INSTRUMENT_ID);
 				}
 				if(_ENGINE_TXTSelectFlag){
-					AddParameter(dataAdapter.SelectCommand, "@ENGINE_TXT", _ENGINE_TXT);
+					AddParameter(dataAdapter.SelectCommand, "@ENGINE_TXT", EscapeLike(_ENGINE_TXT));
 				}
                 dataAdapter.Fill(dataTable);
 				return dataTable;
@@ -198,7 +210,7 @@ namespace DatabaseLayer
                 }
                 if (_ENGINE_TXTSelectFlag)
                 {
-                    whereString += " AND ENGINE_TXT = @ENGINE_TXT";
+                    whereString += " AND ENGINE_TXT LIKE @ENGINE_TXT ESCAPE '!'";
                 }
 
                 DbDataAdapter dataAdapter = ConnectionManager.get_adapter(qry + whereString);
@@ -212,7 +224,7 @@ namespace DatabaseLayer
                 }
                 if (_ENGINE_TXTSelectFlag)
                 {
-                    AddParameter(dataAdapter.SelectCommand, "@ENGINE_TXT", _ENGINE_TXT);
+                    AddParameter(dataAdapter.SelectCommand, "@ENGINE_TXT", EscapeLike(_ENGINE_TXT));
                 }
                 dataAdapter.Fill(dataTable);
                 foreach (System.Data.DataRow dataRow in dataTable.Select())
@@ -221,6 +233,9 @@ namespace DatabaseLayer
                     _REF_DT = Convert.ToString(dataRow[0]);
                     _INSTRUMENT_ID = Convert.ToString(dataRow[1]);
                     _ENGINE_TXT = Convert.ToString(dataRow[2]);
+                    _ORG_REF_DT = _REF_DT;
+                    _ORG_INSTRUMENT_ID = _INSTRUMENT_ID;
+                    _ORG_ENGINE_TXT = _ENGINE_TXT;
                 }
                 return dataTable.Rows.Count;
             }
@@ -275,13 +290,14 @@ namespace DatabaseLayer
             }
         }
         /// <summary>
-        /// Returns rows affected. SET and WHERE share the same three values.
+        /// Returns rows affected. WHERE matches the values last loaded or updated, else the current
+        /// values.
         /// </summary>
         public int Update()
 		{
 			try {
 				// Set the UPDATE String.
-				String qry = @"UPDATE ENGINE_CALC_TXT_TB SET REF_DT = @REF_DT,INSTRUMENT_ID = @INSTRUMENT_ID,ENGINE_TXT = @ENGINE_TXT WHERE REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND ENGINE_TXT = @ENGINE_TXT  ";
+				String qry = @"UPDATE ENGINE_CALC_TXT_TB SET REF_DT = @REF_DT,INSTRUMENT_ID = @INSTRUMENT_ID,ENGINE_TXT = @ENGINE_TXT WHERE REF_DT = @ORG_REF_DT AND INSTRUMENT_ID = @ORG_INSTRUMENT_ID AND ENGINE_TXT LIKE @ORG_ENGINE_TXT ESCAPE '!'  ";
 
 				IDbCommand myCommand = ConnectionManager.get_dbcommand(qry);
 
@@ -289,8 +305,18 @@ namespace DatabaseLayer
 				AddParameter(myCommand, "@REF_DT", REF_DT);
 				AddParameter(myCommand, "@INSTRUMENT_ID", INSTRUMENT_ID);
 				AddParameter(myCommand, "@ENGINE_TXT", ENGINE_TXT);
+				AddParameter(myCommand, "@ORG_REF_DT", _ORG_REF_DT ?? REF_DT);
+				AddParameter(myCommand, "@ORG_INSTRUMENT_ID", _ORG_INSTRUMENT_ID ?? INSTRUMENT_ID);
+				AddParameter(myCommand, "@ORG_ENGINE_TXT", EscapeLike(_ORG_ENGINE_TXT ?? ENGINE_TXT));
 				
-                return myCommand.ExecuteNonQuery();
+                int count = myCommand.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _ORG_REF_DT = REF_DT;
+                    _ORG_INSTRUMENT_ID = INSTRUMENT_ID;
+                    _ORG_ENGINE_TXT = ENGINE_TXT;
+                }
+                return count;
                 
             }
 			catch(Exception ex)
@@ -307,14 +333,14 @@ namespace DatabaseLayer
 		{
 			try {
 				// Set the DELETE String.
-				String qry = @"DELETE FROM ENGINE_CALC_TXT_TB WHERE REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND ENGINE_TXT = @ENGINE_TXT  ";
+				String qry = @"DELETE FROM ENGINE_CALC_TXT_TB WHERE REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND ENGINE_TXT LIKE @ENGINE_TXT ESCAPE '!'  ";
 
 				IDbCommand myCommand = ConnectionManager.get_dbcommand(qry);
 
 				// Set the necessary fields
 				AddParameter(myCommand, "@REF_DT", REF_DT);
 				AddParameter(myCommand, "@INSTRUMENT_ID", INSTRUMENT_ID);
-				AddParameter(myCommand, "@ENGINE_TXT", ENGINE_TXT);
+				AddParameter(myCommand, "@ENGINE_TXT", EscapeLike(ENGINE_TXT));
 				
                 myCommand.ExecuteNonQuery();
                 
@@ -332,7 +358,7 @@ namespace DatabaseLayer
             try
             {
                 // Set the Clear String.
-                String qry = @"DELETE ENGINE_CALC_TXT_TB ";
+                String qry = @"DELETE FROM ENGINE_CALC_TXT_TB ";
 
                 IDbCommand myCommand = ConnectionManager.get_dbcommand(qry);
                 myCommand.ExecuteNonQuery();
@@ -353,6 +379,9 @@ namespace DatabaseLayer
 				item._REF_DT = Convert.ToString(dr[0]);
 				item._INSTRUMENT_ID = Convert.ToString(dr[1]);
 				item._ENGINE_TXT = Convert.ToString(dr[2]);
+				item._ORG_REF_DT = item._REF_DT;
+				item._ORG_INSTRUMENT_ID = item._INSTRUMENT_ID;
+				item._ORG_ENGINE_TXT = item._ENGINE_TXT;
 				return item;
 			}
 			catch(Exception ex)
