@@ -77,6 +77,13 @@ namespace DatabaseLayer
         /// </summary>
         private bool _INST_TXTSelectFlag;
 
+        /// <summary>
+        ///  ロードまたは更新時点の値 (UPDATE の WHERE 条件用)
+        /// </summary>
+        private string _REF_DTOrg;
+        private string _INSTRUMENT_IDOrg;
+        private string _INST_TXTOrg;
+
         #endregion
 
         #region コンストラクター
@@ -171,6 +178,26 @@ namespace DatabaseLayer
         }
 
         /// <summary>
+        ///  現在の値を UPDATE の WHERE 条件用に保持
+        /// </summary>
+        private void KeepOriginal()
+        {
+            _REF_DTOrg = _REF_DT;
+            _INSTRUMENT_IDOrg = _INSTRUMENT_ID;
+            _INST_TXTOrg = _INST_TXT;
+        }
+
+        /// <summary>
+        ///  LIKE ... ESCAPE '!' 用に値のパターン文字をエスケープ
+        /// </summary>
+        private static string EscapeLike(string value)
+        {
+            // INST_TXT is a Text column, which SQL Server cannot compare with "=", so it is
+            // matched with LIKE and its value escaped here.
+            return (value ?? string.Empty).Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
+        }
+
+        /// <summary>
         ///  SELECT 条件のパラメーターを追加
         /// </summary>
         /// <param name="cmd"> 追加先のコマンド </param>
@@ -188,7 +215,7 @@ namespace DatabaseLayer
             }
             if (_INST_TXTSelectFlag == true)
             {
-                AddParameter(cmd, "@INST_TXT", _INST_TXT);
+                AddParameter(cmd, "@INST_TXT", EscapeLike(_INST_TXT));
             }
         }
 
@@ -216,7 +243,7 @@ namespace DatabaseLayer
                 }
                 if (_INST_TXTSelectFlag == true)
                 {
-                    strWhere = strWhere + " AND INST_TXT = @INST_TXT";
+                    strWhere = strWhere + " AND INST_TXT LIKE @INST_TXT ESCAPE '!'";
                 }
 
                 DbDataAdapter adapter = ConnectionManager.get_adapter(sqlCmd + strWhere);
@@ -254,7 +281,7 @@ namespace DatabaseLayer
                 }
                 if (_INST_TXTSelectFlag == true)
                 {
-                    strWhere = strWhere + " AND INST_TXT = @INST_TXT";
+                    strWhere = strWhere + " AND INST_TXT LIKE @INST_TXT ESCAPE '!'";
                 }
 
                 DbDataAdapter adapter = ConnectionManager.get_adapter(sqlCmd + strWhere);
@@ -271,6 +298,7 @@ namespace DatabaseLayer
                     _REF_DT = System.Convert.ToString(dr[0]);
                     _INSTRUMENT_ID = System.Convert.ToString(dr[1]);
                     _INST_TXT = System.Convert.ToString(dr[2]);
+                    KeepOriginal();
                 }
 
                 return dt.Rows.Count;
@@ -338,16 +366,23 @@ namespace DatabaseLayer
         {
             try
             {
-                // SET and WHERE use the same three parameters, so matching rows are written with
-                // the values they already hold. The returned count is the number of rows equal on
-                // all three columns.
-                string sqlCmd = "UPDATE INST_CALC_TXT_TB SET REF_DT = @REF_DT,INSTRUMENT_ID = @INSTRUMENT_ID,INST_TXT = @INST_TXT WHERE REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND INST_TXT = @INST_TXT  ";
+                // WHERE uses the values held when the row was last loaded or updated (the current
+                // values if never loaded). The returned count is the number of rows matched.
+                string sqlCmd = "UPDATE INST_CALC_TXT_TB SET REF_DT = @REF_DT,INSTRUMENT_ID = @INSTRUMENT_ID,INST_TXT = @INST_TXT WHERE REF_DT = @ORG_REF_DT AND INSTRUMENT_ID = @ORG_INSTRUMENT_ID AND INST_TXT LIKE @ORG_INST_TXT ESCAPE '!'  ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(sqlCmd);
                 AddParameter(cmd, "@REF_DT", REF_DT);
                 AddParameter(cmd, "@INSTRUMENT_ID", INSTRUMENT_ID);
                 AddParameter(cmd, "@INST_TXT", INST_TXT);
-                return cmd.ExecuteNonQuery();
+                AddParameter(cmd, "@ORG_REF_DT", _REF_DTOrg ?? REF_DT);
+                AddParameter(cmd, "@ORG_INSTRUMENT_ID", _INSTRUMENT_IDOrg ?? INSTRUMENT_ID);
+                AddParameter(cmd, "@ORG_INST_TXT", EscapeLike(_INST_TXTOrg ?? INST_TXT));
+                int count = cmd.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    KeepOriginal();
+                }
+                return count;
             }
             catch (Exception ex)
             {
@@ -365,12 +400,12 @@ namespace DatabaseLayer
             {
                 // Every row equal on all three columns is removed, duplicates included. True is
                 // returned even when no row matched.
-                string sqlCmd = "DELETE FROM INST_CALC_TXT_TB WHERE REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND INST_TXT = @INST_TXT  ";
+                string sqlCmd = "DELETE FROM INST_CALC_TXT_TB WHERE REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND INST_TXT LIKE @INST_TXT ESCAPE '!'  ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(sqlCmd);
                 AddParameter(cmd, "@REF_DT", REF_DT);
                 AddParameter(cmd, "@INSTRUMENT_ID", INSTRUMENT_ID);
-                AddParameter(cmd, "@INST_TXT", INST_TXT);
+                AddParameter(cmd, "@INST_TXT", EscapeLike(INST_TXT));
                 cmd.ExecuteNonQuery();
                 return true;
             }
@@ -414,6 +449,7 @@ namespace DatabaseLayer
                 retTable._REF_DT = System.Convert.ToString(dr[0]);
                 retTable._INSTRUMENT_ID = System.Convert.ToString(dr[1]);
                 retTable._INST_TXT = System.Convert.ToString(dr[2]);
+                retTable.KeepOriginal();
                 return retTable;
             }
             catch (Exception ex)
