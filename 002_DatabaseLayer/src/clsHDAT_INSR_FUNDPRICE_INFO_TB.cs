@@ -31,6 +31,8 @@ public class clsHDAT_INSR_FUNDPRICE_INFO_TB : INotifyPropertyChanged
 	private bool _STOCK_AMTSelectFlag;
 	private long _BOND_AMT;
 	private bool _BOND_AMTSelectFlag;
+	// Values as last read from or written to the table; Update finds the stored row by them.
+	private clsHDAT_INSR_FUNDPRICE_INFO_TB _original;
 	
 	public clsHDAT_INSR_FUNDPRICE_INFO_TB()
 	{
@@ -306,6 +308,7 @@ public class clsHDAT_INSR_FUNDPRICE_INFO_TB : INotifyPropertyChanged
 				_TOTAL_AMT = System.Convert.ToInt64(r[7]);
 				_STOCK_AMT = System.Convert.ToInt64(r[8]);
 				_BOND_AMT = System.Convert.ToInt64(r[9]);
+				_original = Clone();
 			}
 			return table.Rows.Count;
 		}
@@ -362,12 +365,27 @@ public class clsHDAT_INSR_FUNDPRICE_INFO_TB : INotifyPropertyChanged
 	{
 		try
 		{
-			// SET and WHERE share the same parameters, so only rows whose every column already
-			// equals the current values are matched. The return value is that row count.
-			string sqlstring = "UPDATE HDAT_INSR_FUNDPRICE_INFO_TB SET REF_DT = @REF_DT,FUND_CD = @FUND_CD,FUND_NM = @FUND_NM,FUND_PRICE = @FUND_PRICE,ACC_UNIT = @ACC_UNIT,INFLOW_UNIT = @INFLOW_UNIT,OUTFLOW_UNIT = @OUTFLOW_UNIT,TOTAL_AMT = @TOTAL_AMT,STOCK_AMT = @STOCK_AMT,BOND_AMT = @BOND_AMT WHERE REF_DT = @REF_DT AND FUND_CD = @FUND_CD AND FUND_NM = @FUND_NM AND FUND_PRICE = @FUND_PRICE AND ACC_UNIT = @ACC_UNIT AND INFLOW_UNIT = @INFLOW_UNIT AND OUTFLOW_UNIT = @OUTFLOW_UNIT AND TOTAL_AMT = @TOTAL_AMT AND STOCK_AMT = @STOCK_AMT AND BOND_AMT = @BOND_AMT  ";
+			// SET takes the current values. WHERE takes the values last read or written, or the
+			// current ones when none were. The return value is the matched row count.
+			string sqlstring = "UPDATE HDAT_INSR_FUNDPRICE_INFO_TB SET REF_DT = @REF_DT,FUND_CD = @FUND_CD,FUND_NM = @FUND_NM,FUND_PRICE = @FUND_PRICE,ACC_UNIT = @ACC_UNIT,INFLOW_UNIT = @INFLOW_UNIT,OUTFLOW_UNIT = @OUTFLOW_UNIT,TOTAL_AMT = @TOTAL_AMT,STOCK_AMT = @STOCK_AMT,BOND_AMT = @BOND_AMT WHERE REF_DT = @ORG_REF_DT AND FUND_CD = @ORG_FUND_CD AND FUND_NM = @ORG_FUND_NM AND FUND_PRICE = @ORG_FUND_PRICE AND ACC_UNIT = @ORG_ACC_UNIT AND INFLOW_UNIT = @ORG_INFLOW_UNIT AND OUTFLOW_UNIT = @ORG_OUTFLOW_UNIT AND TOTAL_AMT = @ORG_TOTAL_AMT AND STOCK_AMT = @ORG_STOCK_AMT AND BOND_AMT = @ORG_BOND_AMT  ";
 			IDbCommand cmd = ConnectionManager.get_dbcommand(sqlstring);
 			AddValueParameters(cmd);
-			return cmd.ExecuteNonQuery();
+			clsHDAT_INSR_FUNDPRICE_INFO_TB original = _original ?? this;
+			AddParameter(cmd, "@ORG_REF_DT", original._REF_DT);
+			AddParameter(cmd, "@ORG_FUND_CD", original._FUND_CD);
+			AddParameter(cmd, "@ORG_FUND_NM", original._FUND_NM);
+			AddParameter(cmd, "@ORG_FUND_PRICE", original._FUND_PRICE);
+			AddParameter(cmd, "@ORG_ACC_UNIT", original._ACC_UNIT);
+			AddParameter(cmd, "@ORG_INFLOW_UNIT", original._INFLOW_UNIT);
+			AddParameter(cmd, "@ORG_OUTFLOW_UNIT", original._OUTFLOW_UNIT);
+			AddParameter(cmd, "@ORG_TOTAL_AMT", original._TOTAL_AMT);
+			AddParameter(cmd, "@ORG_STOCK_AMT", original._STOCK_AMT);
+			AddParameter(cmd, "@ORG_BOND_AMT", original._BOND_AMT);
+			int count = cmd.ExecuteNonQuery();
+			if (count > 0) {
+				_original = Clone();
+			}
+			return count;
 		}
 		catch (Exception e)
 		{
@@ -422,6 +440,7 @@ public class clsHDAT_INSR_FUNDPRICE_INFO_TB : INotifyPropertyChanged
 			tmpClass._TOTAL_AMT = System.Convert.ToInt64(dr[7]);
 			tmpClass._STOCK_AMT = System.Convert.ToInt64(dr[8]);
 			tmpClass._BOND_AMT = System.Convert.ToInt64(dr[9]);
+			tmpClass._original = tmpClass.Clone();
 			return tmpClass;
 		}
 		catch (Exception e)
