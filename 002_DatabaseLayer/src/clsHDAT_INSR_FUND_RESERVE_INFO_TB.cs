@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.ComponentModel;
+using System.Globalization;
 using System.Net.Mail;
 
 using System.Security.Principal;
@@ -187,6 +188,8 @@ namespace DatabaseLayer
         
         private bool _Sch_VtSelectFlag;
         private double _Sch_Vt;
+        // Values as last read from or written to the table; Update finds the stored row by them.
+        private clsHDAT_INSR_FUND_RESERVE_INFO_TB _original;
         public double Sch_Vt
         {
             get { return _Sch_Vt; }
@@ -207,6 +210,14 @@ namespace DatabaseLayer
             parameter.ParameterName = "@REF_DT";
             // Null becomes an empty string, so the parameter always carries a value. The name must
             // match the @REF_DT placeholder in the query text.
+            parameter.Value = value ?? string.Empty;
+            command.Parameters.Add(parameter);
+        }
+
+        private static void AddParameter(IDbCommand command, string name, object value)
+        {
+            IDbDataParameter parameter = command.CreateParameter();
+            parameter.ParameterName = name;
             parameter.Value = value ?? string.Empty;
             command.Parameters.Add(parameter);
         }
@@ -238,35 +249,35 @@ namespace DatabaseLayer
                 }
                 if (_Sum_Gs_PremSelectFlag == true)
                 {
-                    whereString = whereString + " AND Sum_Gs_Prem = '" + _Sum_Gs_Prem + "'";
+                    whereString = whereString + " AND Sum_Gs_Prem = '" + _Sum_Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Sum_Mc_PremSelectFlag == true)
                 {
-                    whereString = whereString + " AND Sum_Mc_Prem = '" + _Sum_Mc_Prem + "'";
+                    whereString = whereString + " AND Sum_Mc_Prem = '" + _Sum_Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Sum_Sb_PremSelectFlag == true)
                 {
-                    whereString = whereString + " AND Sum_Sb_Prem = '" + _Sum_Sb_Prem + "'";
+                    whereString = whereString + " AND Sum_Sb_Prem = '" + _Sum_Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Sum_Mc_AdPremSelectFlag == true)
                 {
-                    whereString = whereString + " AND Sum_Mc_AdPrem = '" + _Sum_Mc_AdPrem + "'";
+                    whereString = whereString + " AND Sum_Mc_AdPrem = '" + _Sum_Mc_AdPrem.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Gtee_PremSelectFlag == true)
                 {
-                    whereString = whereString + " AND Gtee_Prem = '" + _Gtee_Prem + "'";
+                    whereString = whereString + " AND Gtee_Prem = '" + _Gtee_Prem.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_SAV_VtSelectFlag == true)
                 {
-                    whereString = whereString + " AND SAV_Vt = '" + _SAV_Vt + "'";
+                    whereString = whereString + " AND SAV_Vt = '" + _SAV_Vt.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Total_VtSelectFlag == true)
                 {
-                    whereString = whereString + " AND Total_Vt = '" + _Total_Vt + "'";
+                    whereString = whereString + " AND Total_Vt = '" + _Total_Vt.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Sch_VtSelectFlag == true)
                 {
-                    whereString = whereString + " AND Sch_Vt = '" + _Sch_Vt + "'";
+                    whereString = whereString + " AND Sch_Vt = '" + _Sch_Vt.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 DbDataAdapter dbAdapter = ConnectionManager.get_adapter(queryString + whereString);
                 // REF_DT is bound only when its condition is in the WHERE text. It goes on the
@@ -308,35 +319,35 @@ namespace DatabaseLayer
                 }
                 if (_Sum_Gs_PremSelectFlag == true)
                 {
-                    whereString = whereString + " AND Sum_Gs_Prem = '" + _Sum_Gs_Prem + "'";
+                    whereString = whereString + " AND Sum_Gs_Prem = '" + _Sum_Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Sum_Mc_PremSelectFlag == true)
                 {
-                    whereString = whereString + " AND Sum_Mc_Prem = '" + _Sum_Mc_Prem + "'";
+                    whereString = whereString + " AND Sum_Mc_Prem = '" + _Sum_Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Sum_Sb_PremSelectFlag == true)
                 {
-                    whereString = whereString + " AND Sum_Sb_Prem = '" + _Sum_Sb_Prem + "'";
+                    whereString = whereString + " AND Sum_Sb_Prem = '" + _Sum_Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Sum_Mc_AdPremSelectFlag == true)
                 {
-                    whereString = whereString + " AND Sum_Mc_AdPrem = '" + _Sum_Mc_AdPrem + "'";
+                    whereString = whereString + " AND Sum_Mc_AdPrem = '" + _Sum_Mc_AdPrem.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Gtee_PremSelectFlag == true)
                 {
-                    whereString = whereString + " AND Gtee_Prem = '" + _Gtee_Prem + "'";
+                    whereString = whereString + " AND Gtee_Prem = '" + _Gtee_Prem.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_SAV_VtSelectFlag == true)
                 {
-                    whereString = whereString + " AND SAV_Vt = '" + _SAV_Vt + "'";
+                    whereString = whereString + " AND SAV_Vt = '" + _SAV_Vt.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Total_VtSelectFlag == true)
                 {
-                    whereString = whereString + " AND Total_Vt = '" + _Total_Vt + "'";
+                    whereString = whereString + " AND Total_Vt = '" + _Total_Vt.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_Sch_VtSelectFlag == true)
                 {
-                    whereString = whereString + " AND Sch_Vt = '" + _Sch_Vt + "'";
+                    whereString = whereString + " AND Sch_Vt = '" + _Sch_Vt.ToString(CultureInfo.InvariantCulture) + "'";
                 }
 
                 DbDataAdapter dbAdapter = ConnectionManager.get_adapter(queryString + whereString);
@@ -364,6 +375,7 @@ namespace DatabaseLayer
                     _SAV_Vt = Convert.ToDouble(rtnRow[7]);
                     _Total_Vt = Convert.ToDouble(rtnRow[8]);
                     _Sch_Vt = Convert.ToDouble(rtnRow[9]);
+                    _original = Clone();
                 }
                 return rtnTable.Rows.Count;
             }
@@ -413,14 +425,14 @@ namespace DatabaseLayer
                 // these lines does not matter. A new column whose placeholder is a prefix of an
                 // existing one would break that.
                 insertString = insertString.Replace("@Po_No", "'" + Po_No + "'");
-                insertString = insertString.Replace("@Sum_Gs_Prem", "'" + Sum_Gs_Prem + "'");
-                insertString = insertString.Replace("@Sum_Mc_Prem", "'" + Sum_Mc_Prem + "'");
-                insertString = insertString.Replace("@Sum_Sb_Prem", "'" + Sum_Sb_Prem + "'");
-                insertString = insertString.Replace("@Sum_Mc_AdPrem", "'" + Sum_Mc_AdPrem + "'");
-                insertString = insertString.Replace("@Gtee_Prem", "'" + Gtee_Prem + "'");
-                insertString = insertString.Replace("@SAV_Vt", "'" + SAV_Vt + "'");
-                insertString = insertString.Replace("@Total_Vt", "'" + Total_Vt + "'");
-                insertString = insertString.Replace("@Sch_Vt", "'" + Sch_Vt + "'");
+                insertString = insertString.Replace("@Sum_Gs_Prem", "'" + Sum_Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                insertString = insertString.Replace("@Sum_Mc_Prem", "'" + Sum_Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                insertString = insertString.Replace("@Sum_Sb_Prem", "'" + Sum_Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                insertString = insertString.Replace("@Sum_Mc_AdPrem", "'" + Sum_Mc_AdPrem.ToString(CultureInfo.InvariantCulture) + "'");
+                insertString = insertString.Replace("@Gtee_Prem", "'" + Gtee_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                insertString = insertString.Replace("@SAV_Vt", "'" + SAV_Vt.ToString(CultureInfo.InvariantCulture) + "'");
+                insertString = insertString.Replace("@Total_Vt", "'" + Total_Vt.ToString(CultureInfo.InvariantCulture) + "'");
+                insertString = insertString.Replace("@Sch_Vt", "'" + Sch_Vt.ToString(CultureInfo.InvariantCulture) + "'");
 
                 System.Data.IDbCommand  dbCommand = ConnectionManager.get_dbcommand( insertString);
                 // The parameter attaches to the command returned by get_dbcommand, so it can only
@@ -482,8 +494,8 @@ namespace DatabaseLayer
            
             try
             {
-                // @REF_DT occurs in both SET and WHERE. The single parameter bound by name below
-                // serves both occurrences.
+                // SET takes the current values. WHERE takes the values last read or written, or the
+                // current ones when none were, bound by the @ORG_ names.
                 string deleteString = "UPDATE HDAT_INSR_FUND_RESERVE_INFO_TB SET ";
                 deleteString = deleteString + "REF_DT = @REF_DT,";
                 deleteString = deleteString + "Po_No = @Po_No,";
@@ -496,32 +508,48 @@ namespace DatabaseLayer
                 deleteString = deleteString + "Total_Vt = @Total_Vt,";
                 deleteString = deleteString + "Sch_Vt = @Sch_Vt";
                 deleteString = deleteString + " WHERE ";
-                deleteString = deleteString + "REF_DT = @REF_DT AND ";
-                deleteString = deleteString + "Po_No = @Po_No AND ";
-                deleteString = deleteString + "Sum_Gs_Prem = @Sum_Gs_Prem AND ";
-                deleteString = deleteString + "Sum_Mc_Prem = @Sum_Mc_Prem AND ";
-                deleteString = deleteString + "Sum_Sb_Prem = @Sum_Sb_Prem AND ";
-                deleteString = deleteString + "Sum_Mc_AdPrem = @Sum_Mc_AdPrem AND ";
-                deleteString = deleteString + "Gtee_Prem = @Gtee_Prem AND ";
-                deleteString = deleteString + "SAV_Vt = @SAV_Vt AND ";
-                deleteString = deleteString + "Total_Vt = @Total_Vt AND ";
-                deleteString = deleteString + "Sch_Vt = @Sch_Vt ";
+                deleteString = deleteString + "REF_DT = @ORG_REF_DT AND ";
+                deleteString = deleteString + "Po_No = @ORG_Po_No AND ";
+                deleteString = deleteString + "Sum_Gs_Prem = @ORG_Sum_Gs_Prem AND ";
+                deleteString = deleteString + "Sum_Mc_Prem = @ORG_Sum_Mc_Prem AND ";
+                deleteString = deleteString + "Sum_Sb_Prem = @ORG_Sum_Sb_Prem AND ";
+                deleteString = deleteString + "Sum_Mc_AdPrem = @ORG_Sum_Mc_AdPrem AND ";
+                deleteString = deleteString + "Gtee_Prem = @ORG_Gtee_Prem AND ";
+                deleteString = deleteString + "SAV_Vt = @ORG_SAV_Vt AND ";
+                deleteString = deleteString + "Total_Vt = @ORG_Total_Vt AND ";
+                deleteString = deleteString + "Sch_Vt = @ORG_Sch_Vt ";
             
                 deleteString = deleteString.Replace("@Po_No", "'" + Po_No + "'");
-                deleteString = deleteString.Replace("@Sum_Gs_Prem", "'" + Sum_Gs_Prem + "'");
-                deleteString = deleteString.Replace("@Sum_Mc_Prem", "'" + Sum_Mc_Prem + "'");
-                deleteString = deleteString.Replace("@Sum_Sb_Prem", "'" + Sum_Sb_Prem + "'");
-                deleteString = deleteString.Replace("@Sum_Mc_AdPrem", "'" + Sum_Mc_AdPrem + "'");
-                deleteString = deleteString.Replace("@Gtee_Prem", "'" + Gtee_Prem + "'");
-                deleteString = deleteString.Replace("@SAV_Vt", "'" + SAV_Vt + "'");
-                deleteString = deleteString.Replace("@Total_Vt", "'" + Total_Vt + "'");
-                deleteString = deleteString.Replace("@Sch_Vt", "'" + Sch_Vt + "'");
+                deleteString = deleteString.Replace("@Sum_Gs_Prem", "'" + Sum_Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Sum_Mc_Prem", "'" + Sum_Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Sum_Sb_Prem", "'" + Sum_Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Sum_Mc_AdPrem", "'" + Sum_Mc_AdPrem.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Gtee_Prem", "'" + Gtee_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@SAV_Vt", "'" + SAV_Vt.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Total_Vt", "'" + Total_Vt.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Sch_Vt", "'" + Sch_Vt.ToString(CultureInfo.InvariantCulture) + "'");
 
                 System.Data.IDbCommand dbCommand = ConnectionManager.get_dbcommand( deleteString);
                 AddRefDtParameter(dbCommand, REF_DT);
+                clsHDAT_INSR_FUND_RESERVE_INFO_TB original = _original ?? this;
+                AddParameter(dbCommand, "@ORG_REF_DT", original._REF_DT);
+                AddParameter(dbCommand, "@ORG_Po_No", original._Po_No);
+                AddParameter(dbCommand, "@ORG_Sum_Gs_Prem", original._Sum_Gs_Prem);
+                AddParameter(dbCommand, "@ORG_Sum_Mc_Prem", original._Sum_Mc_Prem);
+                AddParameter(dbCommand, "@ORG_Sum_Sb_Prem", original._Sum_Sb_Prem);
+                AddParameter(dbCommand, "@ORG_Sum_Mc_AdPrem", original._Sum_Mc_AdPrem);
+                AddParameter(dbCommand, "@ORG_Gtee_Prem", original._Gtee_Prem);
+                AddParameter(dbCommand, "@ORG_SAV_Vt", original._SAV_Vt);
+                AddParameter(dbCommand, "@ORG_Total_Vt", original._Total_Vt);
+                AddParameter(dbCommand, "@ORG_Sch_Vt", original._Sch_Vt);
               
                 // Returns the number of rows the statement changed.
-                return dbCommand.ExecuteNonQuery();
+                int count = dbCommand.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _original = Clone();
+                }
+                return count;
                
             }
             catch (Exception _e)
@@ -545,14 +573,14 @@ namespace DatabaseLayer
                 string deleteString = "DELETE FROM HDAT_INSR_FUND_RESERVE_INFO_TB WHERE REF_DT = @REF_DT AND Po_No = @Po_No AND Sum_Gs_Prem = @Sum_Gs_Prem AND Sum_Mc_Prem = @Sum_Mc_Prem AND Sum_Sb_Prem = @Sum_Sb_Prem AND Sum_Mc_AdPrem = @Sum_Mc_AdPrem AND Gtee_Prem = @Gtee_Prem AND SAV_Vt = @SAV_Vt AND Total_Vt = @Total_Vt AND Sch_Vt = @Sch_Vt ";
 
                 deleteString = deleteString.Replace("@Po_No", "'" + Po_No + "'");
-                deleteString = deleteString.Replace("@Sum_Gs_Prem", "'" + Sum_Gs_Prem + "'");
-                deleteString = deleteString.Replace("@Sum_Mc_Prem", "'" + Sum_Mc_Prem + "'");
-                deleteString = deleteString.Replace("@Sum_Sb_Prem", "'" + Sum_Sb_Prem + "'");
-                deleteString = deleteString.Replace("@Sum_Mc_AdPrem", "'" + Sum_Mc_AdPrem + "'");
-                deleteString = deleteString.Replace("@Gtee_Prem", "'" + Gtee_Prem + "'");
-                deleteString = deleteString.Replace("@SAV_Vt", "'" + SAV_Vt + "'");
-                deleteString = deleteString.Replace("@Total_Vt", "'" + Total_Vt + "'");
-                deleteString = deleteString.Replace("@Sch_Vt", "'" + Sch_Vt + "'");
+                deleteString = deleteString.Replace("@Sum_Gs_Prem", "'" + Sum_Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Sum_Mc_Prem", "'" + Sum_Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Sum_Sb_Prem", "'" + Sum_Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Sum_Mc_AdPrem", "'" + Sum_Mc_AdPrem.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Gtee_Prem", "'" + Gtee_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@SAV_Vt", "'" + SAV_Vt.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Total_Vt", "'" + Total_Vt.ToString(CultureInfo.InvariantCulture) + "'");
+                deleteString = deleteString.Replace("@Sch_Vt", "'" + Sch_Vt.ToString(CultureInfo.InvariantCulture) + "'");
 
                 System.Data.IDbCommand dbCommand = ConnectionManager.get_dbcommand( deleteString);
                 AddRefDtParameter(dbCommand, REF_DT);
@@ -609,6 +637,7 @@ namespace DatabaseLayer
                 _clsHDAT_INSR_FUND_RESERVE_INFO_TB._SAV_Vt = Convert.ToDouble(dr[7]);
                 _clsHDAT_INSR_FUND_RESERVE_INFO_TB._Total_Vt = Convert.ToDouble(dr[8]);
                 _clsHDAT_INSR_FUND_RESERVE_INFO_TB._Sch_Vt = Convert.ToDouble(dr[9]);
+                _clsHDAT_INSR_FUND_RESERVE_INFO_TB._original = _clsHDAT_INSR_FUND_RESERVE_INFO_TB.Clone();
 
                 return _clsHDAT_INSR_FUND_RESERVE_INFO_TB;
             }
