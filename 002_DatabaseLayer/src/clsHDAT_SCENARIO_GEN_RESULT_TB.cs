@@ -45,6 +45,8 @@ using System.ComponentModel;
         private bool _VALUE10SelectFlag = false;
         private bool _GEN_TYPESelectFlag = false;
         private bool _CALCULATED_TIMESelectFlag = false;
+        // Values as last read from or written to the table; Update finds the stored row by them.
+        private clsHDAT_SCENARIO_GEN_RESULT_TB _original;
     #endregion
 
 	
@@ -771,6 +773,7 @@ using System.ComponentModel;
                     _VALUE10 = Convert.ToDouble(dr[19]);
                     _GEN_TYPE = Convert.ToInt32(dr[20]);
                     _CALCULATED_TIME = Convert.ToString(dr[21]);
+                    _original = Clone();
                 }
                 // The row count is returned even though only the last row's values stay in the
                 // fields.
@@ -871,11 +874,40 @@ using System.ComponentModel;
             try
             {
                 // Every WHERE term uses "=", so a row holding NULL in any column is never matched.
+                // WHERE takes the values last read or written, or the current ones when none were.
                 // The count returned is the number of rows the provider reports as affected.
-                string SQL = "UPDATE HDAT_SCENARIO_GEN_RESULT_TB SET SCENARIO_ID = @SCENARIO_ID,REF_DT = @REF_DT,REF_DT_NUM = @REF_DT_NUM,GRID_DT = @GRID_DT,GRID_DT_NUM = @GRID_DT_NUM,FRAC = @FRAC,SEQ = @SEQ,UNDER_NM = @UNDER_NM,UNDER_TYP = @UNDER_TYP,MODEL_TYP = @MODEL_TYP,VALUE1 = @VALUE1,VALUE2 = @VALUE2,VALUE3 = @VALUE3,VALUE4 = @VALUE4,VALUE5 = @VALUE5,VALUE6 = @VALUE6,VALUE7 = @VALUE7,VALUE8 = @VALUE8,VALUE9 = @VALUE9,VALUE10 = @VALUE10,GEN_TYPE = @GEN_TYPE,CALCULATED_TIME = @CALCULATED_TIME WHERE SCENARIO_ID = @SCENARIO_ID AND REF_DT = @REF_DT AND REF_DT_NUM = @REF_DT_NUM AND GRID_DT = @GRID_DT AND GRID_DT_NUM = @GRID_DT_NUM AND FRAC = @FRAC AND SEQ = @SEQ AND UNDER_NM = @UNDER_NM AND UNDER_TYP = @UNDER_TYP AND MODEL_TYP = @MODEL_TYP AND VALUE1 = @VALUE1 AND VALUE2 = @VALUE2 AND VALUE3 = @VALUE3 AND VALUE4 = @VALUE4 AND VALUE5 = @VALUE5 AND VALUE6 = @VALUE6 AND VALUE7 = @VALUE7 AND VALUE8 = @VALUE8 AND VALUE9 = @VALUE9 AND VALUE10 = @VALUE10 AND GEN_TYPE = @GEN_TYPE AND CALCULATED_TIME = @CALCULATED_TIME  ";
+                string SQL = "UPDATE HDAT_SCENARIO_GEN_RESULT_TB SET SCENARIO_ID = @SCENARIO_ID,REF_DT = @REF_DT,REF_DT_NUM = @REF_DT_NUM,GRID_DT = @GRID_DT,GRID_DT_NUM = @GRID_DT_NUM,FRAC = @FRAC,SEQ = @SEQ,UNDER_NM = @UNDER_NM,UNDER_TYP = @UNDER_TYP,MODEL_TYP = @MODEL_TYP,VALUE1 = @VALUE1,VALUE2 = @VALUE2,VALUE3 = @VALUE3,VALUE4 = @VALUE4,VALUE5 = @VALUE5,VALUE6 = @VALUE6,VALUE7 = @VALUE7,VALUE8 = @VALUE8,VALUE9 = @VALUE9,VALUE10 = @VALUE10,GEN_TYPE = @GEN_TYPE,CALCULATED_TIME = @CALCULATED_TIME WHERE SCENARIO_ID = @ORG_SCENARIO_ID AND REF_DT = @ORG_REF_DT AND REF_DT_NUM = @ORG_REF_DT_NUM AND GRID_DT = @ORG_GRID_DT AND GRID_DT_NUM = @ORG_GRID_DT_NUM AND FRAC = @ORG_FRAC AND SEQ = @ORG_SEQ AND UNDER_NM = @ORG_UNDER_NM AND UNDER_TYP = @ORG_UNDER_TYP AND MODEL_TYP = @ORG_MODEL_TYP AND VALUE1 = @ORG_VALUE1 AND VALUE2 = @ORG_VALUE2 AND VALUE3 = @ORG_VALUE3 AND VALUE4 = @ORG_VALUE4 AND VALUE5 = @ORG_VALUE5 AND VALUE6 = @ORG_VALUE6 AND VALUE7 = @ORG_VALUE7 AND VALUE8 = @ORG_VALUE8 AND VALUE9 = @ORG_VALUE9 AND VALUE10 = @ORG_VALUE10 AND GEN_TYPE = @ORG_GEN_TYPE AND CALCULATED_TIME = @ORG_CALCULATED_TIME  ";
                 IDbCommand cmd = ConnectionManager.get_dbcommand(SQL);
                 AddRecordParameters(cmd);
-                return cmd.ExecuteNonQuery();
+                clsHDAT_SCENARIO_GEN_RESULT_TB original = _original ?? this;
+                AddParameter(cmd, "@ORG_SCENARIO_ID", original._SCENARIO_ID);
+                AddParameter(cmd, "@ORG_REF_DT", original._REF_DT);
+                AddParameter(cmd, "@ORG_REF_DT_NUM", original._REF_DT_NUM);
+                AddParameter(cmd, "@ORG_GRID_DT", original._GRID_DT);
+                AddParameter(cmd, "@ORG_GRID_DT_NUM", original._GRID_DT_NUM);
+                AddParameter(cmd, "@ORG_FRAC", original._FRAC);
+                AddParameter(cmd, "@ORG_SEQ", original._SEQ);
+                AddParameter(cmd, "@ORG_UNDER_NM", original._UNDER_NM);
+                AddParameter(cmd, "@ORG_UNDER_TYP", original._UNDER_TYP);
+                AddParameter(cmd, "@ORG_MODEL_TYP", original._MODEL_TYP);
+                AddParameter(cmd, "@ORG_VALUE1", original._VALUE1);
+                AddParameter(cmd, "@ORG_VALUE2", original._VALUE2);
+                AddParameter(cmd, "@ORG_VALUE3", original._VALUE3);
+                AddParameter(cmd, "@ORG_VALUE4", original._VALUE4);
+                AddParameter(cmd, "@ORG_VALUE5", original._VALUE5);
+                AddParameter(cmd, "@ORG_VALUE6", original._VALUE6);
+                AddParameter(cmd, "@ORG_VALUE7", original._VALUE7);
+                AddParameter(cmd, "@ORG_VALUE8", original._VALUE8);
+                AddParameter(cmd, "@ORG_VALUE9", original._VALUE9);
+                AddParameter(cmd, "@ORG_VALUE10", original._VALUE10);
+                AddParameter(cmd, "@ORG_GEN_TYPE", original._GEN_TYPE);
+                AddParameter(cmd, "@ORG_CALCULATED_TIME", original._CALCULATED_TIME);
+                int count = cmd.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _original = Clone();
+                }
+                return count;
             }
             catch (Exception ex)
             {
@@ -918,7 +950,7 @@ using System.ComponentModel;
                 string SQL;
 
                 // Every row is removed, while the table definition stays in place.
-                SQL = "DELETE HDAT_SCENARIO_GEN_RESULT_TB ";
+                SQL = "DELETE FROM HDAT_SCENARIO_GEN_RESULT_TB ";
                 IDbCommand cmd = ConnectionManager.get_dbcommand(SQL);
                 cmd.ExecuteNonQuery();
             }
@@ -963,6 +995,7 @@ using System.ComponentModel;
                 pHDAT_SCENARIO_GEN_RESULT_TB._VALUE10 = Convert.ToDouble(dr[19]);
                 pHDAT_SCENARIO_GEN_RESULT_TB._GEN_TYPE = Convert.ToInt32(dr[20]);
                 pHDAT_SCENARIO_GEN_RESULT_TB._CALCULATED_TIME = Convert.ToString(dr[21]);
+                pHDAT_SCENARIO_GEN_RESULT_TB._original = pHDAT_SCENARIO_GEN_RESULT_TB.Clone();
                 return pHDAT_SCENARIO_GEN_RESULT_TB;
             }
             catch (Exception ex)
