@@ -175,6 +175,8 @@ namespace DatabaseLayer
         private bool _xaSelectFlag;
         private double _Chg_FA;
         private bool _Chg_FASelectFlag;
+        // Values as last read from or written to the table; Update finds the stored row by them.
+        private clsITEM_INSR_PRODUCT_HIST_TB _original;
 
         /// <summary>
        /// Pdt_Type을 Int형 속성으로 입력 및 조회합니다.
@@ -1740,6 +1742,7 @@ namespace DatabaseLayer
                     _Dis_Bene_Pct = Convert.ToDouble(dr[55]);
                     _xa = Convert.ToDouble(dr[56]);
                     _Chg_FA = Convert.ToDouble(dr[57]);
+                    _original = Clone();
                 }
                 // This is the number of matching rows, which can be more than the single row whose
                 // values the fields now hold.
@@ -1879,10 +1882,10 @@ namespace DatabaseLayer
             {
                 // SET writes all 58 columns from the current properties, regardless of which
                 // search flags are set.
-                string quary = "UPDATE ITEM_INSR_PRODUCT_HIST_TB SET Pdt_Type = @Pdt_Type,Pdt_Code = @Pdt_Code,Pdt_Name = @Pdt_Name,S_Date = @S_Date,E_Date = @E_Date,IR_Code = @IR_Code,Po_PmType = @Po_PmType,Sales_Ch = @Sales_Ch,C_Rate = @C_Rate,Pdt_Class = @Pdt_Class,Pdt_Age = @Pdt_Age,Pdt_Rate = @Pdt_Rate,Phi_YN = @Phi_YN,Isd_Type = @Isd_Type,PoL_Code = @PoL_Code,Mort_Tbl = @Mort_Tbl,New1_Fee = @New1_Fee,New2_Fee = @New2_Fee,Main1_Fee = @Main1_Fee,Main2_Fee = @Main2_Fee,Main3_Fee = @Main3_Fee,MainAf_Fee = @MainAf_Fee,MainAf2_Fee = @MainAf2_Fee,MainAf3_Fee = @MainAf3_Fee,Var_Main_Fee = @Var_Main_Fee,Coll_Fee = @Coll_Fee,Add_Main_Fee = @Add_Main_Fee,Add_Coll_Fee = @Add_Coll_Fee,New_Fee_Yr = @New_Fee_Yr,GMDB = @GMDB,GMAB = @GMAB,GMEB = @GMEB,GPAB = @GPAB,Appo_GWB = @Appo_GWB,GMWB = @GMWB,GLWB = @GLWB,GMDB_Type = @GMDB_Type,GMDB_Lv = @GMDB_Lv,GMAB_Type = @GMAB_Type,GMAB_Lv = @GMAB_Lv,Reset_Yr = @Reset_Yr,Fix_DB = @Fix_DB,Fix_AcDB = @Fix_AcDB,Fix_DisB_YN = @Fix_DisB_YN,Joint_YN = @Joint_YN,Emb_YN = @Emb_YN,Phi1 = @Phi1,Phi2 = @Phi2,Phi3 = @Phi3,MPP_Prd = @MPP_Prd,Aph_Load = @Aph_Load,Std_PP_Prd = @Std_PP_Prd,Std_Alpha_Per = @Std_Alpha_Per,Mth_Alpha_Round = @Mth_Alpha_Round,Prem_Round = @Prem_Round,Dis_Bene_Pct = @Dis_Bene_Pct,xa = @xa,Chg_FA = @Chg_FA WHERE Pdt_Type = @Pdt_Type AND Pdt_Code = @Pdt_Code AND Pdt_Name = @Pdt_Name AND S_Date = @S_Date AND E_Date = @E_Date AND IR_Code = @IR_Code AND Po_PmType = @Po_PmType AND Sales_Ch = @Sales_Ch AND C_Rate = @C_Rate AND Pdt_Class = @Pdt_Class AND Pdt_Age = @Pdt_Age AND Pdt_Rate = @Pdt_Rate AND Phi_YN = @Phi_YN AND Isd_Type = @Isd_Type AND PoL_Code = @PoL_Code AND Mort_Tbl = @Mort_Tbl AND New1_Fee = @New1_Fee AND New2_Fee = @New2_Fee AND Main1_Fee = @Main1_Fee AND Main2_Fee = @Main2_Fee AND Main3_Fee = @Main3_Fee AND MainAf_Fee = @MainAf_Fee AND MainAf2_Fee = @MainAf2_Fee AND MainAf3_Fee = @MainAf3_Fee AND Var_Main_Fee = @Var_Main_Fee AND Coll_Fee = @Coll_Fee AND Add_Main_Fee = @Add_Main_Fee AND Add_Coll_Fee = @Add_Coll_Fee AND New_Fee_Yr = @New_Fee_Yr AND GMDB = @GMDB AND GMAB = @GMAB AND GMEB = @GMEB AND GPAB = @GPAB AND Appo_GWB = @Appo_GWB AND GMWB = @GMWB AND GLWB = @GLWB AND GMDB_Type = @GMDB_Type AND GMDB_Lv = @GMDB_Lv AND GMAB_Type = @GMAB_Type AND GMAB_Lv = @GMAB_Lv AND Reset_Yr = @Reset_Yr AND Fix_DB = @Fix_DB AND Fix_AcDB = @Fix_AcDB AND Fix_DisB_YN = @Fix_DisB_YN AND Joint_YN = @Joint_YN AND Emb_YN = @Emb_YN AND Phi1 = @Phi1 AND Phi2 = @Phi2 AND Phi3 = @Phi3 AND MPP_Prd = @MPP_Prd AND Aph_Load = @Aph_Load AND Std_PP_Prd = @Std_PP_Prd AND Std_Alpha_Per = @Std_Alpha_Per AND Mth_Alpha_Round = @Mth_Alpha_Round AND Prem_Round = @Prem_Round AND Dis_Bene_Pct = @Dis_Bene_Pct AND xa = @xa AND Chg_FA = @Chg_FA  ";
+                string quary = "UPDATE ITEM_INSR_PRODUCT_HIST_TB SET Pdt_Type = @Pdt_Type,Pdt_Code = @Pdt_Code,Pdt_Name = @Pdt_Name,S_Date = @S_Date,E_Date = @E_Date,IR_Code = @IR_Code,Po_PmType = @Po_PmType,Sales_Ch = @Sales_Ch,C_Rate = @C_Rate,Pdt_Class = @Pdt_Class,Pdt_Age = @Pdt_Age,Pdt_Rate = @Pdt_Rate,Phi_YN = @Phi_YN,Isd_Type = @Isd_Type,PoL_Code = @PoL_Code,Mort_Tbl = @Mort_Tbl,New1_Fee = @New1_Fee,New2_Fee = @New2_Fee,Main1_Fee = @Main1_Fee,Main2_Fee = @Main2_Fee,Main3_Fee = @Main3_Fee,MainAf_Fee = @MainAf_Fee,MainAf2_Fee = @MainAf2_Fee,MainAf3_Fee = @MainAf3_Fee,Var_Main_Fee = @Var_Main_Fee,Coll_Fee = @Coll_Fee,Add_Main_Fee = @Add_Main_Fee,Add_Coll_Fee = @Add_Coll_Fee,New_Fee_Yr = @New_Fee_Yr,GMDB = @GMDB,GMAB = @GMAB,GMEB = @GMEB,GPAB = @GPAB,Appo_GWB = @Appo_GWB,GMWB = @GMWB,GLWB = @GLWB,GMDB_Type = @GMDB_Type,GMDB_Lv = @GMDB_Lv,GMAB_Type = @GMAB_Type,GMAB_Lv = @GMAB_Lv,Reset_Yr = @Reset_Yr,Fix_DB = @Fix_DB,Fix_AcDB = @Fix_AcDB,Fix_DisB_YN = @Fix_DisB_YN,Joint_YN = @Joint_YN,Emb_YN = @Emb_YN,Phi1 = @Phi1,Phi2 = @Phi2,Phi3 = @Phi3,MPP_Prd = @MPP_Prd,Aph_Load = @Aph_Load,Std_PP_Prd = @Std_PP_Prd,Std_Alpha_Per = @Std_Alpha_Per,Mth_Alpha_Round = @Mth_Alpha_Round,Prem_Round = @Prem_Round,Dis_Bene_Pct = @Dis_Bene_Pct,xa = @xa,Chg_FA = @Chg_FA WHERE Pdt_Type = @ORG_Pdt_Type AND Pdt_Code = @ORG_Pdt_Code AND Pdt_Name = @ORG_Pdt_Name AND S_Date = @ORG_S_Date AND E_Date = @ORG_E_Date AND IR_Code = @ORG_IR_Code AND Po_PmType = @ORG_Po_PmType AND Sales_Ch = @ORG_Sales_Ch AND C_Rate = @ORG_C_Rate AND Pdt_Class = @ORG_Pdt_Class AND Pdt_Age = @ORG_Pdt_Age AND Pdt_Rate = @ORG_Pdt_Rate AND Phi_YN = @ORG_Phi_YN AND Isd_Type = @ORG_Isd_Type AND PoL_Code = @ORG_PoL_Code AND Mort_Tbl = @ORG_Mort_Tbl AND New1_Fee = @ORG_New1_Fee AND New2_Fee = @ORG_New2_Fee AND Main1_Fee = @ORG_Main1_Fee AND Main2_Fee = @ORG_Main2_Fee AND Main3_Fee = @ORG_Main3_Fee AND MainAf_Fee = @ORG_MainAf_Fee AND MainAf2_Fee = @ORG_MainAf2_Fee AND MainAf3_Fee = @ORG_MainAf3_Fee AND Var_Main_Fee = @ORG_Var_Main_Fee AND Coll_Fee = @ORG_Coll_Fee AND Add_Main_Fee = @ORG_Add_Main_Fee AND Add_Coll_Fee = @ORG_Add_Coll_Fee AND New_Fee_Yr = @ORG_New_Fee_Yr AND GMDB = @ORG_GMDB AND GMAB = @ORG_GMAB AND GMEB = @ORG_GMEB AND GPAB = @ORG_GPAB AND Appo_GWB = @ORG_Appo_GWB AND GMWB = @ORG_GMWB AND GLWB = @ORG_GLWB AND GMDB_Type = @ORG_GMDB_Type AND GMDB_Lv = @ORG_GMDB_Lv AND GMAB_Type = @ORG_GMAB_Type AND GMAB_Lv = @ORG_GMAB_Lv AND Reset_Yr = @ORG_Reset_Yr AND Fix_DB = @ORG_Fix_DB AND Fix_AcDB = @ORG_Fix_AcDB AND Fix_DisB_YN = @ORG_Fix_DisB_YN AND Joint_YN = @ORG_Joint_YN AND Emb_YN = @ORG_Emb_YN AND Phi1 = @ORG_Phi1 AND Phi2 = @ORG_Phi2 AND Phi3 = @ORG_Phi3 AND MPP_Prd = @ORG_MPP_Prd AND Aph_Load = @ORG_Aph_Load AND Std_PP_Prd = @ORG_Std_PP_Prd AND Std_Alpha_Per = @ORG_Std_Alpha_Per AND Mth_Alpha_Round = @ORG_Mth_Alpha_Round AND Prem_Round = @ORG_Prem_Round AND Dis_Bene_Pct = @ORG_Dis_Bene_Pct AND xa = @ORG_xa AND Chg_FA = @ORG_Chg_FA  ";
                 
-                // The same @ names appear in both SET and WHERE, and each name is bound once, so
-                // both clauses read the same value.
+                // SET reads the current values. WHERE reads the @ORG_ names, bound to the values
+                // last read or written, or to the current ones when none were.
                 IDbCommand dbcmd = ConnectionManager.get_dbcommand(quary);
                 AddParameter(dbcmd, "@Pdt_Type", Pdt_Type);
                 AddParameter(dbcmd, "@Pdt_Code", Pdt_Code);
@@ -1942,9 +1945,73 @@ namespace DatabaseLayer
                 AddParameter(dbcmd, "@Dis_Bene_Pct", Dis_Bene_Pct);
                 AddParameter(dbcmd, "@xa", xa);
                 AddParameter(dbcmd, "@Chg_FA", Chg_FA);
+                clsITEM_INSR_PRODUCT_HIST_TB original = _original ?? this;
+                AddParameter(dbcmd, "@ORG_Pdt_Type", original._Pdt_Type);
+                AddParameter(dbcmd, "@ORG_Pdt_Code", original._Pdt_Code);
+                AddParameter(dbcmd, "@ORG_Pdt_Name", original._Pdt_Name);
+                AddParameter(dbcmd, "@ORG_S_Date", original._S_Date);
+                AddParameter(dbcmd, "@ORG_E_Date", original._E_Date);
+                AddParameter(dbcmd, "@ORG_IR_Code", original._IR_Code);
+                AddParameter(dbcmd, "@ORG_Po_PmType", original._Po_PmType);
+                AddParameter(dbcmd, "@ORG_Sales_Ch", original._Sales_Ch);
+                AddParameter(dbcmd, "@ORG_C_Rate", original._C_Rate);
+                AddParameter(dbcmd, "@ORG_Pdt_Class", original._Pdt_Class);
+                AddParameter(dbcmd, "@ORG_Pdt_Age", original._Pdt_Age);
+                AddParameter(dbcmd, "@ORG_Pdt_Rate", original._Pdt_Rate);
+                AddParameter(dbcmd, "@ORG_Phi_YN", original._Phi_YN);
+                AddParameter(dbcmd, "@ORG_Isd_Type", original._Isd_Type);
+                AddParameter(dbcmd, "@ORG_PoL_Code", original._PoL_Code);
+                AddParameter(dbcmd, "@ORG_Mort_Tbl", original._Mort_Tbl);
+                AddParameter(dbcmd, "@ORG_New1_Fee", original._New1_Fee);
+                AddParameter(dbcmd, "@ORG_New2_Fee", original._New2_Fee);
+                AddParameter(dbcmd, "@ORG_Main1_Fee", original._Main1_Fee);
+                AddParameter(dbcmd, "@ORG_Main2_Fee", original._Main2_Fee);
+                AddParameter(dbcmd, "@ORG_Main3_Fee", original._Main3_Fee);
+                AddParameter(dbcmd, "@ORG_MainAf_Fee", original._MainAf_Fee);
+                AddParameter(dbcmd, "@ORG_MainAf2_Fee", original._MainAf2_Fee);
+                AddParameter(dbcmd, "@ORG_MainAf3_Fee", original._MainAf3_Fee);
+                AddParameter(dbcmd, "@ORG_Var_Main_Fee", original._Var_Main_Fee);
+                AddParameter(dbcmd, "@ORG_Coll_Fee", original._Coll_Fee);
+                AddParameter(dbcmd, "@ORG_Add_Main_Fee", original._Add_Main_Fee);
+                AddParameter(dbcmd, "@ORG_Add_Coll_Fee", original._Add_Coll_Fee);
+                AddParameter(dbcmd, "@ORG_New_Fee_Yr", original._New_Fee_Yr);
+                AddParameter(dbcmd, "@ORG_GMDB", original._GMDB);
+                AddParameter(dbcmd, "@ORG_GMAB", original._GMAB);
+                AddParameter(dbcmd, "@ORG_GMEB", original._GMEB);
+                AddParameter(dbcmd, "@ORG_GPAB", original._GPAB);
+                AddParameter(dbcmd, "@ORG_Appo_GWB", original._Appo_GWB);
+                AddParameter(dbcmd, "@ORG_GMWB", original._GMWB);
+                AddParameter(dbcmd, "@ORG_GLWB", original._GLWB);
+                AddParameter(dbcmd, "@ORG_GMDB_Type", original._GMDB_Type);
+                AddParameter(dbcmd, "@ORG_GMDB_Lv", original._GMDB_Lv);
+                AddParameter(dbcmd, "@ORG_GMAB_Type", original._GMAB_Type);
+                AddParameter(dbcmd, "@ORG_GMAB_Lv", original._GMAB_Lv);
+                AddParameter(dbcmd, "@ORG_Reset_Yr", original._Reset_Yr);
+                AddParameter(dbcmd, "@ORG_Fix_DB", original._Fix_DB);
+                AddParameter(dbcmd, "@ORG_Fix_AcDB", original._Fix_AcDB);
+                AddParameter(dbcmd, "@ORG_Fix_DisB_YN", original._Fix_DisB_YN);
+                AddParameter(dbcmd, "@ORG_Joint_YN", original._Joint_YN);
+                AddParameter(dbcmd, "@ORG_Emb_YN", original._Emb_YN);
+                AddParameter(dbcmd, "@ORG_Phi1", original._Phi1);
+                AddParameter(dbcmd, "@ORG_Phi2", original._Phi2);
+                AddParameter(dbcmd, "@ORG_Phi3", original._Phi3);
+                AddParameter(dbcmd, "@ORG_MPP_Prd", original._MPP_Prd);
+                AddParameter(dbcmd, "@ORG_Aph_Load", original._Aph_Load);
+                AddParameter(dbcmd, "@ORG_Std_PP_Prd", original._Std_PP_Prd);
+                AddParameter(dbcmd, "@ORG_Std_Alpha_Per", original._Std_Alpha_Per);
+                AddParameter(dbcmd, "@ORG_Mth_Alpha_Round", original._Mth_Alpha_Round);
+                AddParameter(dbcmd, "@ORG_Prem_Round", original._Prem_Round);
+                AddParameter(dbcmd, "@ORG_Dis_Bene_Pct", original._Dis_Bene_Pct);
+                AddParameter(dbcmd, "@ORG_xa", original._xa);
+                AddParameter(dbcmd, "@ORG_Chg_FA", original._Chg_FA);
                 // This is the row count ExecuteNonQuery reports. Unlike Insert and Delete, the
                 // caller gets the number itself, and 0 means no row matched the WHERE clause.
-                return dbcmd.ExecuteNonQuery();
+                int count = dbcmd.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _original = Clone();
+                }
+                return count;
             }
             catch (Exception ex)
             {
@@ -2128,6 +2195,7 @@ namespace DatabaseLayer
                 item._Dis_Bene_Pct = Convert.ToDouble(dr[55]);
                 item._xa = Convert.ToDouble(dr[56]);
                 item._Chg_FA = Convert.ToDouble(dr[57]);
+                item._original = item.Clone();
                 return item;
             }
             catch (Exception ex)
