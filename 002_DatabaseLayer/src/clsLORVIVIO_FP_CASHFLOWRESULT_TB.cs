@@ -793,8 +793,8 @@ FROM LORVIVIO_FP_CASHFLOWRESULT_TB ";
         /// <para>
         /// 概要：
         /// クラスのプロパティにセットされている情報をもとに
-        /// 配当ｷｬｯｼｭﾌﾛｰにUPDATE文を発行します。検索条件は、
-        /// 配当ｷｬｯｼｭﾌﾛｰ を参照してください。
+        /// 配当ｷｬｯｼｭﾌﾛｰにUPDATE文を発行します。検索条件は
+        /// 計算基準日、SEQ、銘柄IDです。
         /// </para>
         /// <para>
         /// 注意：クラスに全ての情報がセットされている必要があります。
@@ -825,25 +825,9 @@ FROM LORVIVIO_FP_CASHFLOWRESULT_TB ";
 ,CALCULATED_FLAG = @CALCULATED_FLAG
 ,CALCULATED_TIME = @CALCULATED_TIME
 ,CALCULATE_TYP = @CALCULATE_TYP WHERE
- FP_CASHFLOW_RESULT_ID = @FP_CASHFLOW_RESULT_ID AND
- NOTIONAL = @NOTIONAL AND
  CALC_DT = @CALC_DT AND
- CASHFLOW_DT = @CASHFLOW_DT AND
- CASHFLOW_TYP = @CASHFLOW_TYP AND
  SEQ = @SEQ AND
- INSTRUMENT_ID = @INSTRUMENT_ID AND
- INSTRUMENT_TYP = @INSTRUMENT_TYP AND
- PAY_REC = @PAY_REC AND
- DAYCOUNTER = @DAYCOUNTER AND
- CASHFLOW = @CASHFLOW AND
- YEARFRAC = @YEARFRAC AND
- RATE = @RATE AND
- ACCRUAL = @ACCRUAL AND
- DISCOUNT_FACTOR = @DISCOUNT_FACTOR AND
- NPV = @NPV AND
- CALCULATED_FLAG = @CALCULATED_FLAG AND
- CALCULATED_TIME = @CALCULATED_TIME AND
- CALCULATE_TYP = @CALCULATE_TYP  ";
+ INSTRUMENT_ID = @INSTRUMENT_ID  ";
 
 
                 IDbCommand command = ConnectionManager.get_dbcommand(sql);
