@@ -6,6 +6,9 @@ namespace DatabaseLayer
 {
     public partial class clsLORVIVIO_INSR_GREEKRESULT_TB
     {
+        // Values last loaded or saved; Update finds the stored row by them.
+        private clsLORVIVIO_INSR_GREEKRESULT_TB _original;
+
         /// <kor>
         /// 테이블 자료 조회
         /// </kor>
@@ -232,6 +235,7 @@ namespace DatabaseLayer
                     _CALCULATED_FLAG = Convert.ToInt32(dr[12]);
                     _CALCULATED_TIME = Convert.ToString(dr[13]);
                     _CALCULATE_TYP = Convert.ToInt32(dr[14]);
+                    _original = Clone();
                 }
                 // This counts the matched rows, not the rows kept. A result above 1 means only the
                 // last row was loaded.
@@ -261,6 +265,7 @@ namespace DatabaseLayer
                 IDbCommand dbCommand = ConnectionManager.get_dbcommand(cmdText);
                 AddFieldParameters(dbCommand);
                 dbCommand.ExecuteNonQuery();
+                _original = Clone();
                 // Returns true or throws; it never returns false.
                 return true;
             } 
@@ -311,17 +316,38 @@ namespace DatabaseLayer
 
         /// <summary>
         /// Returns the row count reported by ExecuteNonQuery. It is 0 when no row equals all
-        /// fifteen current field values.
+        /// fifteen values last loaded or saved, or the current values when there are none.
         /// </summary>
         public int Update()
         {
             try
             {
-                string cmdText = "UPDATE LORVIVIO_INSR_GREEKRESULT_TB SET CALC_DT = @CALC_DT,POLICY_ID = @POLICY_ID,POLICY_TYP = @POLICY_TYP,REVISION_TYP = @REVISION_TYP,OPTION_TYP = @OPTION_TYP,UNDERLYING_ID = @UNDERLYING_ID,UNDERLYING_VALUE = @UNDERLYING_VALUE,SEQ = @SEQ,DELTA = @DELTA,GAMMA = @GAMMA,VEGA = @VEGA,CALC_PRICE = @CALC_PRICE,CALCULATED_FLAG = @CALCULATED_FLAG,CALCULATED_TIME = @CALCULATED_TIME,CALCULATE_TYP = @CALCULATE_TYP WHERE CALC_DT = @CALC_DT AND POLICY_ID = @POLICY_ID AND POLICY_TYP = @POLICY_TYP AND REVISION_TYP = @REVISION_TYP AND OPTION_TYP = @OPTION_TYP AND UNDERLYING_ID = @UNDERLYING_ID AND UNDERLYING_VALUE = @UNDERLYING_VALUE AND SEQ = @SEQ AND DELTA = @DELTA AND GAMMA = @GAMMA AND VEGA = @VEGA AND CALC_PRICE = @CALC_PRICE AND CALCULATED_FLAG = @CALCULATED_FLAG AND CALCULATED_TIME = @CALCULATED_TIME AND CALCULATE_TYP = @CALCULATE_TYP  ";
+                string cmdText = "UPDATE LORVIVIO_INSR_GREEKRESULT_TB SET CALC_DT = @CALC_DT,POLICY_ID = @POLICY_ID,POLICY_TYP = @POLICY_TYP,REVISION_TYP = @REVISION_TYP,OPTION_TYP = @OPTION_TYP,UNDERLYING_ID = @UNDERLYING_ID,UNDERLYING_VALUE = @UNDERLYING_VALUE,SEQ = @SEQ,DELTA = @DELTA,GAMMA = @GAMMA,VEGA = @VEGA,CALC_PRICE = @CALC_PRICE,CALCULATED_FLAG = @CALCULATED_FLAG,CALCULATED_TIME = @CALCULATED_TIME,CALCULATE_TYP = @CALCULATE_TYP WHERE CALC_DT = @ORG_CALC_DT AND POLICY_ID = @ORG_POLICY_ID AND POLICY_TYP = @ORG_POLICY_TYP AND REVISION_TYP = @ORG_REVISION_TYP AND OPTION_TYP = @ORG_OPTION_TYP AND UNDERLYING_ID = @ORG_UNDERLYING_ID AND UNDERLYING_VALUE = @ORG_UNDERLYING_VALUE AND SEQ = @ORG_SEQ AND DELTA = @ORG_DELTA AND GAMMA = @ORG_GAMMA AND VEGA = @ORG_VEGA AND CALC_PRICE = @ORG_CALC_PRICE AND CALCULATED_FLAG = @ORG_CALCULATED_FLAG AND CALCULATED_TIME = @ORG_CALCULATED_TIME AND CALCULATE_TYP = @ORG_CALCULATE_TYP  ";
                 
                 IDbCommand dbCommand = ConnectionManager.get_dbcommand(cmdText);
                 AddFieldParameters(dbCommand);
-                return dbCommand.ExecuteNonQuery();
+                clsLORVIVIO_INSR_GREEKRESULT_TB org = _original ?? this;
+                AddParameter(dbCommand, "@ORG_CALC_DT", org.CALC_DT);
+                AddParameter(dbCommand, "@ORG_POLICY_ID", org.POLICY_ID);
+                AddParameter(dbCommand, "@ORG_POLICY_TYP", org.POLICY_TYP);
+                AddParameter(dbCommand, "@ORG_REVISION_TYP", org.REVISION_TYP);
+                AddParameter(dbCommand, "@ORG_OPTION_TYP", org.OPTION_TYP);
+                AddParameter(dbCommand, "@ORG_UNDERLYING_ID", org.UNDERLYING_ID);
+                AddParameter(dbCommand, "@ORG_UNDERLYING_VALUE", org.UNDERLYING_VALUE);
+                AddParameter(dbCommand, "@ORG_SEQ", org.SEQ);
+                AddParameter(dbCommand, "@ORG_DELTA", org.DELTA);
+                AddParameter(dbCommand, "@ORG_GAMMA", org.GAMMA);
+                AddParameter(dbCommand, "@ORG_VEGA", org.VEGA);
+                AddParameter(dbCommand, "@ORG_CALC_PRICE", org.CALC_PRICE);
+                AddParameter(dbCommand, "@ORG_CALCULATED_FLAG", org.CALCULATED_FLAG);
+                AddParameter(dbCommand, "@ORG_CALCULATED_TIME", org.CALCULATED_TIME);
+                AddParameter(dbCommand, "@ORG_CALCULATE_TYP", org.CALCULATE_TYP);
+                int count = dbCommand.ExecuteNonQuery();
+                if(count > 0)
+                {
+                    _original = Clone();
+                }
+                return count;
             } 
             catch (Exception err)
             {
@@ -397,6 +423,7 @@ namespace DatabaseLayer
                 item._CALCULATED_FLAG = Convert.ToInt32(dr[12]);
                 item._CALCULATED_TIME = Convert.ToString(dr[13]);
                 item._CALCULATE_TYP = Convert.ToInt32(dr[14]);
+                item._original = item.Clone();
                 return item;
             }
             catch (Exception err)
