@@ -68,6 +68,9 @@ namespace DatabaseLayer
         private int _CALCULATE_TYP;
         private bool _CALCULATE_TYPSelectFlag;
 
+        // Values last loaded or saved; Update finds the stored row by them.
+        private clsLORVIVIO_INSR_GRID_CROSS_RESULT_TB _original;
+
         #endregion
 
         #region clsLORVIVIO_INSR_GRID_CROSS_RESULT_TB
@@ -547,6 +550,7 @@ namespace DatabaseLayer
                     _CALCULATED_FLAG = Convert.ToInt32(dr[15]);
                     _CALCULATED_TIME = Convert.ToString(dr[16]);
                     _CALCULATE_TYP = Convert.ToInt32(dr[17]);
+                    _original = Clone();
                 }
 
                 return dt.Rows.Count;
@@ -590,6 +594,7 @@ namespace DatabaseLayer
                 AddParameter(dbcmd, "@CALCULATED_TIME", CALCULATED_TIME);
                 AddParameter(dbcmd, "@CALCULATE_TYP", CALCULATE_TYP);
                 dbcmd.ExecuteNonQuery();
+                _original = Clone();
 
                 return true;
             }
@@ -647,8 +652,9 @@ namespace DatabaseLayer
 
         
         /// <summary>
-        /// Writes the current property values back to the rows those same values identify; the
-        /// flags play no part. Returns the affected row count, which can be 0 or more than 1.
+        /// Writes the current property values back to the rows that hold the values last loaded
+        /// or saved, or the current values when there are none; the flags play no part. Returns
+        /// the affected row count, which can be 0 or more than 1.
         /// </summary>
         public int Update()
         {
@@ -656,11 +662,11 @@ namespace DatabaseLayer
             {
 
                 string variable = "";
-                // The SET list and the WHERE list use the same parameter names, so both are filled
-                // from the current property values. A row is matched only when all eighteen
-                // columns, including the doubles, equal those values exactly. The return value is
-                // the number of rows matched.
-                variable = "UPDATE LORVIVIO_INSR_GRID_CROSS_RESULT_TB SET CALC_DT = @CALC_DT,POLICY_NO = @POLICY_NO,POLICY_TYP = @POLICY_TYP,OPTION_TYP = @OPTION_TYP,UNDERLYING_ID = @UNDERLYING_ID,UNDERLYING_VALUE = @UNDERLYING_VALUE,OTHER_UNDERLYING_ID = @OTHER_UNDERLYING_ID,OTHER_UNDERLYING_VALUE = @OTHER_UNDERLYING_VALUE,SEQ = @SEQ,VALUE_U_D = @VALUE_U_D,VALUE_UU_DD = @VALUE_UU_DD,VALUE_UUU_DDD = @VALUE_UUU_DDD,VALUE_D_U = @VALUE_D_U,VALUE_DD_UU = @VALUE_DD_UU,VALUE_DDD_UUU = @VALUE_DDD_UUU,CALCULATED_FLAG = @CALCULATED_FLAG,CALCULATED_TIME = @CALCULATED_TIME,CALCULATE_TYP = @CALCULATE_TYP WHERE CALC_DT = @CALC_DT AND POLICY_NO = @POLICY_NO AND POLICY_TYP = @POLICY_TYP AND OPTION_TYP = @OPTION_TYP AND UNDERLYING_ID = @UNDERLYING_ID AND UNDERLYING_VALUE = @UNDERLYING_VALUE AND OTHER_UNDERLYING_ID = @OTHER_UNDERLYING_ID AND OTHER_UNDERLYING_VALUE = @OTHER_UNDERLYING_VALUE AND SEQ = @SEQ AND VALUE_U_D = @VALUE_U_D AND VALUE_UU_DD = @VALUE_UU_DD AND VALUE_UUU_DDD = @VALUE_UUU_DDD AND VALUE_D_U = @VALUE_D_U AND VALUE_DD_UU = @VALUE_DD_UU AND VALUE_DDD_UUU = @VALUE_DDD_UUU AND CALCULATED_FLAG = @CALCULATED_FLAG AND CALCULATED_TIME = @CALCULATED_TIME AND CALCULATE_TYP = @CALCULATE_TYP  ";
+                // The SET list takes the current property values and the WHERE list the values
+                // last loaded or saved. A row is matched only when all eighteen columns, including
+                // the doubles, equal those values exactly. The return value is the number of rows
+                // matched.
+                variable = "UPDATE LORVIVIO_INSR_GRID_CROSS_RESULT_TB SET CALC_DT = @CALC_DT,POLICY_NO = @POLICY_NO,POLICY_TYP = @POLICY_TYP,OPTION_TYP = @OPTION_TYP,UNDERLYING_ID = @UNDERLYING_ID,UNDERLYING_VALUE = @UNDERLYING_VALUE,OTHER_UNDERLYING_ID = @OTHER_UNDERLYING_ID,OTHER_UNDERLYING_VALUE = @OTHER_UNDERLYING_VALUE,SEQ = @SEQ,VALUE_U_D = @VALUE_U_D,VALUE_UU_DD = @VALUE_UU_DD,VALUE_UUU_DDD = @VALUE_UUU_DDD,VALUE_D_U = @VALUE_D_U,VALUE_DD_UU = @VALUE_DD_UU,VALUE_DDD_UUU = @VALUE_DDD_UUU,CALCULATED_FLAG = @CALCULATED_FLAG,CALCULATED_TIME = @CALCULATED_TIME,CALCULATE_TYP = @CALCULATE_TYP WHERE CALC_DT = @ORG_CALC_DT AND POLICY_NO = @ORG_POLICY_NO AND POLICY_TYP = @ORG_POLICY_TYP AND OPTION_TYP = @ORG_OPTION_TYP AND UNDERLYING_ID = @ORG_UNDERLYING_ID AND UNDERLYING_VALUE = @ORG_UNDERLYING_VALUE AND OTHER_UNDERLYING_ID = @ORG_OTHER_UNDERLYING_ID AND OTHER_UNDERLYING_VALUE = @ORG_OTHER_UNDERLYING_VALUE AND SEQ = @ORG_SEQ AND VALUE_U_D = @ORG_VALUE_U_D AND VALUE_UU_DD = @ORG_VALUE_UU_DD AND VALUE_UUU_DDD = @ORG_VALUE_UUU_DDD AND VALUE_D_U = @ORG_VALUE_D_U AND VALUE_DD_UU = @ORG_VALUE_DD_UU AND VALUE_DDD_UUU = @ORG_VALUE_DDD_UUU AND CALCULATED_FLAG = @ORG_CALCULATED_FLAG AND CALCULATED_TIME = @ORG_CALCULATED_TIME AND CALCULATE_TYP = @ORG_CALCULATE_TYP  ";
 
                 System.Data.IDbCommand dbcmd = ConnectionManager.get_dbcommand(variable);
                 AddParameter(dbcmd, "@CALC_DT", CALC_DT);
@@ -681,7 +687,30 @@ namespace DatabaseLayer
                 AddParameter(dbcmd, "@CALCULATED_FLAG", CALCULATED_FLAG);
                 AddParameter(dbcmd, "@CALCULATED_TIME", CALCULATED_TIME);
                 AddParameter(dbcmd, "@CALCULATE_TYP", CALCULATE_TYP);
-                return dbcmd.ExecuteNonQuery();
+                clsLORVIVIO_INSR_GRID_CROSS_RESULT_TB org = _original ?? this;
+                AddParameter(dbcmd, "@ORG_CALC_DT", org.CALC_DT);
+                AddParameter(dbcmd, "@ORG_POLICY_NO", org.POLICY_NO);
+                AddParameter(dbcmd, "@ORG_POLICY_TYP", org.POLICY_TYP);
+                AddParameter(dbcmd, "@ORG_OPTION_TYP", org.OPTION_TYP);
+                AddParameter(dbcmd, "@ORG_UNDERLYING_ID", org.UNDERLYING_ID);
+                AddParameter(dbcmd, "@ORG_UNDERLYING_VALUE", org.UNDERLYING_VALUE);
+                AddParameter(dbcmd, "@ORG_OTHER_UNDERLYING_ID", org.OTHER_UNDERLYING_ID);
+                AddParameter(dbcmd, "@ORG_OTHER_UNDERLYING_VALUE", org.OTHER_UNDERLYING_VALUE);
+                AddParameter(dbcmd, "@ORG_SEQ", org.SEQ);
+                AddParameter(dbcmd, "@ORG_VALUE_U_D", org.VALUE_U_D);
+                AddParameter(dbcmd, "@ORG_VALUE_UU_DD", org.VALUE_UU_DD);
+                AddParameter(dbcmd, "@ORG_VALUE_UUU_DDD", org.VALUE_UUU_DDD);
+                AddParameter(dbcmd, "@ORG_VALUE_D_U", org.VALUE_D_U);
+                AddParameter(dbcmd, "@ORG_VALUE_DD_UU", org.VALUE_DD_UU);
+                AddParameter(dbcmd, "@ORG_VALUE_DDD_UUU", org.VALUE_DDD_UUU);
+                AddParameter(dbcmd, "@ORG_CALCULATED_FLAG", org.CALCULATED_FLAG);
+                AddParameter(dbcmd, "@ORG_CALCULATED_TIME", org.CALCULATED_TIME);
+                AddParameter(dbcmd, "@ORG_CALCULATE_TYP", org.CALCULATE_TYP);
+                int count = dbcmd.ExecuteNonQuery();
+                if (count > 0) {
+                    _original = Clone();
+                }
+                return count;
 
             }
             catch (Exception ex)
@@ -779,6 +808,7 @@ namespace DatabaseLayer
                 rtnObj._CALCULATED_FLAG = Convert.ToInt32(dr[15]);
                 rtnObj._CALCULATED_TIME = Convert.ToString(dr[16]);
                 rtnObj._CALCULATE_TYP = Convert.ToInt32(dr[17]);
+                rtnObj._original = rtnObj.Clone();
                 return rtnObj;
             }
             catch (Exception ex)
