@@ -159,6 +159,8 @@ namespace DatabaseLayer
             get { return _CALCULATE_TYP; }
             set { _CALCULATE_TYPSelectFlag = true;_CALCULATE_TYP = value; RaisePropertyChangedEvent("CALCULATE_TYP");}
         }
+        // Values last loaded or saved; Update finds the stored row by them.
+        private clsLORVIVIO_INSR_GRID_RESULT_TB _original;
 
         /// <summary>
         /// Only the value is bound as a parameter. The column name is concatenated into the SQL
@@ -361,6 +363,7 @@ namespace DatabaseLayer
                    _CALCULATED_FLAG = System.Convert.ToInt32(row[14]);
                    _CALCULATED_TIME = System.Convert.ToString(row[15]);
                    _CALCULATE_TYP = System.Convert.ToInt32(row[16]);
+                   _original = Clone();
                 }
                 // The return value is the number of matching rows. A caller can treat 1 as "loaded
                 // exactly one record".
@@ -401,6 +404,7 @@ namespace DatabaseLayer
                 AddParameter(command, "@CALCULATED_TIME", CALCULATED_TIME);
                 AddParameter(command, "@CALCULATE_TYP", CALCULATE_TYP);
                 command.ExecuteNonQuery();
+                _original = Clone();
                 // Returns true on every path that does not throw, so the result carries no row
                 // count.
                 return true;
@@ -462,9 +466,9 @@ namespace DatabaseLayer
         public int Update()
         {
             try {
-                // The SET list and the WHERE list share the same parameters, so both use this
-                // object's current values.
-                string sqlStr = "UPDATE LORVIVIO_INSR_GRID_RESULT_TB SET CALC_DT = @CALC_DT,POLICY_NO = @POLICY_NO,POLICY_TYP = @POLICY_TYP,OPTION_TYP = @OPTION_TYP,UNDERLYING_ID = @UNDERLYING_ID,UNDERLYING_VALUE = @UNDERLYING_VALUE,SEQ = @SEQ,VALUE_C = @VALUE_C,VALUE_U = @VALUE_U,VALUE_UU = @VALUE_UU,VALUE_UUU = @VALUE_UUU,VALUE_D = @VALUE_D,VALUE_DD = @VALUE_DD,VALUE_DDD = @VALUE_DDD,CALCULATED_FLAG = @CALCULATED_FLAG,CALCULATED_TIME = @CALCULATED_TIME,CALCULATE_TYP = @CALCULATE_TYP WHERE CALC_DT = @CALC_DT AND POLICY_NO = @POLICY_NO AND POLICY_TYP = @POLICY_TYP AND OPTION_TYP = @OPTION_TYP AND UNDERLYING_ID = @UNDERLYING_ID AND UNDERLYING_VALUE = @UNDERLYING_VALUE AND SEQ = @SEQ AND VALUE_C = @VALUE_C AND VALUE_U = @VALUE_U AND VALUE_UU = @VALUE_UU AND VALUE_UUU = @VALUE_UUU AND VALUE_D = @VALUE_D AND VALUE_DD = @VALUE_DD AND VALUE_DDD = @VALUE_DDD AND CALCULATED_FLAG = @CALCULATED_FLAG AND CALCULATED_TIME = @CALCULATED_TIME AND CALCULATE_TYP = @CALCULATE_TYP  ";
+                // The SET list uses this object's current values, the WHERE list the values last
+                // loaded or saved, or the current values when there are none.
+                string sqlStr = "UPDATE LORVIVIO_INSR_GRID_RESULT_TB SET CALC_DT = @CALC_DT,POLICY_NO = @POLICY_NO,POLICY_TYP = @POLICY_TYP,OPTION_TYP = @OPTION_TYP,UNDERLYING_ID = @UNDERLYING_ID,UNDERLYING_VALUE = @UNDERLYING_VALUE,SEQ = @SEQ,VALUE_C = @VALUE_C,VALUE_U = @VALUE_U,VALUE_UU = @VALUE_UU,VALUE_UUU = @VALUE_UUU,VALUE_D = @VALUE_D,VALUE_DD = @VALUE_DD,VALUE_DDD = @VALUE_DDD,CALCULATED_FLAG = @CALCULATED_FLAG,CALCULATED_TIME = @CALCULATED_TIME,CALCULATE_TYP = @CALCULATE_TYP WHERE CALC_DT = @ORG_CALC_DT AND POLICY_NO = @ORG_POLICY_NO AND POLICY_TYP = @ORG_POLICY_TYP AND OPTION_TYP = @ORG_OPTION_TYP AND UNDERLYING_ID = @ORG_UNDERLYING_ID AND UNDERLYING_VALUE = @ORG_UNDERLYING_VALUE AND SEQ = @ORG_SEQ AND VALUE_C = @ORG_VALUE_C AND VALUE_U = @ORG_VALUE_U AND VALUE_UU = @ORG_VALUE_UU AND VALUE_UUU = @ORG_VALUE_UUU AND VALUE_D = @ORG_VALUE_D AND VALUE_DD = @ORG_VALUE_DD AND VALUE_DDD = @ORG_VALUE_DDD AND CALCULATED_FLAG = @ORG_CALCULATED_FLAG AND CALCULATED_TIME = @ORG_CALCULATED_TIME AND CALCULATE_TYP = @ORG_CALCULATE_TYP  ";
 
                 IDbCommand command = ConnectionManager.get_dbcommand(sqlStr);
                 AddParameter(command, "@CALC_DT", CALC_DT);
@@ -484,7 +488,29 @@ namespace DatabaseLayer
                 AddParameter(command, "@CALCULATED_FLAG", CALCULATED_FLAG);
                 AddParameter(command, "@CALCULATED_TIME", CALCULATED_TIME);
                 AddParameter(command, "@CALCULATE_TYP", CALCULATE_TYP);
-                return command.ExecuteNonQuery();
+                clsLORVIVIO_INSR_GRID_RESULT_TB org = _original ?? this;
+                AddParameter(command, "@ORG_CALC_DT", org.CALC_DT);
+                AddParameter(command, "@ORG_POLICY_NO", org.POLICY_NO);
+                AddParameter(command, "@ORG_POLICY_TYP", org.POLICY_TYP);
+                AddParameter(command, "@ORG_OPTION_TYP", org.OPTION_TYP);
+                AddParameter(command, "@ORG_UNDERLYING_ID", org.UNDERLYING_ID);
+                AddParameter(command, "@ORG_UNDERLYING_VALUE", org.UNDERLYING_VALUE);
+                AddParameter(command, "@ORG_SEQ", org.SEQ);
+                AddParameter(command, "@ORG_VALUE_C", org.VALUE_C);
+                AddParameter(command, "@ORG_VALUE_U", org.VALUE_U);
+                AddParameter(command, "@ORG_VALUE_UU", org.VALUE_UU);
+                AddParameter(command, "@ORG_VALUE_UUU", org.VALUE_UUU);
+                AddParameter(command, "@ORG_VALUE_D", org.VALUE_D);
+                AddParameter(command, "@ORG_VALUE_DD", org.VALUE_DD);
+                AddParameter(command, "@ORG_VALUE_DDD", org.VALUE_DDD);
+                AddParameter(command, "@ORG_CALCULATED_FLAG", org.CALCULATED_FLAG);
+                AddParameter(command, "@ORG_CALCULATED_TIME", org.CALCULATED_TIME);
+                AddParameter(command, "@ORG_CALCULATE_TYP", org.CALCULATE_TYP);
+                int count = command.ExecuteNonQuery();
+                if(count > 0){
+                     _original = Clone();
+                }
+                return count;
                 
             }
             catch (System.Exception ex){
@@ -576,6 +602,7 @@ namespace DatabaseLayer
                 rv._CALCULATED_FLAG = System.Convert.ToInt32(dr[14]);
                 rv._CALCULATED_TIME = System.Convert.ToString(dr[15]);
                 rv._CALCULATE_TYP = System.Convert.ToInt32(dr[16]);
+                rv._original = rv.Clone();
                 return rv;
             }
             catch (System.Exception ex){
