@@ -83,6 +83,9 @@ namespace DatabaseLayer
 		private int _BOOKED_FLAG;
 		private bool _BOOKED_FLAGSelectFlag;
 
+		// Values last loaded or saved; Update finds the stored row by them.
+		private clsLORVIVIO_TRADEINFO_TB _original;
+
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		protected void RaisePropertyChangedEvent(string propertyName)
@@ -707,6 +710,7 @@ namespace DatabaseLayer
 					this._COUNTER_ID = Convert.ToString(dr[20]);
 					this._BOOK_CD = Convert.ToString(dr[21]);
 					this._BOOKED_FLAG = Convert.ToInt32(dr[22]);
+					this._original = this.Clone();
 				}
 
 				return dt.Rows.Count;
@@ -729,6 +733,7 @@ namespace DatabaseLayer
 				DBCmd = ConnectionManager.get_dbcommand(SqlCmd);
 				AddAllParameters(DBCmd);
 				DBCmd.ExecuteNonQuery();
+				this._original = this.Clone();
 
 				return true;
 			}
@@ -789,15 +794,44 @@ namespace DatabaseLayer
 		{
 			try
 			{
-				// The SET list and the WHERE clause share the same 23 parameters. The WHERE clause
-				// requires every column to equal the instance's current value. The return value is
-				// the row count that ExecuteNonQuery reports.
-				String SqlCmd = "UPDATE LORVIVIO_TRADEINFO_TB SET TRADE_ID = @TRADE_ID,INSTRUMENT_ID = @INSTRUMENT_ID,TRADE_DT = @TRADE_DT,TRADE_TM = @TRADE_TM,TRADE_SEQ = @TRADE_SEQ,TRADE_TYP = @TRADE_TYP,FP_MASTER_TYP = @FP_MASTER_TYP,TRADE_UNIT = @TRADE_UNIT,TRADE_MULTIPLIER = @TRADE_MULTIPLIER,TRADE_CURR = @TRADE_CURR,CURR_RATE = @CURR_RATE,TRADE_INDEXUNIT = @TRADE_INDEXUNIT,TRADE_INDEX = @TRADE_INDEX,BUY_SELL = @BUY_SELL,TRADE_QNT = @TRADE_QNT,TRADE_NOTIONAL_AMT = @TRADE_NOTIONAL_AMT,ACCOUNT_AMT = @ACCOUNT_AMT,TRADE_FEE_PAYMENT_DT = @TRADE_FEE_PAYMENT_DT,TRADE_FEE = @TRADE_FEE,TRADE_PL = @TRADE_PL,COUNTER_ID = @COUNTER_ID,BOOK_CD = @BOOK_CD,BOOKED_FLAG = @BOOKED_FLAG WHERE TRADE_ID = @TRADE_ID AND INSTRUMENT_ID = @INSTRUMENT_ID AND TRADE_DT = @TRADE_DT AND TRADE_TM = @TRADE_TM AND TRADE_SEQ = @TRADE_SEQ AND TRADE_TYP = @TRADE_TYP AND FP_MASTER_TYP = @FP_MASTER_TYP AND TRADE_UNIT = @TRADE_UNIT AND TRADE_MULTIPLIER = @TRADE_MULTIPLIER AND TRADE_CURR = @TRADE_CURR AND CURR_RATE = @CURR_RATE AND TRADE_INDEXUNIT = @TRADE_INDEXUNIT AND TRADE_INDEX = @TRADE_INDEX AND BUY_SELL = @BUY_SELL AND TRADE_QNT = @TRADE_QNT AND TRADE_NOTIONAL_AMT = @TRADE_NOTIONAL_AMT AND ACCOUNT_AMT = @ACCOUNT_AMT AND TRADE_FEE_PAYMENT_DT = @TRADE_FEE_PAYMENT_DT AND TRADE_FEE = @TRADE_FEE AND TRADE_PL = @TRADE_PL AND COUNTER_ID = @COUNTER_ID AND BOOK_CD = @BOOK_CD AND BOOKED_FLAG = @BOOKED_FLAG  ";
+				// The SET list takes the current values. The WHERE clause requires every column to
+				// equal the value last loaded or saved, or the current value when there is none. The
+				// return value is the row count that ExecuteNonQuery reports.
+				String SqlCmd = "UPDATE LORVIVIO_TRADEINFO_TB SET TRADE_ID = @TRADE_ID,INSTRUMENT_ID = @INSTRUMENT_ID,TRADE_DT = @TRADE_DT,TRADE_TM = @TRADE_TM,TRADE_SEQ = @TRADE_SEQ,TRADE_TYP = @TRADE_TYP,FP_MASTER_TYP = @FP_MASTER_TYP,TRADE_UNIT = @TRADE_UNIT,TRADE_MULTIPLIER = @TRADE_MULTIPLIER,TRADE_CURR = @TRADE_CURR,CURR_RATE = @CURR_RATE,TRADE_INDEXUNIT = @TRADE_INDEXUNIT,TRADE_INDEX = @TRADE_INDEX,BUY_SELL = @BUY_SELL,TRADE_QNT = @TRADE_QNT,TRADE_NOTIONAL_AMT = @TRADE_NOTIONAL_AMT,ACCOUNT_AMT = @ACCOUNT_AMT,TRADE_FEE_PAYMENT_DT = @TRADE_FEE_PAYMENT_DT,TRADE_FEE = @TRADE_FEE,TRADE_PL = @TRADE_PL,COUNTER_ID = @COUNTER_ID,BOOK_CD = @BOOK_CD,BOOKED_FLAG = @BOOKED_FLAG WHERE TRADE_ID = @ORG_TRADE_ID AND INSTRUMENT_ID = @ORG_INSTRUMENT_ID AND TRADE_DT = @ORG_TRADE_DT AND TRADE_TM = @ORG_TRADE_TM AND TRADE_SEQ = @ORG_TRADE_SEQ AND TRADE_TYP = @ORG_TRADE_TYP AND FP_MASTER_TYP = @ORG_FP_MASTER_TYP AND TRADE_UNIT = @ORG_TRADE_UNIT AND TRADE_MULTIPLIER = @ORG_TRADE_MULTIPLIER AND TRADE_CURR = @ORG_TRADE_CURR AND CURR_RATE = @ORG_CURR_RATE AND TRADE_INDEXUNIT = @ORG_TRADE_INDEXUNIT AND TRADE_INDEX = @ORG_TRADE_INDEX AND BUY_SELL = @ORG_BUY_SELL AND TRADE_QNT = @ORG_TRADE_QNT AND TRADE_NOTIONAL_AMT = @ORG_TRADE_NOTIONAL_AMT AND ACCOUNT_AMT = @ORG_ACCOUNT_AMT AND TRADE_FEE_PAYMENT_DT = @ORG_TRADE_FEE_PAYMENT_DT AND TRADE_FEE = @ORG_TRADE_FEE AND TRADE_PL = @ORG_TRADE_PL AND COUNTER_ID = @ORG_COUNTER_ID AND BOOK_CD = @ORG_BOOK_CD AND BOOKED_FLAG = @ORG_BOOKED_FLAG  ";
 
 				IDbCommand DBCmd = null;
 				DBCmd = ConnectionManager.get_dbcommand(SqlCmd);
 				AddAllParameters(DBCmd);
-				return DBCmd.ExecuteNonQuery();
+				clsLORVIVIO_TRADEINFO_TB org = this._original ?? this;
+				AddParameter(DBCmd, "@ORG_TRADE_ID", org.TRADE_ID);
+				AddParameter(DBCmd, "@ORG_INSTRUMENT_ID", org.INSTRUMENT_ID);
+				AddParameter(DBCmd, "@ORG_TRADE_DT", org.TRADE_DT);
+				AddParameter(DBCmd, "@ORG_TRADE_TM", org.TRADE_TM);
+				AddParameter(DBCmd, "@ORG_TRADE_SEQ", org.TRADE_SEQ);
+				AddParameter(DBCmd, "@ORG_TRADE_TYP", org.TRADE_TYP);
+				AddParameter(DBCmd, "@ORG_FP_MASTER_TYP", org.FP_MASTER_TYP);
+				AddParameter(DBCmd, "@ORG_TRADE_UNIT", org.TRADE_UNIT);
+				AddParameter(DBCmd, "@ORG_TRADE_MULTIPLIER", org.TRADE_MULTIPLIER);
+				AddParameter(DBCmd, "@ORG_TRADE_CURR", org.TRADE_CURR);
+				AddParameter(DBCmd, "@ORG_CURR_RATE", org.CURR_RATE);
+				AddParameter(DBCmd, "@ORG_TRADE_INDEXUNIT", org.TRADE_INDEXUNIT);
+				AddParameter(DBCmd, "@ORG_TRADE_INDEX", org.TRADE_INDEX);
+				AddParameter(DBCmd, "@ORG_BUY_SELL", org.BUY_SELL);
+				AddParameter(DBCmd, "@ORG_TRADE_QNT", org.TRADE_QNT);
+				AddParameter(DBCmd, "@ORG_TRADE_NOTIONAL_AMT", org.TRADE_NOTIONAL_AMT);
+				AddParameter(DBCmd, "@ORG_ACCOUNT_AMT", org.ACCOUNT_AMT);
+				AddParameter(DBCmd, "@ORG_TRADE_FEE_PAYMENT_DT", org.TRADE_FEE_PAYMENT_DT);
+				AddParameter(DBCmd, "@ORG_TRADE_FEE", org.TRADE_FEE);
+				AddParameter(DBCmd, "@ORG_TRADE_PL", org.TRADE_PL);
+				AddParameter(DBCmd, "@ORG_COUNTER_ID", org.COUNTER_ID);
+				AddParameter(DBCmd, "@ORG_BOOK_CD", org.BOOK_CD);
+				AddParameter(DBCmd, "@ORG_BOOKED_FLAG", org.BOOKED_FLAG);
+				Int32 count = DBCmd.ExecuteNonQuery();
+				if (count > 0)
+				{
+					this._original = this.Clone();
+				}
+				return count;
 			}
 			catch (Exception ex)
 			{
@@ -873,6 +907,7 @@ namespace DatabaseLayer
 				res._COUNTER_ID = Convert.ToString(dr[20]);
 				res._BOOK_CD = Convert.ToString(dr[21]);
 				res._BOOKED_FLAG = Convert.ToInt32(dr[22]);
+				res._original = res.Clone();
 				return res;
 			}
 			catch (Exception ex)
