@@ -64,6 +64,8 @@ namespace DatabaseLayer
 	private bool _PAYMENT_DTSelectFlag;
 	private double _FIXED_RATE;
 	private bool _FIXED_RATESelectFlag;
+	// Values last loaded or saved; Update finds the stored row by them.
+	private clsMAST_CF_FIXED_TB _original;
 	
 #endregion // Define
 
@@ -421,6 +423,7 @@ namespace DatabaseLayer
 			this._CALC_END_DT = System.Convert.ToString(dr[7]);
 			this._PAYMENT_DT = System.Convert.ToString(dr[8]);
 			this._FIXED_RATE = System.Convert.ToDouble(dr[9]);
+			this._original = this.Clone();
 		}
 		
 		int iCount = table.Rows.Count;
@@ -453,6 +456,7 @@ namespace DatabaseLayer
 			AddParameter(dbCommand, "@FIXED_RATE", FIXED_RATE);
 			
 			dbCommand.ExecuteNonQuery();
+			this._original = this.Clone();
 			
 			// Always true when reached. A failed insert throws instead of returning false.
 			return true;
@@ -496,10 +500,10 @@ namespace DatabaseLayer
 	{
 		try
 		{
-			// SET and WHERE share the same parameters, so the row is matched on all ten current
-			// values and written back with those same values. The return value is the number of
-			// rows that matched.
-			string sqlCommand = "UPDATE MAST_CF_FIXED_TB SET CASHFLOW_DT = @CASHFLOW_DT,LEG_ID = @LEG_ID,LEG_TYP = @LEG_TYP,NOTIONAL = @NOTIONAL,PAY_RECEIVE = @PAY_RECEIVE,SEQ = @SEQ,CALC_START_DT = @CALC_START_DT,CALC_END_DT = @CALC_END_DT,PAYMENT_DT = @PAYMENT_DT,FIXED_RATE = @FIXED_RATE WHERE CASHFLOW_DT = @CASHFLOW_DT AND LEG_ID = @LEG_ID AND LEG_TYP = @LEG_TYP AND NOTIONAL = @NOTIONAL AND PAY_RECEIVE = @PAY_RECEIVE AND SEQ = @SEQ AND CALC_START_DT = @CALC_START_DT AND CALC_END_DT = @CALC_END_DT AND PAYMENT_DT = @PAYMENT_DT AND FIXED_RATE = @FIXED_RATE  ";
+			// The row is matched on all ten values last loaded or saved, or on the current values
+			// when there are none, and written with the current values. The return value is the
+			// number of rows that matched.
+			string sqlCommand = "UPDATE MAST_CF_FIXED_TB SET CASHFLOW_DT = @CASHFLOW_DT,LEG_ID = @LEG_ID,LEG_TYP = @LEG_TYP,NOTIONAL = @NOTIONAL,PAY_RECEIVE = @PAY_RECEIVE,SEQ = @SEQ,CALC_START_DT = @CALC_START_DT,CALC_END_DT = @CALC_END_DT,PAYMENT_DT = @PAYMENT_DT,FIXED_RATE = @FIXED_RATE WHERE CASHFLOW_DT = @ORG_CASHFLOW_DT AND LEG_ID = @ORG_LEG_ID AND LEG_TYP = @ORG_LEG_TYP AND NOTIONAL = @ORG_NOTIONAL AND PAY_RECEIVE = @ORG_PAY_RECEIVE AND SEQ = @ORG_SEQ AND CALC_START_DT = @ORG_CALC_START_DT AND CALC_END_DT = @ORG_CALC_END_DT AND PAYMENT_DT = @ORG_PAYMENT_DT AND FIXED_RATE = @ORG_FIXED_RATE  ";
 			
 			IDbCommand dbCommand = ConnectionManager.get_dbcommand(sqlCommand);
 			
@@ -514,7 +518,24 @@ namespace DatabaseLayer
 			AddParameter(dbCommand, "@PAYMENT_DT", PAYMENT_DT);
 			AddParameter(dbCommand, "@FIXED_RATE", FIXED_RATE);
 			
-			return dbCommand.ExecuteNonQuery();
+			clsMAST_CF_FIXED_TB org = this._original ?? this;
+			AddParameter(dbCommand, "@ORG_CASHFLOW_DT", org.CASHFLOW_DT);
+			AddParameter(dbCommand, "@ORG_LEG_ID", org.LEG_ID);
+			AddParameter(dbCommand, "@ORG_LEG_TYP", org.LEG_TYP);
+			AddParameter(dbCommand, "@ORG_NOTIONAL", org.NOTIONAL);
+			AddParameter(dbCommand, "@ORG_PAY_RECEIVE", org.PAY_RECEIVE);
+			AddParameter(dbCommand, "@ORG_SEQ", org.SEQ);
+			AddParameter(dbCommand, "@ORG_CALC_START_DT", org.CALC_START_DT);
+			AddParameter(dbCommand, "@ORG_CALC_END_DT", org.CALC_END_DT);
+			AddParameter(dbCommand, "@ORG_PAYMENT_DT", org.PAYMENT_DT);
+			AddParameter(dbCommand, "@ORG_FIXED_RATE", org.FIXED_RATE);
+			
+			int iCount = dbCommand.ExecuteNonQuery();
+			if(iCount > 0)
+			{
+				this._original = this.Clone();
+			}
+			return iCount;
 		}
 		catch(Exception e)
 		{
@@ -587,6 +608,7 @@ namespace DatabaseLayer
 			obj._CALC_END_DT = System.Convert.ToString(dr[7]);
 			obj._PAYMENT_DT = System.Convert.ToString(dr[8]);
 			obj._FIXED_RATE = System.Convert.ToDouble(dr[9]);
+			obj._original = obj.Clone();
 			
 			return obj;
 		}
