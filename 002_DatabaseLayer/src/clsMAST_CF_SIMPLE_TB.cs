@@ -131,6 +131,9 @@ namespace DatabaseLayer
 
         public string QuaryLog_ { get; set; }
 
+        // Values last loaded or saved; Update finds the stored row by them.
+        private clsMAST_CF_SIMPLE_TB _original;
+
         #endregion
 
         #region "パラメータ設定"
@@ -320,6 +323,7 @@ namespace DatabaseLayer
                     _CALC_START_DT = System.Convert.ToString(dr[7]);
                     _CALC_END_DT = System.Convert.ToString(dr[8]);
                     _PAYMENT_DT = System.Convert.ToString(dr[9]);
+                    _original = Clone();
                 }
                
             }
@@ -348,6 +352,7 @@ namespace DatabaseLayer
                 AddAllParameters(Cmd);
 
                 Cmd.ExecuteNonQuery();
+                _original = Clone();
                 return true;
             }
             catch (Exception ex)
@@ -399,17 +404,33 @@ namespace DatabaseLayer
 
         /// <summary>
         /// Returns the number of rows the statement affected. Zero means no row matched all ten
-        /// current values.
+        /// values last loaded or saved, or the current values when there are none.
         /// </summary>
         public int Update()
         {
             try
             {
-                string sqlText = "UPDATE MAST_CF_SIMPLE_TB SET CASHFLOW_DT = @CASHFLOW_DT,LEG_ID = @LEG_ID,LEG_TYP = @LEG_TYP,NOTIONAL = @NOTIONAL,AMOUNT = @AMOUNT,PAY_RECEIVE = @PAY_RECEIVE,SEQ = @SEQ,CALC_START_DT = @CALC_START_DT,CALC_END_DT = @CALC_END_DT,PAYMENT_DT = @PAYMENT_DT WHERE CASHFLOW_DT = @CASHFLOW_DT AND LEG_ID = @LEG_ID AND LEG_TYP = @LEG_TYP AND NOTIONAL = @NOTIONAL AND AMOUNT = @AMOUNT AND PAY_RECEIVE = @PAY_RECEIVE AND SEQ = @SEQ AND CALC_START_DT = @CALC_START_DT AND CALC_END_DT = @CALC_END_DT AND PAYMENT_DT = @PAYMENT_DT  ";
+                string sqlText = "UPDATE MAST_CF_SIMPLE_TB SET CASHFLOW_DT = @CASHFLOW_DT,LEG_ID = @LEG_ID,LEG_TYP = @LEG_TYP,NOTIONAL = @NOTIONAL,AMOUNT = @AMOUNT,PAY_RECEIVE = @PAY_RECEIVE,SEQ = @SEQ,CALC_START_DT = @CALC_START_DT,CALC_END_DT = @CALC_END_DT,PAYMENT_DT = @PAYMENT_DT WHERE CASHFLOW_DT = @ORG_CASHFLOW_DT AND LEG_ID = @ORG_LEG_ID AND LEG_TYP = @ORG_LEG_TYP AND NOTIONAL = @ORG_NOTIONAL AND AMOUNT = @ORG_AMOUNT AND PAY_RECEIVE = @ORG_PAY_RECEIVE AND SEQ = @ORG_SEQ AND CALC_START_DT = @ORG_CALC_START_DT AND CALC_END_DT = @ORG_CALC_END_DT AND PAYMENT_DT = @ORG_PAYMENT_DT  ";
 
                 System.Data.IDbCommand Cmd = ConnectionManager.get_dbcommand(sqlText);
                 AddAllParameters(Cmd);
-                return Cmd.ExecuteNonQuery();
+                clsMAST_CF_SIMPLE_TB org = _original ?? this;
+                AddParameter(Cmd, "@ORG_CASHFLOW_DT", org.CASHFLOW_DT);
+                AddParameter(Cmd, "@ORG_LEG_ID", org.LEG_ID);
+                AddParameter(Cmd, "@ORG_LEG_TYP", org.LEG_TYP);
+                AddParameter(Cmd, "@ORG_NOTIONAL", org.NOTIONAL);
+                AddParameter(Cmd, "@ORG_AMOUNT", org.AMOUNT);
+                AddParameter(Cmd, "@ORG_PAY_RECEIVE", org.PAY_RECEIVE);
+                AddParameter(Cmd, "@ORG_SEQ", org.SEQ);
+                AddParameter(Cmd, "@ORG_CALC_START_DT", org.CALC_START_DT);
+                AddParameter(Cmd, "@ORG_CALC_END_DT", org.CALC_END_DT);
+                AddParameter(Cmd, "@ORG_PAYMENT_DT", org.PAYMENT_DT);
+                int count = Cmd.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _original = Clone();
+                }
+                return count;
             }
             catch (Exception ex)
             {
@@ -478,6 +499,7 @@ namespace DatabaseLayer
                 clsMAST_CF_SIMPLE_TBInstans._CALC_START_DT = System.Convert.ToString(dr[7]);
                 clsMAST_CF_SIMPLE_TBInstans._CALC_END_DT = System.Convert.ToString(dr[8]);
                 clsMAST_CF_SIMPLE_TBInstans._PAYMENT_DT = System.Convert.ToString(dr[9]);
+                clsMAST_CF_SIMPLE_TBInstans._original = clsMAST_CF_SIMPLE_TBInstans.Clone();
               
                 return clsMAST_CF_SIMPLE_TBInstans;
             }
