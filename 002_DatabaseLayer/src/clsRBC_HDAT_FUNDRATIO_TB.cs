@@ -95,6 +95,9 @@ namespace DatabaseLayer
         /// </remarks>
         public String QuaryLog_ { get; set; }
 
+        // Values of the row as last loaded or saved; Update uses them to find that row.
+        clsRBC_HDAT_FUNDRATIO_TB _original;
+
         //------------//
         //  メソッド  //
         //------------//  
@@ -274,6 +277,10 @@ namespace DatabaseLayer
                     this._INSERT_TIME = Convert.ToString(dr[5]);
 
                 }
+                if (dt.Rows.Count > 0)
+                {
+                    _original = Clone();
+                }
                 return dt.Rows.Count;
             }
             catch (Exception ex)
@@ -319,6 +326,7 @@ namespace DatabaseLayer
 
                 // Insert either returns true or throws; it never returns false.
                 cmd.ExecuteNonQuery();
+                _original = Clone();
                 //INSERT文を作成終了
                 return true;
             }
@@ -372,7 +380,7 @@ namespace DatabaseLayer
         /// Update
         /// </summary>
         /// <remarks>
-        /// プロパティの値が一致するものを探し、
+        /// 最後に読込・保存した値（なければプロパティの値）が一致するものを探し、
         /// プロパティの値でアップデートする
         /// </remarks>
         public int Update()
@@ -380,16 +388,27 @@ namespace DatabaseLayer
             try
             {
                 //UPDATE文を作成
-                string sql = "UPDATE RBC_HDAT_FUNDRATIO_TB SET REF_DT = @REF_DT,FUND_CD = @FUND_CD,FUND_NM = @FUND_NM,STOCK_RATIO_TYP = @STOCK_RATIO_TYP,STOCK_RATIO = @STOCK_RATIO,INSERT_TIME = @INSERT_TIME WHERE REF_DT = @REF_DT AND FUND_CD = @FUND_CD AND FUND_NM = @FUND_NM AND STOCK_RATIO_TYP = @STOCK_RATIO_TYP AND STOCK_RATIO = @STOCK_RATIO AND INSERT_TIME = @INSERT_TIME  ";
+                string sql = "UPDATE RBC_HDAT_FUNDRATIO_TB SET REF_DT = @REF_DT,FUND_CD = @FUND_CD,FUND_NM = @FUND_NM,STOCK_RATIO_TYP = @STOCK_RATIO_TYP,STOCK_RATIO = @STOCK_RATIO,INSERT_TIME = @INSERT_TIME WHERE REF_DT = @ORG_REF_DT AND FUND_CD = @ORG_FUND_CD AND FUND_NM = @ORG_FUND_NM AND STOCK_RATIO_TYP = @ORG_STOCK_RATIO_TYP AND STOCK_RATIO = @ORG_STOCK_RATIO AND INSERT_TIME = @ORG_INSERT_TIME  ";
 
                 //Do Not Delete
                 System.Data.IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
                 //UPDATEするプロパティをセット
                 AddAllParameters(cmd);
+                clsRBC_HDAT_FUNDRATIO_TB org = _original ?? this;
+                AddParameter(cmd, "@ORG_REF_DT", org.REF_DT);
+                AddParameter(cmd, "@ORG_FUND_CD", org.FUND_CD);
+                AddParameter(cmd, "@ORG_FUND_NM", org.FUND_NM);
+                AddParameter(cmd, "@ORG_STOCK_RATIO_TYP", org.STOCK_RATIO_TYP);
+                AddParameter(cmd, "@ORG_STOCK_RATIO", org.STOCK_RATIO);
+                AddParameter(cmd, "@ORG_INSERT_TIME", org.INSERT_TIME);
 
                 // The count of affected rows is returned as is, so 0 means no row matched all six
                 // values.
                 int updateRows = cmd.ExecuteNonQuery();
+                if (updateRows > 0)
+                {
+                    _original = Clone();
+                }
                 //UPDATE文を作成終了
                 return updateRows;
             }
@@ -441,7 +460,7 @@ namespace DatabaseLayer
             try
             {
                 //DELETE文を作成
-                string sql = "DELETE RBC_HDAT_FUNDRATIO_TB ";
+                string sql = "DELETE FROM RBC_HDAT_FUNDRATIO_TB ";
                 
                 //Do Not Delete
                 System.Data.IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
@@ -481,6 +500,7 @@ namespace DatabaseLayer
                 c._STOCK_RATIO_TYP = Convert.ToString(dr[3]);
                 c._STOCK_RATIO = Convert.ToDouble(dr[4]);
                 c._INSERT_TIME = Convert.ToString(dr[5]);
+                c._original = c.Clone();
                 return c;
             }
             catch (Exception ex)
