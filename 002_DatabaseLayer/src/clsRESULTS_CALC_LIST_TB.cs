@@ -86,6 +86,9 @@ namespace DatabaseLayer
         /// </remarks>
         public String QuaryLog_ { get; set; }
 
+        // Values of the row as last loaded or saved; Update uses them to find that row.
+        clsRESULTS_CALC_LIST_TB _original;
+
         //------------//
         //  メソッド  //
         //------------//  
@@ -247,6 +250,10 @@ namespace DatabaseLayer
                     this._CALCULATE_TYP = Convert.ToInt32(dr[4]);
 
                 }
+                if (dt.Rows.Count > 0)
+                {
+                    _original = Clone();
+                }
                 return dt.Rows.Count;
             }
             catch (Exception ex)
@@ -290,6 +297,7 @@ namespace DatabaseLayer
 
                 // This returns true or throws; it never returns false.
                 cmd.ExecuteNonQuery();
+                _original = Clone();
                 //INSERT文を作成終了
                 return true;
             }
@@ -340,7 +348,7 @@ namespace DatabaseLayer
         /// Update
         /// </summary>
         /// <remarks>
-        /// プロパティの値が一致するものを探し、
+        /// 最後に読込・保存した値（なければプロパティの値）が一致するものを探し、
         /// プロパティの値でアップデートする
         /// </remarks>
         public int Update()
@@ -348,15 +356,25 @@ namespace DatabaseLayer
             try
             {
                 //UPDATE文を作成
-                string sql = "UPDATE RESULTS_CALC_LIST_TB SET REF_DT = @REF_DT,INSTRUMENT_ID = @INSTRUMENT_ID,RESULT_NM = @RESULT_NM,RESULT_VAL = @RESULT_VAL,CALCULATE_TYP = @CALCULATE_TYP WHERE REF_DT = @REF_DT AND INSTRUMENT_ID = @INSTRUMENT_ID AND RESULT_NM = @RESULT_NM AND RESULT_VAL = @RESULT_VAL AND CALCULATE_TYP = @CALCULATE_TYP  ";
+                string sql = "UPDATE RESULTS_CALC_LIST_TB SET REF_DT = @REF_DT,INSTRUMENT_ID = @INSTRUMENT_ID,RESULT_NM = @RESULT_NM,RESULT_VAL = @RESULT_VAL,CALCULATE_TYP = @CALCULATE_TYP WHERE REF_DT = @ORG_REF_DT AND INSTRUMENT_ID = @ORG_INSTRUMENT_ID AND RESULT_NM = @ORG_RESULT_NM AND RESULT_VAL = @ORG_RESULT_VAL AND CALCULATE_TYP = @ORG_CALCULATE_TYP  ";
 
                 //Do Not Delete
                 System.Data.IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
                 //UPDATEするプロパティをセット
                 AddAllParameters(cmd);
+                clsRESULTS_CALC_LIST_TB org = _original ?? this;
+                AddParameter(cmd, "@ORG_REF_DT", org.REF_DT);
+                AddParameter(cmd, "@ORG_INSTRUMENT_ID", org.INSTRUMENT_ID);
+                AddParameter(cmd, "@ORG_RESULT_NM", org.RESULT_NM);
+                AddParameter(cmd, "@ORG_RESULT_VAL", org.RESULT_VAL);
+                AddParameter(cmd, "@ORG_CALCULATE_TYP", org.CALCULATE_TYP);
 
                 // The affected-row count is returned, so 0 means no row matched every value.
                 int updateRows = cmd.ExecuteNonQuery();
+                if (updateRows > 0)
+                {
+                    _original = Clone();
+                }
                 //UPDATE文を作成終了
                 return updateRows;
             }
@@ -408,7 +426,7 @@ namespace DatabaseLayer
             try
             {
                 //DELETE文を作成
-                string sql = "DELETE RESULTS_CALC_LIST_TB ";
+                string sql = "DELETE FROM RESULTS_CALC_LIST_TB ";
                 
                 //Do Not Delete
                 System.Data.IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
@@ -446,6 +464,7 @@ namespace DatabaseLayer
                 c._RESULT_NM = Convert.ToString(dr[2]);
                 c._RESULT_VAL = Convert.ToDouble(dr[3]);
                 c._CALCULATE_TYP = Convert.ToInt32(dr[4]);
+                c._original = c.Clone();
                 return c;
             }
             catch (Exception ex)
