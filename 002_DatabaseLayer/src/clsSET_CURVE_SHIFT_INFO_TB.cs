@@ -148,6 +148,9 @@ namespace DatabaseLayer
 		private bool _CENTER_TENORSelectFlag = false; // CENTER_TENOR
 		
 		public string QuaryLog_ { get; set; }
+
+		// Values of the row as last loaded or saved; Update uses them to find that row.
+		private clsSET_CURVE_SHIFT_INFO_TB _original;
 		
 		#endregion
 
@@ -295,6 +298,10 @@ namespace DatabaseLayer
                 _SHIFT_UNIT = System.Convert.ToDouble(row[2]);
                 _CENTER_TENOR = System.Convert.ToString(row[3]);
 	        }
+			if (Table.Rows.Count > 0)
+			{
+				_original = Clone();
+			}
 			return Table.Rows.Count;
 			        }
 			catch(Exception ex)
@@ -324,6 +331,7 @@ namespace DatabaseLayer
                 AddParameter(cmd, "@SHIFT_UNIT", SHIFT_UNIT);
                 AddParameter(cmd, "@CENTER_TENOR", CENTER_TENOR);
                 cmd.ExecuteNonQuery();
+                _original = Clone();
 
 				return true;
 			}
@@ -372,15 +380,25 @@ namespace DatabaseLayer
 			try
 			{
 				 
-				// SET and WHERE use the same parameters, so only rows already equal to all four
-				// current values are matched. The count of those rows is returned.
-				string SQL = "UPDATE SET_CURVE_SHIFT_INFO_TB SET SCENARIO_CD = @SCENARIO_CD,SHIFT_TYP = @SHIFT_TYP,SHIFT_UNIT = @SHIFT_UNIT,CENTER_TENOR = @CENTER_TENOR WHERE SCENARIO_CD = @SCENARIO_CD AND SHIFT_TYP = @SHIFT_TYP AND SHIFT_UNIT = @SHIFT_UNIT AND CENTER_TENOR = @CENTER_TENOR  ";
+				// SET takes the current values, WHERE the values last loaded or saved (the current
+				// values if none). The count of the matched rows is returned.
+				string SQL = "UPDATE SET_CURVE_SHIFT_INFO_TB SET SCENARIO_CD = @SCENARIO_CD,SHIFT_TYP = @SHIFT_TYP,SHIFT_UNIT = @SHIFT_UNIT,CENTER_TENOR = @CENTER_TENOR WHERE SCENARIO_CD = @ORG_SCENARIO_CD AND SHIFT_TYP = @ORG_SHIFT_TYP AND SHIFT_UNIT = @ORG_SHIFT_UNIT AND CENTER_TENOR = @ORG_CENTER_TENOR  ";
                 System.Data.IDbCommand cmd = DatabaseLayer.ConnectionManager.get_dbcommand(SQL);
                 AddParameter(cmd, "@SCENARIO_CD", SCENARIO_CD);
                 AddParameter(cmd, "@SHIFT_TYP", SHIFT_TYP);
                 AddParameter(cmd, "@SHIFT_UNIT", SHIFT_UNIT);
                 AddParameter(cmd, "@CENTER_TENOR", CENTER_TENOR);
-                return cmd.ExecuteNonQuery();
+                clsSET_CURVE_SHIFT_INFO_TB original = _original ?? this;
+                AddParameter(cmd, "@ORG_SCENARIO_CD", original.SCENARIO_CD);
+                AddParameter(cmd, "@ORG_SHIFT_TYP", original.SHIFT_TYP);
+                AddParameter(cmd, "@ORG_SHIFT_UNIT", original.SHIFT_UNIT);
+                AddParameter(cmd, "@ORG_CENTER_TENOR", original.CENTER_TENOR);
+                int count = cmd.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _original = Clone();
+                }
+                return count;
 				 
 			}
 			catch(Exception ex)
@@ -459,6 +477,7 @@ namespace DatabaseLayer
                 clsSET_CURVE_SHIFT_INFO_TB._SHIFT_TYP = System.Convert.ToString(dr[ 1]);
                 clsSET_CURVE_SHIFT_INFO_TB._SHIFT_UNIT = System.Convert.ToDouble(dr[ 2]);
                 clsSET_CURVE_SHIFT_INFO_TB._CENTER_TENOR = System.Convert.ToString(dr[ 3]);
+                clsSET_CURVE_SHIFT_INFO_TB._original = clsSET_CURVE_SHIFT_INFO_TB.Clone();
 				return clsSET_CURVE_SHIFT_INFO_TB;
 			}
 			catch(Exception ex)
