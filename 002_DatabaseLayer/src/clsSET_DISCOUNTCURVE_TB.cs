@@ -175,6 +175,9 @@ namespace DatabaseLayer
 		private bool _END_DTSelectFlag = false; // END_DT
 		
 		public string QuaryLog_ { get; set; }
+
+		// Values of the row as last loaded or saved; Update uses them to find that row.
+		private clsSET_DISCOUNTCURVE_TB _original;
 		
 		#endregion
 
@@ -338,6 +341,10 @@ namespace DatabaseLayer
                 _START_DT = System.Convert.ToString(row[3]);
                 _END_DT = System.Convert.ToString(row[4]);
 	        }
+			if (Table.Rows.Count > 0)
+			{
+				_original = Clone();
+			}
 			return Table.Rows.Count;
 			        }
 			catch(Exception ex)
@@ -368,6 +375,7 @@ namespace DatabaseLayer
                 AddParameter(cmd, "@START_DT", START_DT);
                 AddParameter(cmd, "@END_DT", END_DT);
                 cmd.ExecuteNonQuery();
+                _original = Clone();
 
 				return true;
 			}
@@ -416,16 +424,27 @@ namespace DatabaseLayer
 			try
 			{
 				 
-				// SET and WHERE use the same parameters, so only rows already equal to all five
-				// current values are matched. The count of those rows is returned.
-				string SQL = "UPDATE SET_DISCOUNTCURVE_TB SET SETTING_ID = @SETTING_ID,CURR = @CURR,CURVE_ID = @CURVE_ID,START_DT = @START_DT,END_DT = @END_DT WHERE SETTING_ID = @SETTING_ID AND CURR = @CURR AND CURVE_ID = @CURVE_ID AND START_DT = @START_DT AND END_DT = @END_DT  ";
+				// SET takes the current values, WHERE the values last loaded or saved (the current
+				// values if none). The count of the matched rows is returned.
+				string SQL = "UPDATE SET_DISCOUNTCURVE_TB SET SETTING_ID = @SETTING_ID,CURR = @CURR,CURVE_ID = @CURVE_ID,START_DT = @START_DT,END_DT = @END_DT WHERE SETTING_ID = @ORG_SETTING_ID AND CURR = @ORG_CURR AND CURVE_ID = @ORG_CURVE_ID AND START_DT = @ORG_START_DT AND END_DT = @ORG_END_DT  ";
                 System.Data.IDbCommand cmd = DatabaseLayer.ConnectionManager.get_dbcommand(SQL);
                 AddParameter(cmd, "@SETTING_ID", SETTING_ID);
                 AddParameter(cmd, "@CURR", CURR);
                 AddParameter(cmd, "@CURVE_ID", CURVE_ID);
                 AddParameter(cmd, "@START_DT", START_DT);
                 AddParameter(cmd, "@END_DT", END_DT);
-                return cmd.ExecuteNonQuery();
+                clsSET_DISCOUNTCURVE_TB original = _original ?? this;
+                AddParameter(cmd, "@ORG_SETTING_ID", original.SETTING_ID);
+                AddParameter(cmd, "@ORG_CURR", original.CURR);
+                AddParameter(cmd, "@ORG_CURVE_ID", original.CURVE_ID);
+                AddParameter(cmd, "@ORG_START_DT", original.START_DT);
+                AddParameter(cmd, "@ORG_END_DT", original.END_DT);
+                int count = cmd.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _original = Clone();
+                }
+                return count;
 				 
 			}
 			catch(Exception ex)
@@ -506,6 +525,7 @@ namespace DatabaseLayer
                 clsSET_DISCOUNTCURVE_TB._CURVE_ID = System.Convert.ToString(dr[ 2]);
                 clsSET_DISCOUNTCURVE_TB._START_DT = System.Convert.ToString(dr[ 3]);
                 clsSET_DISCOUNTCURVE_TB._END_DT = System.Convert.ToString(dr[ 4]);
+                clsSET_DISCOUNTCURVE_TB._original = clsSET_DISCOUNTCURVE_TB.Clone();
 				return clsSET_DISCOUNTCURVE_TB;
 			}
 			catch(Exception ex)
