@@ -104,6 +104,9 @@ namespace DatabaseLayer {
 		
         public string QuaryLog_ { get; set; }
 
+		// Values of the row as last loaded or saved; Update uses them to find that row.
+		private clsSET_PARAMETER_INFO_ENGINE_TB _original;
+
 		/// <summary>
 		/// A null value is sent as an empty string, so a null string property writes and matches ''
 		/// rather than NULL.
@@ -217,6 +220,9 @@ namespace DatabaseLayer {
 					_PARA_CD = Convert.ToString(dr[3]);
 					_SET_DT = Convert.ToString(dr[4]);
 				}
+				if (dataTable.Rows.Count > 0) {
+					_original = Clone();
+				}
 				return dataTable.Rows.Count;
 			} catch (Exception Ex) {
 				throw new Exception(Ex.Message);
@@ -243,6 +249,7 @@ namespace DatabaseLayer {
 				System.Data.IDbCommand SQLCMD = ConnectionManager.get_dbcommand(sqlQuery);
 				AddValueParameters(SQLCMD);
 				SQLCMD.ExecuteNonQuery();
+				_original = Clone();
 				return true;
 			} catch (Exception Ex) {
 				throw new Exception(Ex.Message);
@@ -281,16 +288,27 @@ namespace DatabaseLayer {
 					"PARA_CD = @PARA_CD," +
 					"SET_DT = @SET_DT " +
 				"WHERE " +
-					"FP_ENGINE_TYP = @FP_ENGINE_TYP " + 
-					"AND PARA_NM = @PARA_NM " + 
-					"AND PARA_TYPE = @PARA_TYPE " + 
-					"AND PARA_CD = @PARA_CD " + 
-					"AND SET_DT = @SET_DT " + 
+					"FP_ENGINE_TYP = @ORG_FP_ENGINE_TYP " + 
+					"AND PARA_NM = @ORG_PARA_NM " + 
+					"AND PARA_TYPE = @ORG_PARA_TYPE " + 
+					"AND PARA_CD = @ORG_PARA_CD " + 
+					"AND SET_DT = @ORG_SET_DT " + 
 				" " +
 				"";
 				System.Data.IDbCommand SQLCMD = ConnectionManager.get_dbcommand(sqlQuery);
 				AddValueParameters(SQLCMD);
-				return SQLCMD.ExecuteNonQuery();
+				// WHERE takes the values last loaded or saved (the current values if none).
+				clsSET_PARAMETER_INFO_ENGINE_TB original = _original ?? this;
+				AddParameter(SQLCMD, "@ORG_FP_ENGINE_TYP", original.FP_ENGINE_TYP);
+				AddParameter(SQLCMD, "@ORG_PARA_NM", original.PARA_NM);
+				AddParameter(SQLCMD, "@ORG_PARA_TYPE", original.PARA_TYPE);
+				AddParameter(SQLCMD, "@ORG_PARA_CD", original.PARA_CD);
+				AddParameter(SQLCMD, "@ORG_SET_DT", original.SET_DT);
+				int count = SQLCMD.ExecuteNonQuery();
+				if (count > 0) {
+					_original = Clone();
+				}
+				return count;
 			} catch (Exception Ex) {
 				throw new Exception(Ex.Message);
 			}
@@ -348,6 +366,7 @@ namespace DatabaseLayer {
 				Newclass._PARA_TYPE = Convert.ToInt32(dr[2]);
 				Newclass._PARA_CD = Convert.ToString(dr[3]);
 				Newclass._SET_DT = Convert.ToString(dr[4]);
+				Newclass._original = Newclass.Clone();
 				return Newclass;
 			} catch (Exception Ex) {
 				throw new Exception(Ex.Message);
