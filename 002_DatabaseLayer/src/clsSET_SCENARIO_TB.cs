@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Threading;
 using System.Data.SQLite;
 
@@ -246,6 +247,11 @@ namespace DatabaseLayer
         public string QuaryLog_ { get; set;}
         #endregion
 
+        /// <summary>
+        /// Values of the row as last loaded or saved; Update uses them to find that row.
+        /// </summary>
+        private clsSET_SCENARIO_TB _original;
+
         #endregion
 
         #region 메서드 영역
@@ -429,6 +435,10 @@ namespace DatabaseLayer
                     _STEEPEN_SHIFT_UNIT = Convert.ToDouble(dr[6]);
                     _STEEPEN_CENTER_T = Convert.ToDouble(dr[7]);
                 }
+                if (dt.Rows.Count > 0)
+                {
+                    _original = Clone();
+                }
                 // Returns the match count, not a success flag. Any value other than 1 means the
                 // fields may not describe exactly one row.
                 return dt.Rows.Count;
@@ -482,6 +492,7 @@ namespace DatabaseLayer
                 AddParameter(dbcmd, "@STEEPEN_SHIFT_UNIT", STEEPEN_SHIFT_UNIT);
                 AddParameter(dbcmd, "@STEEPEN_CENTER_T", STEEPEN_CENTER_T);
                 dbcmd.ExecuteNonQuery();
+                _original = Clone();
                 // Returns true whenever ExecuteNonQuery completes. Failures arrive as exceptions,
                 // never as false.
                 return true;
@@ -532,9 +543,9 @@ namespace DatabaseLayer
        {
             try
             {
-                // SET and WHERE use the same eight parameters, each added once and bound in both
-                // places. The return value therefore counts the rows whose eight columns all equal
-                // the current properties.
+                // SET takes the current properties and WHERE the values last loaded or saved (the
+                // current properties if none). The return value counts the rows whose eight
+                // columns all equal those values.
                 string updateQuery = "UPDATE SET_SCENARIO_TB SET "
                     + "FP_MASTER_TYP = @FP_MASTER_TYP,"
                     + "SCENARIO_CD = @SCENARIO_CD,"
@@ -545,9 +556,10 @@ namespace DatabaseLayer
                     + "STEEPEN_SHIFT_UNIT = @STEEPEN_SHIFT_UNIT,"
                     + "STEEPEN_CENTER_T = @STEEPEN_CENTER_T "
                     + "WHERE "
-                    + "FP_MASTER_TYP = @FP_MASTER_TYP AND SCENARIO_CD = @SCENARIO_CD AND CURVE_CD = @CURVE_CD AND PARALLEL_SHIFT_UNIT = @PARALLEL_SHIFT_UNIT AND HUMP_SHIFT_UNIT = @HUMP_SHIFT_UNIT AND HUMP_CENTER_T = @HUMP_CENTER_T AND STEEPEN_SHIFT_UNIT = @STEEPEN_SHIFT_UNIT AND STEEPEN_CENTER_T = @STEEPEN_CENTER_T " 
+                    + "FP_MASTER_TYP = @ORG_FP_MASTER_TYP AND SCENARIO_CD = @ORG_SCENARIO_CD AND CURVE_CD = @ORG_CURVE_CD AND PARALLEL_SHIFT_UNIT = @ORG_PARALLEL_SHIFT_UNIT AND HUMP_SHIFT_UNIT = @ORG_HUMP_SHIFT_UNIT AND HUMP_CENTER_T = @ORG_HUMP_CENTER_T AND STEEPEN_SHIFT_UNIT = @ORG_STEEPEN_SHIFT_UNIT AND STEEPEN_CENTER_T = @ORG_STEEPEN_CENTER_T " 
                     + " ";
 
+                clsSET_SCENARIO_TB original = _original ?? this;
                 IDbCommand dbcmd = ConnectionManager.get_dbcommand(updateQuery);
                 AddParameter(dbcmd, "@FP_MASTER_TYP", FP_MASTER_TYP);
                 AddParameter(dbcmd, "@SCENARIO_CD", SCENARIO_CD);
@@ -557,7 +569,20 @@ namespace DatabaseLayer
                 AddParameter(dbcmd, "@HUMP_CENTER_T", HUMP_CENTER_T);
                 AddParameter(dbcmd, "@STEEPEN_SHIFT_UNIT", STEEPEN_SHIFT_UNIT);
                 AddParameter(dbcmd, "@STEEPEN_CENTER_T", STEEPEN_CENTER_T);
-                return dbcmd.ExecuteNonQuery();
+                AddParameter(dbcmd, "@ORG_FP_MASTER_TYP", original.FP_MASTER_TYP);
+                AddParameter(dbcmd, "@ORG_SCENARIO_CD", original.SCENARIO_CD);
+                AddParameter(dbcmd, "@ORG_CURVE_CD", original.CURVE_CD);
+                AddParameter(dbcmd, "@ORG_PARALLEL_SHIFT_UNIT", original.PARALLEL_SHIFT_UNIT);
+                AddParameter(dbcmd, "@ORG_HUMP_SHIFT_UNIT", original.HUMP_SHIFT_UNIT);
+                AddParameter(dbcmd, "@ORG_HUMP_CENTER_T", original.HUMP_CENTER_T);
+                AddParameter(dbcmd, "@ORG_STEEPEN_SHIFT_UNIT", original.STEEPEN_SHIFT_UNIT);
+                AddParameter(dbcmd, "@ORG_STEEPEN_CENTER_T", original.STEEPEN_CENTER_T);
+                int count = dbcmd.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _original = Clone();
+                }
+                return count;
             }
             catch (Exception e)
             {
@@ -644,6 +669,7 @@ namespace DatabaseLayer
                 LcalData._HUMP_CENTER_T = Convert.ToDouble(dr[5]);
                 LcalData._STEEPEN_SHIFT_UNIT = Convert.ToDouble(dr[6]);
                 LcalData._STEEPEN_CENTER_T = Convert.ToDouble(dr[7]);
+                LcalData._original = LcalData.Clone();
                 return LcalData;
             }
             catch (Exception e)
@@ -779,9 +805,20 @@ namespace DatabaseLayer
             // One instance is reused. Each InsertFromText assigns all eight properties, so nothing
             // carries over from the previous line.
             clsSET_SCENARIO_TB LcalData = new clsSET_SCENARIO_TB();
-            foreach (var line in lines)
+            // The seed values use a period as decimal separator, so they are parsed with the
+            // invariant culture and the caller's culture is restored afterwards.
+            CultureInfo previousCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
             {
-                LcalData.InsertFromText(line, ',');
+                foreach (var line in lines)
+                {
+                    LcalData.InsertFromText(line, ',');
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = previousCulture;
             }
         }
 
