@@ -302,6 +302,9 @@ namespace DatabaseLayer
 
         public string QuaryLog_ { get; set; }
 
+        // Values of the row as last loaded or saved; Update uses them to find that row.
+        private clsSCENARIO_GEN_HISTORY_TXT_TB _original;
+
         private static void AddParameter(IDbCommand cmd, string name, object value)
         {
             IDbDataParameter parameter = cmd.CreateParameter();
@@ -311,6 +314,15 @@ namespace DatabaseLayer
             // matches a row whose column is NULL.
             parameter.Value = value ?? string.Empty;
             cmd.Parameters.Add(parameter);
+        }
+
+        /// <summary>
+        /// SCENARIO_TXT is a Text column, which SQL Server cannot compare with '=', so it is
+        /// matched with LIKE and this escapes the value's wildcard characters.
+        /// </summary>
+        private static string EscapeLike(string value)
+        {
+            return (value ?? string.Empty).Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
         }
 
         private string BuildWhereQuery(Dictionary<string, object> parameters)
@@ -405,8 +417,8 @@ namespace DatabaseLayer
 
             if (_SCENARIO_TXTSelectFlag == true)
             {
-            	WhereQuery = WhereQuery + " AND SCENARIO_TXT = @SCENARIO_TXT" ;
-            	parameters["@SCENARIO_TXT"] = _SCENARIO_TXT;
+            	WhereQuery = WhereQuery + " AND SCENARIO_TXT LIKE @SCENARIO_TXT ESCAPE '!'" ;
+            	parameters["@SCENARIO_TXT"] = EscapeLike(_SCENARIO_TXT);
             }
 
             return WhereQuery;
@@ -514,6 +526,10 @@ namespace DatabaseLayer
                     _SCENARIO_TXT = Convert.ToString(dr[14]);
                 }
                 int count = dt.Rows.Count;
+                if (count > 0)
+                {
+                    _original = Clone();
+                }
 
                 return count;
             }
@@ -536,6 +552,7 @@ namespace DatabaseLayer
                 IDbCommand cmd = ConnectionManager.get_dbcommand(SQLQuery);
                 AddAllParameters(cmd);
                 cmd.ExecuteNonQuery();
+                _original = Clone();
 
                 return true;
             }
@@ -590,19 +607,41 @@ namespace DatabaseLayer
         }
 
         /// <summary>
-        /// Returns the number of rows affected. The same parameters feed both SET and WHERE.
+        /// Returns the number of rows affected. SET takes the current values, WHERE the values last
+        /// loaded or saved (the current values if none).
         /// </summary>
         public int Update()
         {
             try
             {
                 string SQLQuery = 
-                	"UPDATE SCENARIO_GEN_HISTORY_TXT_TB SET REF_DT = @REF_DT,SCENARIO_ID = @SCENARIO_ID,RESULT_ID = @RESULT_ID,SCENARIO_NM = @SCENARIO_NM,GEN_SEQ = @GEN_SEQ,GEN_TYPE = @GEN_TYPE,SCENARIO_NUM = @SCENARIO_NUM,PROCESS_NUM = @PROCESS_NUM,T_COUNT = @T_COUNT,DT = @DT,STATUS_MESSAGE = @STATUS_MESSAGE,STATUS = @STATUS,GEN_START_TIME = @GEN_START_TIME,GEN_END_TIME = @GEN_END_TIME,SCENARIO_TXT = @SCENARIO_TXT WHERE REF_DT = @REF_DT AND SCENARIO_ID = @SCENARIO_ID AND RESULT_ID = @RESULT_ID AND SCENARIO_NM = @SCENARIO_NM AND GEN_SEQ = @GEN_SEQ AND GEN_TYPE = @GEN_TYPE AND SCENARIO_NUM = @SCENARIO_NUM AND PROCESS_NUM = @PROCESS_NUM AND T_COUNT = @T_COUNT AND DT = @DT AND STATUS_MESSAGE = @STATUS_MESSAGE AND STATUS = @STATUS AND GEN_START_TIME = @GEN_START_TIME AND GEN_END_TIME = @GEN_END_TIME AND SCENARIO_TXT = @SCENARIO_TXT  ";
+                	"UPDATE SCENARIO_GEN_HISTORY_TXT_TB SET REF_DT = @REF_DT,SCENARIO_ID = @SCENARIO_ID,RESULT_ID = @RESULT_ID,SCENARIO_NM = @SCENARIO_NM,GEN_SEQ = @GEN_SEQ,GEN_TYPE = @GEN_TYPE,SCENARIO_NUM = @SCENARIO_NUM,PROCESS_NUM = @PROCESS_NUM,T_COUNT = @T_COUNT,DT = @DT,STATUS_MESSAGE = @STATUS_MESSAGE,STATUS = @STATUS,GEN_START_TIME = @GEN_START_TIME,GEN_END_TIME = @GEN_END_TIME,SCENARIO_TXT = @SCENARIO_TXT WHERE REF_DT = @ORG_REF_DT AND SCENARIO_ID = @ORG_SCENARIO_ID AND RESULT_ID = @ORG_RESULT_ID AND SCENARIO_NM = @ORG_SCENARIO_NM AND GEN_SEQ = @ORG_GEN_SEQ AND GEN_TYPE = @ORG_GEN_TYPE AND SCENARIO_NUM = @ORG_SCENARIO_NUM AND PROCESS_NUM = @ORG_PROCESS_NUM AND T_COUNT = @ORG_T_COUNT AND DT = @ORG_DT AND STATUS_MESSAGE = @ORG_STATUS_MESSAGE AND STATUS = @ORG_STATUS AND GEN_START_TIME = @ORG_GEN_START_TIME AND GEN_END_TIME = @ORG_GEN_END_TIME AND SCENARIO_TXT LIKE @ORG_SCENARIO_TXT ESCAPE '!'  ";
 
+                clsSCENARIO_GEN_HISTORY_TXT_TB original = _original ?? this;
                 IDbCommand cmd = ConnectionManager.get_dbcommand(SQLQuery);
                 AddAllParameters(cmd);
+                AddParameter(cmd, "@ORG_REF_DT", original.REF_DT);
+                AddParameter(cmd, "@ORG_SCENARIO_ID", original.SCENARIO_ID);
+                AddParameter(cmd, "@ORG_RESULT_ID", original.RESULT_ID);
+                AddParameter(cmd, "@ORG_SCENARIO_NM", original.SCENARIO_NM);
+                AddParameter(cmd, "@ORG_GEN_SEQ", original.GEN_SEQ);
+                AddParameter(cmd, "@ORG_GEN_TYPE", original.GEN_TYPE);
+                AddParameter(cmd, "@ORG_SCENARIO_NUM", original.SCENARIO_NUM);
+                AddParameter(cmd, "@ORG_PROCESS_NUM", original.PROCESS_NUM);
+                AddParameter(cmd, "@ORG_T_COUNT", original.T_COUNT);
+                AddParameter(cmd, "@ORG_DT", original.DT);
+                AddParameter(cmd, "@ORG_STATUS_MESSAGE", original.STATUS_MESSAGE);
+                AddParameter(cmd, "@ORG_STATUS", original.STATUS);
+                AddParameter(cmd, "@ORG_GEN_START_TIME", original.GEN_START_TIME);
+                AddParameter(cmd, "@ORG_GEN_END_TIME", original.GEN_END_TIME);
+                AddParameter(cmd, "@ORG_SCENARIO_TXT", EscapeLike(original.SCENARIO_TXT));
 
-                return cmd.ExecuteNonQuery();
+                int count = cmd.ExecuteNonQuery();
+                if (count > 0)
+                {
+                    _original = Clone();
+                }
+                return count;
             }
             catch (Exception ex)
             {
@@ -619,10 +658,11 @@ namespace DatabaseLayer
             try
             {
                 string SQLQuery = 
-                	"DELETE FROM SCENARIO_GEN_HISTORY_TXT_TB WHERE REF_DT = @REF_DT AND SCENARIO_ID = @SCENARIO_ID AND RESULT_ID = @RESULT_ID AND SCENARIO_NM = @SCENARIO_NM AND GEN_SEQ = @GEN_SEQ AND GEN_TYPE = @GEN_TYPE AND SCENARIO_NUM = @SCENARIO_NUM AND PROCESS_NUM = @PROCESS_NUM AND T_COUNT = @T_COUNT AND DT = @DT AND STATUS_MESSAGE = @STATUS_MESSAGE AND STATUS = @STATUS AND GEN_START_TIME = @GEN_START_TIME AND GEN_END_TIME = @GEN_END_TIME AND SCENARIO_TXT = @SCENARIO_TXT  ";
+                	"DELETE FROM SCENARIO_GEN_HISTORY_TXT_TB WHERE REF_DT = @REF_DT AND SCENARIO_ID = @SCENARIO_ID AND RESULT_ID = @RESULT_ID AND SCENARIO_NM = @SCENARIO_NM AND GEN_SEQ = @GEN_SEQ AND GEN_TYPE = @GEN_TYPE AND SCENARIO_NUM = @SCENARIO_NUM AND PROCESS_NUM = @PROCESS_NUM AND T_COUNT = @T_COUNT AND DT = @DT AND STATUS_MESSAGE = @STATUS_MESSAGE AND STATUS = @STATUS AND GEN_START_TIME = @GEN_START_TIME AND GEN_END_TIME = @GEN_END_TIME AND SCENARIO_TXT LIKE @SCENARIO_TXT_PATTERN ESCAPE '!'  ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(SQLQuery);
                 AddAllParameters(cmd);
+                AddParameter(cmd, "@SCENARIO_TXT_PATTERN", EscapeLike(SCENARIO_TXT));
                 cmd.ExecuteNonQuery();
                 return true;
             }
@@ -639,7 +679,7 @@ namespace DatabaseLayer
 		{
 			try
 			{
-				string SQLQuery = "DELETE SCENARIO_GEN_HISTORY_TXT_TB ";
+				string SQLQuery = "DELETE FROM SCENARIO_GEN_HISTORY_TXT_TB ";
 
 				IDbCommand cmd = ConnectionManager.get_dbcommand(SQLQuery);
 				cmd.ExecuteNonQuery();
@@ -677,6 +717,7 @@ namespace DatabaseLayer
                 _clsSCENARIO_GEN_HISTORY_TXT_TB._GEN_START_TIME = Convert.ToString(dr[12]);
                 _clsSCENARIO_GEN_HISTORY_TXT_TB._GEN_END_TIME = Convert.ToString(dr[13]);
                 _clsSCENARIO_GEN_HISTORY_TXT_TB._SCENARIO_TXT = Convert.ToString(dr[14]);
+                _clsSCENARIO_GEN_HISTORY_TXT_TB._original = _clsSCENARIO_GEN_HISTORY_TXT_TB.Clone();
 
                 return _clsSCENARIO_GEN_HISTORY_TXT_TB;
             }
