@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Data.SQLite;
 
@@ -215,6 +216,9 @@ namespace DatabaseLayer
 
         public string QuaryLog_ { get; set; }
 
+        // Values of the row as last loaded or saved; Update uses them to find that row.
+        clsMAST_INSR_POLICY_TB _original;
+
         // 一括取得
         public DataTable Select()
         {
@@ -243,13 +247,13 @@ namespace DatabaseLayer
                 if (_IR_CodeSelectFlag == true) sqlWhere = sqlWhere + " AND IR_Code = '" + _IR_Code + "'";
                 if (_Po_PmTypeSelectFlag == true) sqlWhere = sqlWhere + " AND Po_PmType = '" + _Po_PmType + "'";
                 if (_Po_NoSelectFlag == true) sqlWhere = sqlWhere + " AND Po_No = '" + _Po_No + "'";
-                if (_C_RateSelectFlag == true) sqlWhere = sqlWhere + " AND C_Rate = '" + _C_Rate + "'";
+                if (_C_RateSelectFlag == true) sqlWhere = sqlWhere + " AND C_Rate = '" + _C_Rate.ToString(CultureInfo.InvariantCulture) + "'";
                 if (_Acc_NoSelectFlag == true) sqlWhere = sqlWhere + " AND Acc_No = '" + _Acc_No + "'";
-                if (_Mc_FASelectFlag == true) sqlWhere = sqlWhere + " AND Mc_FA = '" + _Mc_FA + "'";
-                if (_Gs_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Gs_Prem = '" + _Gs_Prem + "'";
-                if (_Mc_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Mc_Prem = '" + _Mc_Prem + "'";
-                if (_Sb_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Sb_Prem = '" + _Sb_Prem + "'";
-                if (_Sp_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Sp_Prem = '" + _Sp_Prem + "'";
+                if (_Mc_FASelectFlag == true) sqlWhere = sqlWhere + " AND Mc_FA = '" + _Mc_FA.ToString(CultureInfo.InvariantCulture) + "'";
+                if (_Gs_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Gs_Prem = '" + _Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'";
+                if (_Mc_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Mc_Prem = '" + _Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'";
+                if (_Sb_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Sb_Prem = '" + _Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'";
+                if (_Sp_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Sp_Prem = '" + _Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'";
                 if (_Poh1_AgeSelectFlag == true) sqlWhere = sqlWhere + " AND Poh1_Age = '" + _Poh1_Age + "'";
                 if (_Poh2_AgeSelectFlag == true) sqlWhere = sqlWhere + " AND Poh2_Age = '" + _Poh2_Age + "'";
                 if (_Poh1_SexSelectFlag == true) sqlWhere = sqlWhere + " AND Poh1_Sex = '" + _Poh1_Sex + "'";
@@ -298,13 +302,13 @@ namespace DatabaseLayer
                 if (_IR_CodeSelectFlag == true) sqlWhere = sqlWhere + " AND IR_Code = '" + _IR_Code + "'";
                 if (_Po_PmTypeSelectFlag == true) sqlWhere = sqlWhere + " AND Po_PmType = '" + _Po_PmType + "'";
                 if (_Po_NoSelectFlag == true) sqlWhere = sqlWhere + " AND Po_No = '" + _Po_No + "'";
-                if (_C_RateSelectFlag == true) sqlWhere = sqlWhere + " AND C_Rate = '" + _C_Rate + "'";
+                if (_C_RateSelectFlag == true) sqlWhere = sqlWhere + " AND C_Rate = '" + _C_Rate.ToString(CultureInfo.InvariantCulture) + "'";
                 if (_Acc_NoSelectFlag == true) sqlWhere = sqlWhere + " AND Acc_No = '" + _Acc_No + "'";
-                if (_Mc_FASelectFlag == true) sqlWhere = sqlWhere + " AND Mc_FA = '" + _Mc_FA + "'";
-                if (_Gs_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Gs_Prem = '" + _Gs_Prem + "'";
-                if (_Mc_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Mc_Prem = '" + _Mc_Prem + "'";
-                if (_Sb_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Sb_Prem = '" + _Sb_Prem + "'";
-                if (_Sp_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Sp_Prem = '" + _Sp_Prem + "'";
+                if (_Mc_FASelectFlag == true) sqlWhere = sqlWhere + " AND Mc_FA = '" + _Mc_FA.ToString(CultureInfo.InvariantCulture) + "'";
+                if (_Gs_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Gs_Prem = '" + _Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'";
+                if (_Mc_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Mc_Prem = '" + _Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'";
+                if (_Sb_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Sb_Prem = '" + _Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'";
+                if (_Sp_PremSelectFlag == true) sqlWhere = sqlWhere + " AND Sp_Prem = '" + _Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'";
                 if (_Poh1_AgeSelectFlag == true) sqlWhere = sqlWhere + " AND Poh1_Age = '" + _Poh1_Age + "'";
                 if (_Poh2_AgeSelectFlag == true) sqlWhere = sqlWhere + " AND Poh2_Age = '" + _Poh2_Age + "'";
                 if (_Poh1_SexSelectFlag == true) sqlWhere = sqlWhere + " AND Poh1_Sex = '" + _Poh1_Sex + "'";
@@ -351,6 +355,7 @@ namespace DatabaseLayer
                         _M_Prd = System.Convert.ToInt32(dr[20]);
                         _Pdt_Code = System.Convert.ToInt32(dr[21]);
                     }
+                    if (dt.Rows.Count > 0) _original = Clone();
                     // 0 means the instance is unchanged. Above 1 means the fields hold the last of
                     // several matches.
                     return dt.Rows.Count;
@@ -428,13 +433,13 @@ namespace DatabaseLayer
                 sqlQuery = sqlQuery.Replace("@IR_Code", "'" + IR_Code + "'");
                 sqlQuery = sqlQuery.Replace("@Po_PmType", "'" + Po_PmType + "'");
                 sqlQuery = sqlQuery.Replace("@Po_No", "'" + Po_No + "'");
-                sqlQuery = sqlQuery.Replace("@C_Rate", "'" + C_Rate + "'");
+                sqlQuery = sqlQuery.Replace("@C_Rate", "'" + C_Rate.ToString(CultureInfo.InvariantCulture) + "'");
                 sqlQuery = sqlQuery.Replace("@Acc_No", "'" + Acc_No + "'");
-                sqlQuery = sqlQuery.Replace("@Mc_FA", "'" + Mc_FA + "'");
-                sqlQuery = sqlQuery.Replace("@Gs_Prem", "'" + Gs_Prem + "'");
-                sqlQuery = sqlQuery.Replace("@Mc_Prem", "'" + Mc_Prem + "'");
-                sqlQuery = sqlQuery.Replace("@Sb_Prem", "'" + Sb_Prem + "'");
-                sqlQuery = sqlQuery.Replace("@Sp_Prem", "'" + Sp_Prem + "'");
+                sqlQuery = sqlQuery.Replace("@Mc_FA", "'" + Mc_FA.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Gs_Prem", "'" + Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Mc_Prem", "'" + Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Sb_Prem", "'" + Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Sp_Prem", "'" + Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'");
                 sqlQuery = sqlQuery.Replace("@Poh1_Age", "'" + Poh1_Age + "'");
                 sqlQuery = sqlQuery.Replace("@Poh2_Age", "'" + Poh2_Age + "'");
                 sqlQuery = sqlQuery.Replace("@Poh1_Sex", "'" + Poh1_Sex + "'");
@@ -452,6 +457,7 @@ namespace DatabaseLayer
                     AddParameter(cmd, "@Po_Date", Po_Date);
                     cmd.ExecuteNonQuery();
                 }
+                _original = Clone();
 
                 return true;
             }
@@ -511,9 +517,9 @@ namespace DatabaseLayer
         }
 
         /// <summary>
-        /// Both the SET list and the WHERE clause are filled from this instance's current 22
-        /// values. Returns the affected-row count that ExecuteNonQuery reports, with 0 meaning no
-        /// row equalled those values.
+        /// The SET list is filled from this instance's current 22 values, the WHERE clause from the
+        /// values last loaded or saved (the current values if none). Returns the affected-row count
+        /// that ExecuteNonQuery reports, with 0 meaning no row equalled those values.
         /// </summary>
         public int Update()
         {
@@ -543,44 +549,44 @@ namespace DatabaseLayer
                         ", M_Prd = " + "@M_Prd" +
                         ", Pdt_Code = " + "@Pdt_Code" +
                         " WHERE " +
-                        "Cal_Date = " + "@Cal_Date" +
-                        " AND Pdt_Type = " + "@Pdt_Type" +
-                        " AND Sales_Ch = " + "@Sales_Ch" +
-                        " AND Po_Date = " + "@Po_Date" +
-                        " AND IR_Code = " + "@IR_Code" +
-                        " AND Po_PmType = " + "@Po_PmType" +
-                        " AND Po_No = " + "@Po_No" +
-                        " AND C_Rate = " + "@C_Rate" +
-                        " AND Acc_No = " + "@Acc_No" +
-                        " AND Mc_FA = " + "@Mc_FA" +
-                        " AND Gs_Prem = " + "@Gs_Prem" +
-                        " AND Mc_Prem = " + "@Mc_Prem" +
-                        " AND Sb_Prem = " + "@Sb_Prem" +
-                        " AND Sp_Prem = " + "@Sp_Prem" +
-                        " AND Poh1_Age = " + "@Poh1_Age" +
-                        " AND Poh2_Age = " + "@Poh2_Age" +
-                        " AND Poh1_Sex = " + "@Poh1_Sex" +
-                        " AND Poh2_Sex = " + "@Poh2_Sex" +
-                        " AND N_Prd = " + "@N_Prd" +
-                        " AND N1_Prd = " + "@N1_Prd" +
-                        " AND M_Prd = " + "@M_Prd" +
-                        " AND Pdt_Code = " + "@Pdt_Code";
+                        "Cal_Date = " + "@ORG_Cal_Date" +
+                        " AND Pdt_Type = " + "@ORG_Pdt_Type" +
+                        " AND Sales_Ch = " + "@ORG_Sales_Ch" +
+                        " AND Po_Date = " + "@ORG_Po_Date" +
+                        " AND IR_Code = " + "@ORG_IR_Code" +
+                        " AND Po_PmType = " + "@ORG_Po_PmType" +
+                        " AND Po_No = " + "@ORG_Po_No" +
+                        " AND C_Rate = " + "@ORG_C_Rate" +
+                        " AND Acc_No = " + "@ORG_Acc_No" +
+                        " AND Mc_FA = " + "@ORG_Mc_FA" +
+                        " AND Gs_Prem = " + "@ORG_Gs_Prem" +
+                        " AND Mc_Prem = " + "@ORG_Mc_Prem" +
+                        " AND Sb_Prem = " + "@ORG_Sb_Prem" +
+                        " AND Sp_Prem = " + "@ORG_Sp_Prem" +
+                        " AND Poh1_Age = " + "@ORG_Poh1_Age" +
+                        " AND Poh2_Age = " + "@ORG_Poh2_Age" +
+                        " AND Poh1_Sex = " + "@ORG_Poh1_Sex" +
+                        " AND Poh2_Sex = " + "@ORG_Poh2_Sex" +
+                        " AND N_Prd = " + "@ORG_N_Prd" +
+                        " AND N1_Prd = " + "@ORG_N1_Prd" +
+                        " AND M_Prd = " + "@ORG_M_Prd" +
+                        " AND Pdt_Code = " + "@ORG_Pdt_Code";
 
-                // Each Replace fills the placeholder in both the SET list and the WHERE clause at
-                // once, because string.Replace substitutes every occurrence. The parameters for
-                // @Cal_Date and @Po_Date likewise serve both places.
+                // The @ORG_ placeholders in the WHERE clause take the values last loaded or saved
+                // (the current values if none). No @ORG_ name contains another placeholder name.
+                clsMAST_INSR_POLICY_TB original = _original ?? this;
                 sqlQuery = sqlQuery.Replace("@Pdt_Type", "'" + Pdt_Type + "'");
                 sqlQuery = sqlQuery.Replace("@Sales_Ch", "'" + Sales_Ch + "'");
                 sqlQuery = sqlQuery.Replace("@IR_Code", "'" + IR_Code + "'");
                 sqlQuery = sqlQuery.Replace("@Po_PmType", "'" + Po_PmType + "'");
                 sqlQuery = sqlQuery.Replace("@Po_No", "'" + Po_No + "'");
-                sqlQuery = sqlQuery.Replace("@C_Rate", "'" + C_Rate + "'");
+                sqlQuery = sqlQuery.Replace("@C_Rate", "'" + C_Rate.ToString(CultureInfo.InvariantCulture) + "'");
                 sqlQuery = sqlQuery.Replace("@Acc_No", "'" + Acc_No + "'");
-                sqlQuery = sqlQuery.Replace("@Mc_FA", "'" + Mc_FA + "'");
-                sqlQuery = sqlQuery.Replace("@Gs_Prem", "'" + Gs_Prem + "'");
-                sqlQuery = sqlQuery.Replace("@Mc_Prem", "'" + Mc_Prem + "'");
-                sqlQuery = sqlQuery.Replace("@Sb_Prem", "'" + Sb_Prem + "'");
-                sqlQuery = sqlQuery.Replace("@Sp_Prem", "'" + Sp_Prem + "'");
+                sqlQuery = sqlQuery.Replace("@Mc_FA", "'" + Mc_FA.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Gs_Prem", "'" + Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Mc_Prem", "'" + Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Sb_Prem", "'" + Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Sp_Prem", "'" + Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'");
                 sqlQuery = sqlQuery.Replace("@Poh1_Age", "'" + Poh1_Age + "'");
                 sqlQuery = sqlQuery.Replace("@Poh2_Age", "'" + Poh2_Age + "'");
                 sqlQuery = sqlQuery.Replace("@Poh1_Sex", "'" + Poh1_Sex + "'");
@@ -589,14 +595,36 @@ namespace DatabaseLayer
                 sqlQuery = sqlQuery.Replace("@N1_Prd", "'" + N1_Prd + "'");
                 sqlQuery = sqlQuery.Replace("@M_Prd", "'" + M_Prd + "'");
                 sqlQuery = sqlQuery.Replace("@Pdt_Code", "'" + Pdt_Code + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Pdt_Type", "'" + original.Pdt_Type + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Sales_Ch", "'" + original.Sales_Ch + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_IR_Code", "'" + original.IR_Code + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Po_PmType", "'" + original.Po_PmType + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Po_No", "'" + original.Po_No + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_C_Rate", "'" + original.C_Rate.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Acc_No", "'" + original.Acc_No + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Mc_FA", "'" + original.Mc_FA.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Gs_Prem", "'" + original.Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Mc_Prem", "'" + original.Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Sb_Prem", "'" + original.Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Sp_Prem", "'" + original.Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Poh1_Age", "'" + original.Poh1_Age + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Poh2_Age", "'" + original.Poh2_Age + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Poh1_Sex", "'" + original.Poh1_Sex + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Poh2_Sex", "'" + original.Poh2_Sex + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_N_Prd", "'" + original.N_Prd + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_N1_Prd", "'" + original.N1_Prd + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_M_Prd", "'" + original.M_Prd + "'");
+                sqlQuery = sqlQuery.Replace("@ORG_Pdt_Code", "'" + original.Pdt_Code + "'");
 
                 {
                     var cmd = ConnectionManager.get_dbcommand(sqlQuery);
-                    // The two parameters are added once each, and every @Cal_Date or @Po_Date in
-                    // the text reads from that single parameter.
                     AddParameter(cmd, "@Cal_Date", Cal_Date);
                     AddParameter(cmd, "@Po_Date", Po_Date);
-                    return cmd.ExecuteNonQuery();
+                    AddParameter(cmd, "@ORG_Cal_Date", original.Cal_Date);
+                    AddParameter(cmd, "@ORG_Po_Date", original.Po_Date);
+                    int count = cmd.ExecuteNonQuery();
+                    if (count > 0) _original = Clone();
+                    return count;
                 }
             }
             catch (Exception ex)
@@ -643,13 +671,13 @@ namespace DatabaseLayer
                 sqlQuery = sqlQuery.Replace("@IR_Code", "'" + IR_Code + "'");
                 sqlQuery = sqlQuery.Replace("@Po_PmType", "'" + Po_PmType + "'");
                 sqlQuery = sqlQuery.Replace("@Po_No", "'" + Po_No + "'");
-                sqlQuery = sqlQuery.Replace("@C_Rate", "'" + C_Rate + "'");
+                sqlQuery = sqlQuery.Replace("@C_Rate", "'" + C_Rate.ToString(CultureInfo.InvariantCulture) + "'");
                 sqlQuery = sqlQuery.Replace("@Acc_No", "'" + Acc_No + "'");
-                sqlQuery = sqlQuery.Replace("@Mc_FA", "'" + Mc_FA + "'");
-                sqlQuery = sqlQuery.Replace("@Gs_Prem", "'" + Gs_Prem + "'");
-                sqlQuery = sqlQuery.Replace("@Mc_Prem", "'" + Mc_Prem + "'");
-                sqlQuery = sqlQuery.Replace("@Sb_Prem", "'" + Sb_Prem + "'");
-                sqlQuery = sqlQuery.Replace("@Sp_Prem", "'" + Sp_Prem + "'");
+                sqlQuery = sqlQuery.Replace("@Mc_FA", "'" + Mc_FA.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Gs_Prem", "'" + Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Mc_Prem", "'" + Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Sb_Prem", "'" + Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+                sqlQuery = sqlQuery.Replace("@Sp_Prem", "'" + Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'");
                 sqlQuery = sqlQuery.Replace("@Poh1_Age", "'" + Poh1_Age + "'");
                 sqlQuery = sqlQuery.Replace("@Poh2_Age", "'" + Poh2_Age + "'");
                 sqlQuery = sqlQuery.Replace("@Poh1_Sex", "'" + Poh1_Sex + "'");
@@ -730,6 +758,7 @@ namespace DatabaseLayer
                 wk._N1_Prd = System.Convert.ToInt32(dr[19]);
                 wk._M_Prd = System.Convert.ToInt32(dr[20]);
                 wk._Pdt_Code = System.Convert.ToInt32(dr[21]);
+                wk._original = wk.Clone();
 
                 return wk;
             }
