@@ -555,7 +555,7 @@ namespace DatabaseLayer
         {
             try
             {
-                string deleteQuery = "DELETE MAST_FP_INSTRUMENT_TB ";
+                string deleteQuery = "DELETE FROM MAST_FP_INSTRUMENT_TB ";
                 System.Data.IDbCommand deleteCommand = ConnectionManager.get_dbcommand(deleteQuery);
                 deleteCommand.ExecuteNonQuery();
             }

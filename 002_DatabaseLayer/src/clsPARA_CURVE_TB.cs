@@ -620,7 +620,7 @@ namespace DatabaseLayer
 			try
 			{
 				//SQL文
-				string strSQL = "DELETE PARA_CURVE_TB WHERE REF_DT = @REF_DT AND PARA_CD = @PARA_CD AND PARA_NM = @PARA_NM AND PARA_TYP = @PARA_TYP AND MODEL_TYP = @MODEL_TYP AND TENOR_SEQ = @TENOR_SEQ AND TENOR = @TENOR AND VALUE = @VALUE AND CALC_TYP = @CALC_TYP  ";
+				string strSQL = "DELETE FROM PARA_CURVE_TB WHERE REF_DT = @REF_DT AND PARA_CD = @PARA_CD AND PARA_NM = @PARA_NM AND PARA_TYP = @PARA_TYP AND MODEL_TYP = @MODEL_TYP AND TENOR_SEQ = @TENOR_SEQ AND TENOR = @TENOR AND VALUE = @VALUE AND CALC_TYP = @CALC_TYP  ";
 
 				// オブジェクト作成
 				IDbCommand dbCmd = ConnectionManager.get_dbcommand(strSQL);
@@ -656,11 +656,11 @@ namespace DatabaseLayer
 			try
 			{
 				//SQL文
-				string strSQL = "DELETE PARA_CURVE_TB ";
+				string strSQL = "DELETE FROM PARA_CURVE_TB ";
 
 				// 取得実施
 				IDbCommand dbCmd = ConnectionManager.get_dbcommand(strSQL);
-				// T-SQL accepts DELETE without FROM. This empties the table but keeps it.
+				// This empties the table but keeps it.
 				dbCmd.ExecuteNonQuery();
 			}
 			catch (Exception e)

@@ -409,7 +409,7 @@ namespace DatabaseLayer
         {
             try
             {
-                string spName = "DELETE PARA_INDEX_VOLATILITY ";
+                string spName = "DELETE FROM PARA_INDEX_VOLATILITY ";
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(spName);
 

@@ -462,7 +462,7 @@ namespace DatabaseLayer
             try
             {
                 string strSQL;
-                strSQL = "DELETE PARA_VALUE_TB ";
+                strSQL = "DELETE FROM PARA_VALUE_TB ";
                 // The row is identified by all seven columns at once. Every row equal in all of
                 // them is deleted together, and a row with a NULL in any column is never matched.
                 // The method returns true even when no row was deleted.
@@ -507,7 +507,7 @@ namespace DatabaseLayer
             {
                 string strSQL;
                 
-                strSQL = "DELETE PARA_VALUE_TB ";
+                strSQL = "DELETE FROM PARA_VALUE_TB ";
                 
                
 

@@ -554,7 +554,7 @@ namespace DatabaseLayer
                 // Deletes every row whose twelve columns all equal the current values, so
                 // duplicate rows are removed together. The method returns true even when nothing
                 // matched.
-                string QueryStr_ = "DELETE PARA_VOL_SURFACE_TB "
+                string QueryStr_ = "DELETE FROM PARA_VOL_SURFACE_TB "
                                  + "WHERE REF_DT = @REF_DT AND PARA_CD = @PARA_CD AND PARA_NM = @PARA_NM AND PARA_TYP = @PARA_TYP AND TENOR_SEQ = @TENOR_SEQ AND TENOR = @TENOR AND MATURITY_SEQ = @MATURITY_SEQ AND MATURITY = @MATURITY AND STRIKE_SEQ = @STRIKE_SEQ AND STRIKE = @STRIKE AND VOL = @VOL AND CALC_TYP = @CALC_TYP  ";
 
                 IDbCommand myCommand;
@@ -595,7 +595,7 @@ namespace DatabaseLayer
 		{
 			try{
 				
-                string QueryStr_ = "DELETE PARA_VOL_SURFACE_TB ";
+                string QueryStr_ = "DELETE FROM PARA_VOL_SURFACE_TB ";
 
                 IDbCommand myCommand;
 

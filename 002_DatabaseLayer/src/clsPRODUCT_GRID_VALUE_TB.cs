@@ -620,7 +620,7 @@ namespace DatabaseLayer
 		{
 			try
 			{
-				string sqlString = "DELETE PRODUCT_GRID_VALUE_TB ";
+				string sqlString = "DELETE FROM PRODUCT_GRID_VALUE_TB ";
 			
 				var cmd = ConnectionManager.get_dbcommand(sqlString);
 				
