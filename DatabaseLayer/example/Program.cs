@@ -15,7 +15,7 @@ namespace DatabaseLayer.Example
         {
             if (args.Length != 1)
             {
-                Console.WriteLine("usage: dotnet run --project 002_DatabaseLayer/example -- <sqlite file>");
+                Console.WriteLine("usage: dotnet run --project DatabaseLayer/example -- <sqlite file>");
                 return;
             }
 
