@@ -34,8 +34,8 @@ namespace BrareFen
             ThisETHUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "ETH", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
             ThisEURUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "EUR", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
             // Kraken's pairs are USDCAD and USDJPY: USD priced in CAD and JPY.
-            ThisCADUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "USD", QuoteKey.Price.Field.Last, CADBaseCurrency_.Type_), CADBaseCurrency_);
-            ThisJPYUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "USD", QuoteKey.Price.Field.Last, JPYBaseCurrency_.Type_), JPYBaseCurrency_);
+            ThisUSDCAD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "USD", QuoteKey.Price.Field.Last, CADBaseCurrency_.Type_), CADBaseCurrency_);
+            ThisUSDJPY_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "USD", QuoteKey.Price.Field.Last, JPYBaseCurrency_.Type_), JPYBaseCurrency_);
             ThisGBPUSD_ = MainViewModel.DataFeedingManager_.GetSimpleQuote(QuoteKey.Price.GetKey("Krakenprice", "GBP", QuoteKey.Price.Field.Last, USDBaseCurrency_.Type_), USDBaseCurrency_);
         }
 
@@ -50,11 +50,11 @@ namespace BrareFen
         public Quote ThisEURUSD_ { get; set; }
         public ObservableDictionary<string, ThisData> CAD_ThisDataDic_ { get; set; }
         public Currency CADBaseCurrency_ { get; set; }
-        public Quote ThisCADUSD_ { get; set; }
+        public Quote ThisUSDCAD_ { get; set; }
 
         public ObservableDictionary<string, ThisData> JPY_ThisDataDic_ { get; set; }
         public Currency JPYBaseCurrency_ { get; set; }
-        public Quote ThisJPYUSD_ { get; set; }
+        public Quote ThisUSDJPY_ { get; set; }
         public ObservableDictionary<string, ThisData> GBP_ThisDataDic_ { get; set; }
         public Currency GBPBaseCurrency_ { get; set; }
         public Quote ThisGBPUSD_ { get; set; }
@@ -127,12 +127,12 @@ namespace BrareFen
                     }
                     else if (basePairString == "CAD")
                     {
-                        conversionRate = ConversionFxRateQuote_.Value_ / ThisCADUSD_.Value_;
+                        conversionRate = ConversionFxRateQuote_.Value_ / ThisUSDCAD_.Value_;
                         data_refresh_each(CAD_ThisDataDic_, kvp.Value, coin, CADBaseCurrency_, conversionRate, ref cadcount);
                     }
                     else if (basePairString == "JPY")
                     {
-                        conversionRate = ConversionFxRateQuote_.Value_ / ThisJPYUSD_.Value_;
+                        conversionRate = ConversionFxRateQuote_.Value_ / ThisUSDJPY_.Value_;
                         data_refresh_each(JPY_ThisDataDic_, kvp.Value, coin, JPYBaseCurrency_, conversionRate, ref jpycount);
                     }
                     else if (basePairString == "GBP")
