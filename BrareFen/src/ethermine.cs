@@ -62,8 +62,8 @@ namespace BrareFen
                 // Example: api_url + "0xabc" + "/dashboard" gives the miner dashboard endpoint for
                 // that wallet.
                 var url = api_url + Address_ + @"/dashboard";
-                var request = await client.GetAsync(url);
-                var stream = await request.Content.ReadAsStreamAsync();
+                var response = await client.GetAsync(url);
+                var stream = await response.Content.ReadAsStreamAsync();
                 if (stream != null)
                 {
                     var reader = new StreamReader(stream);
