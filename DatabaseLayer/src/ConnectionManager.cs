@@ -240,18 +240,15 @@ namespace DatabaseLayer
 
             if (dBType == DBType.ODBC)
             {
-                var dataAdapter = new OdbcDataAdapter(query, (OdbcConnection)Connection_);
-                return dataAdapter;
+                return new OdbcDataAdapter(query, (OdbcConnection)Connection_);
             }
             else if (dBType == DBType.MSSQL)
             {
-                var dataAdapter = new SqlDataAdapter(query, (SqlConnection)Connection_);
-                return dataAdapter;
+                return new SqlDataAdapter(query, (SqlConnection)Connection_);
             }
             else if (dBType == DBType.SQLite)
             {
-                var dataAdapter = new SQLiteDataAdapter(query, (SQLiteConnection)Connection_);
-                return dataAdapter;
+                return new SQLiteDataAdapter(query, (SQLiteConnection)Connection_);
             }
             else
                 throw new Exception();
@@ -266,18 +263,15 @@ namespace DatabaseLayer
 
             if (dBType == DBType.ODBC)
             {
-                IDbCommand dataAdapter = new OdbcCommand(query, (OdbcConnection)Connection_);
-                return dataAdapter;
+                return new OdbcCommand(query, (OdbcConnection)Connection_);
             }
             else if (dBType == DBType.MSSQL)
             {
-                IDbCommand dataAdapter = new SqlCommand(query, (SqlConnection)Connection_);
-                return dataAdapter;
+                return new SqlCommand(query, (SqlConnection)Connection_);
             }
             else if (dBType == DBType.SQLite)
             {
-                IDbCommand dataAdapter = new SQLiteCommand(query, (SQLiteConnection)Connection_);
-                return dataAdapter;
+                return new SQLiteCommand(query, (SQLiteConnection)Connection_);
             }
             else
                 throw new Exception("Unknown database connection type.");
@@ -287,18 +281,15 @@ namespace DatabaseLayer
         {
             if (dBType == DBType.ODBC)
             {
-                DbParameter dataAdapter = new OdbcParameter(name, value);
-                return dataAdapter;
+                return new OdbcParameter(name, value);
             }
             else if (dBType == DBType.MSSQL)
             {
-                DbParameter dataAdapter = new SqlParameter(name, value);
-                return dataAdapter;
+                return new SqlParameter(name, value);
             }
             else if (dBType == DBType.SQLite)
             {
-                DbParameter dataAdapter = new SQLiteParameter(name, value);
-                return dataAdapter;
+                return new SQLiteParameter(name, value);
             }
             else
                 throw new Exception();
