@@ -17,5 +17,15 @@ namespace DatabaseLayer
 
             return false;
         }
+
+        /// <summary>
+        /// Escapes the pattern characters of a value for LIKE ... ESCAPE '!', so that LIKE matches
+        /// the whole value literally. Text columns are matched this way, since SQL Server cannot
+        /// compare Text with "="; SQLite's LIKE ignores ASCII case. Null gives an empty string.
+        /// </summary>
+        public static string EscapeLike(string value)
+        {
+            return (value ?? string.Empty).Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
+        }
     }
 }

@@ -117,13 +117,6 @@ namespace DatabaseLayer
 			command.Parameters.Add(parameter);
 		}
 
-		// CALIBRATE_TXT is a Text column, which SQL Server cannot compare with "=", so it is
-		// matched with LIKE ... ESCAPE '!' and this escapes the pattern characters in the value.
-		private static string EscapeLike(string value)
-		{
-			return (value ?? "").Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
-		}
-
 
 		public static int TableCreate()
 		{
@@ -205,7 +198,7 @@ namespace DatabaseLayer
 					AddParameter(dataAdapter.SelectCommand, "@CALIBRATE_NM", _CALIBRATE_NM);
 				}
 				if(_CALIBRATE_TXTSelectFlag){
-					AddParameter(dataAdapter.SelectCommand, "@CALIBRATE_TXT", EscapeLike(_CALIBRATE_TXT));
+					AddParameter(dataAdapter.SelectCommand, "@CALIBRATE_TXT", ConvertUtil.EscapeLike(_CALIBRATE_TXT));
 				}
                 dataAdapter.Fill(dataTable);
 				return dataTable;
@@ -260,7 +253,7 @@ namespace DatabaseLayer
                 }
                 if (_CALIBRATE_TXTSelectFlag)
                 {
-                    AddParameter(dataAdapter.SelectCommand, "@CALIBRATE_TXT", EscapeLike(_CALIBRATE_TXT));
+                    AddParameter(dataAdapter.SelectCommand, "@CALIBRATE_TXT", ConvertUtil.EscapeLike(_CALIBRATE_TXT));
                 }
                 dataAdapter.Fill(dataTable);
                 foreach (System.Data.DataRow dataRow in dataTable.Select())
@@ -355,7 +348,7 @@ namespace DatabaseLayer
 				AddParameter(myCommand, "@ORG_REF_DT", _ORG_REF_DT ?? REF_DT);
 				AddParameter(myCommand, "@ORG_CALIBRATE_ID", _ORG_CALIBRATE_ID ?? CALIBRATE_ID);
 				AddParameter(myCommand, "@ORG_CALIBRATE_NM", _ORG_CALIBRATE_NM ?? CALIBRATE_NM);
-				AddParameter(myCommand, "@ORG_CALIBRATE_TXT", EscapeLike(_ORG_CALIBRATE_TXT ?? CALIBRATE_TXT));
+				AddParameter(myCommand, "@ORG_CALIBRATE_TXT", ConvertUtil.EscapeLike(_ORG_CALIBRATE_TXT ?? CALIBRATE_TXT));
 				
                 int count = myCommand.ExecuteNonQuery();
                 if (count > 0)
@@ -390,7 +383,7 @@ namespace DatabaseLayer
 				AddParameter(myCommand, "@REF_DT", REF_DT);
 				AddParameter(myCommand, "@CALIBRATE_ID", CALIBRATE_ID);
 				AddParameter(myCommand, "@CALIBRATE_NM", CALIBRATE_NM);
-				AddParameter(myCommand, "@CALIBRATE_TXT", EscapeLike(CALIBRATE_TXT));
+				AddParameter(myCommand, "@CALIBRATE_TXT", ConvertUtil.EscapeLike(CALIBRATE_TXT));
 				
                 myCommand.ExecuteNonQuery();
                 

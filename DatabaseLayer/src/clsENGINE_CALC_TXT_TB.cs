@@ -98,13 +98,6 @@ namespace DatabaseLayer
 		private string _ORG_INSTRUMENT_ID;
 		private string _ORG_ENGINE_TXT;
 
-		// ENGINE_TXT is a Text column, which SQL Server cannot compare with "=", so it is matched
-		// with LIKE ... ESCAPE '!' and this escapes the pattern characters in the value.
-		private static string EscapeLike(string value)
-		{
-			return (value ?? "").Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
-		}
-
 
 
         public static int TableCreate()
@@ -178,7 +171,7 @@ namespace DatabaseLayer
 					AddParameter(dataAdapter.SelectCommand, "@INSTRUMENT_ID", _INSTRUMENT_ID);
 				}
 				if(_ENGINE_TXTSelectFlag){
-					AddParameter(dataAdapter.SelectCommand, "@ENGINE_TXT", EscapeLike(_ENGINE_TXT));
+					AddParameter(dataAdapter.SelectCommand, "@ENGINE_TXT", ConvertUtil.EscapeLike(_ENGINE_TXT));
 				}
                 dataAdapter.Fill(dataTable);
 				return dataTable;
@@ -224,7 +217,7 @@ namespace DatabaseLayer
                 }
                 if (_ENGINE_TXTSelectFlag)
                 {
-                    AddParameter(dataAdapter.SelectCommand, "@ENGINE_TXT", EscapeLike(_ENGINE_TXT));
+                    AddParameter(dataAdapter.SelectCommand, "@ENGINE_TXT", ConvertUtil.EscapeLike(_ENGINE_TXT));
                 }
                 dataAdapter.Fill(dataTable);
                 foreach (System.Data.DataRow dataRow in dataTable.Select())
@@ -307,7 +300,7 @@ namespace DatabaseLayer
 				AddParameter(myCommand, "@ENGINE_TXT", ENGINE_TXT);
 				AddParameter(myCommand, "@ORG_REF_DT", _ORG_REF_DT ?? REF_DT);
 				AddParameter(myCommand, "@ORG_INSTRUMENT_ID", _ORG_INSTRUMENT_ID ?? INSTRUMENT_ID);
-				AddParameter(myCommand, "@ORG_ENGINE_TXT", EscapeLike(_ORG_ENGINE_TXT ?? ENGINE_TXT));
+				AddParameter(myCommand, "@ORG_ENGINE_TXT", ConvertUtil.EscapeLike(_ORG_ENGINE_TXT ?? ENGINE_TXT));
 				
                 int count = myCommand.ExecuteNonQuery();
                 if (count > 0)
@@ -340,7 +333,7 @@ namespace DatabaseLayer
 				// Set the necessary fields
 				AddParameter(myCommand, "@REF_DT", REF_DT);
 				AddParameter(myCommand, "@INSTRUMENT_ID", INSTRUMENT_ID);
-				AddParameter(myCommand, "@ENGINE_TXT", EscapeLike(ENGINE_TXT));
+				AddParameter(myCommand, "@ENGINE_TXT", ConvertUtil.EscapeLike(ENGINE_TXT));
 				
                 myCommand.ExecuteNonQuery();
                 

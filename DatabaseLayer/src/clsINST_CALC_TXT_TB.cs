@@ -188,16 +188,6 @@ namespace DatabaseLayer
         }
 
         /// <summary>
-        ///  LIKE ... ESCAPE '!' 用に値のパターン文字をエスケープ
-        /// </summary>
-        private static string EscapeLike(string value)
-        {
-            // INST_TXT is a Text column, which SQL Server cannot compare with "=", so it is
-            // matched with LIKE and its value escaped here.
-            return (value ?? string.Empty).Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
-        }
-
-        /// <summary>
         ///  SELECT 条件のパラメーターを追加
         /// </summary>
         /// <param name="cmd"> 追加先のコマンド </param>
@@ -215,7 +205,7 @@ namespace DatabaseLayer
             }
             if (_INST_TXTSelectFlag == true)
             {
-                AddParameter(cmd, "@INST_TXT", EscapeLike(_INST_TXT));
+                AddParameter(cmd, "@INST_TXT", ConvertUtil.EscapeLike(_INST_TXT));
             }
         }
 
@@ -376,7 +366,7 @@ namespace DatabaseLayer
                 AddParameter(cmd, "@INST_TXT", INST_TXT);
                 AddParameter(cmd, "@ORG_REF_DT", _REF_DTOrg ?? REF_DT);
                 AddParameter(cmd, "@ORG_INSTRUMENT_ID", _INSTRUMENT_IDOrg ?? INSTRUMENT_ID);
-                AddParameter(cmd, "@ORG_INST_TXT", EscapeLike(_INST_TXTOrg ?? INST_TXT));
+                AddParameter(cmd, "@ORG_INST_TXT", ConvertUtil.EscapeLike(_INST_TXTOrg ?? INST_TXT));
                 int count = cmd.ExecuteNonQuery();
                 if (count > 0)
                 {
@@ -405,7 +395,7 @@ namespace DatabaseLayer
                 IDbCommand cmd = ConnectionManager.get_dbcommand(sqlCmd);
                 AddParameter(cmd, "@REF_DT", REF_DT);
                 AddParameter(cmd, "@INSTRUMENT_ID", INSTRUMENT_ID);
-                AddParameter(cmd, "@INST_TXT", EscapeLike(INST_TXT));
+                AddParameter(cmd, "@INST_TXT", ConvertUtil.EscapeLike(INST_TXT));
                 cmd.ExecuteNonQuery();
                 return true;
             }

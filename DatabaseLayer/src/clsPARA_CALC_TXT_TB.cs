@@ -146,17 +146,6 @@ namespace DatabaseLayer
 		}
 
 		/// <summary>
-		/// LIKEパターンのエスケープ
-		/// </summary>
-		private static string EscapeLike(string value)
-		{
-			// PARA_TXT is Text, which SQL Server cannot compare with "=". With '!' as the escape
-			// character, LIKE matches the whole value literally on every engine; SQLite ignores
-			// ASCII case in LIKE.
-			return (value ?? string.Empty).Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
-		}
-
-		/// <summary>
 		/// 検索条件のパラメータ設定
 		/// </summary>
 		private void SetSelectParameters(IDbCommand dbCmd)
@@ -176,7 +165,7 @@ namespace DatabaseLayer
 
 			if (_PARA_TXTSelectFlag)
 			{
-				AddParameter(dbCmd, "@PARA_TXT", EscapeLike(_PARA_TXT));
+				AddParameter(dbCmd, "@PARA_TXT", ConvertUtil.EscapeLike(_PARA_TXT));
 			}
 		}
 
@@ -372,7 +361,7 @@ namespace DatabaseLayer
 				// Removes every row equal on all three columns, not just one.
 				AddParameter(dbCmd, "@REF_DT", REF_DT);
 				AddParameter(dbCmd, "@INSTRUMENT_ID", INSTRUMENT_ID);
-				AddParameter(dbCmd, "@PARA_TXT", EscapeLike(PARA_TXT));
+				AddParameter(dbCmd, "@PARA_TXT", ConvertUtil.EscapeLike(PARA_TXT));
 				dbCmd.ExecuteNonQuery();
 
 				return true;

@@ -150,7 +150,7 @@ namespace DatabaseLayer
                 }
                 if(_RESULTS_TXTSelectFlag==true)
                 {
-                    _whereStr += " AND RESULTS_TXT LIKE '" + EscapeLiteral(EscapeLike(_RESULTS_TXT)) + "' ESCAPE '!'";
+                    _whereStr += " AND RESULTS_TXT LIKE '" + EscapeLiteral(ConvertUtil.EscapeLike(_RESULTS_TXT)) + "' ESCAPE '!'";
                 }
 
                 
@@ -205,7 +205,7 @@ namespace DatabaseLayer
                 }
                 if(_RESULTS_TXTSelectFlag==true)
                 {
-                    _whereStr += " AND RESULTS_TXT LIKE '" + EscapeLiteral(EscapeLike(_RESULTS_TXT)) + "' ESCAPE '!'";
+                    _whereStr += " AND RESULTS_TXT LIKE '" + EscapeLiteral(ConvertUtil.EscapeLike(_RESULTS_TXT)) + "' ESCAPE '!'";
                 }
 
                 
@@ -353,7 +353,7 @@ namespace DatabaseLayer
                 AddParameter(_command, "@RESULTS_TXT", RESULTS_TXT);
                 AddParameter(_command, "@ORG_REF_DT", _REF_DTOriginal);
                 AddParameter(_command, "@ORG_INSTRUMENT_ID", _INSTRUMENT_IDOriginal);
-                AddParameter(_command, "@ORG_RESULTS_TXT", EscapeLike(_RESULTS_TXTOriginal));
+                AddParameter(_command, "@ORG_RESULTS_TXT", ConvertUtil.EscapeLike(_RESULTS_TXTOriginal));
 
                 int _count = _command.ExecuteNonQuery();
                 if(_count > 0) KeepOriginal();
@@ -393,7 +393,7 @@ namespace DatabaseLayer
                 IDbCommand _command = ConnectionManager.get_dbcommand(_updateStr);
                 AddParameter(_command, "@REF_DT", REF_DT);
                 AddParameter(_command, "@INSTRUMENT_ID", INSTRUMENT_ID);
-                AddParameter(_command, "@RESULTS_TXT", EscapeLike(RESULTS_TXT));
+                AddParameter(_command, "@RESULTS_TXT", ConvertUtil.EscapeLike(RESULTS_TXT));
 
                 _command.ExecuteNonQuery();
                 return true;
@@ -594,11 +594,6 @@ _RESULTS_CALC_TXT_TB._RESULTS_TXT = this._RESULTS_TXT;
         private static string EscapeLiteral(string value)
         {
             return value == null ? string.Empty : value.Replace("'", "''");
-        }
-
-        private static string EscapeLike(string value)
-        {
-            return (value ?? string.Empty).Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
         }
 
         private void KeepOriginal()

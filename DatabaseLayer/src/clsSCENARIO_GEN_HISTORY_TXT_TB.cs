@@ -316,15 +316,6 @@ namespace DatabaseLayer
             cmd.Parameters.Add(parameter);
         }
 
-        /// <summary>
-        /// SCENARIO_TXT is a Text column, which SQL Server cannot compare with '=', so it is
-        /// matched with LIKE and this escapes the value's wildcard characters.
-        /// </summary>
-        private static string EscapeLike(string value)
-        {
-            return (value ?? string.Empty).Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
-        }
-
         private string BuildWhereQuery(Dictionary<string, object> parameters)
         {
             // "1=1" lets every condition below start with AND. If no column is marked, the clause
@@ -418,7 +409,7 @@ namespace DatabaseLayer
             if (_SCENARIO_TXTSelectFlag == true)
             {
             	WhereQuery = WhereQuery + " AND SCENARIO_TXT LIKE @SCENARIO_TXT ESCAPE '!'" ;
-            	parameters["@SCENARIO_TXT"] = EscapeLike(_SCENARIO_TXT);
+            	parameters["@SCENARIO_TXT"] = ConvertUtil.EscapeLike(_SCENARIO_TXT);
             }
 
             return WhereQuery;
@@ -634,7 +625,7 @@ namespace DatabaseLayer
                 AddParameter(cmd, "@ORG_STATUS", original.STATUS);
                 AddParameter(cmd, "@ORG_GEN_START_TIME", original.GEN_START_TIME);
                 AddParameter(cmd, "@ORG_GEN_END_TIME", original.GEN_END_TIME);
-                AddParameter(cmd, "@ORG_SCENARIO_TXT", EscapeLike(original.SCENARIO_TXT));
+                AddParameter(cmd, "@ORG_SCENARIO_TXT", ConvertUtil.EscapeLike(original.SCENARIO_TXT));
 
                 int count = cmd.ExecuteNonQuery();
                 if (count > 0)
@@ -662,7 +653,7 @@ namespace DatabaseLayer
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(SQLQuery);
                 AddAllParameters(cmd);
-                AddParameter(cmd, "@SCENARIO_TXT_PATTERN", EscapeLike(SCENARIO_TXT));
+                AddParameter(cmd, "@SCENARIO_TXT_PATTERN", ConvertUtil.EscapeLike(SCENARIO_TXT));
                 cmd.ExecuteNonQuery();
                 return true;
             }

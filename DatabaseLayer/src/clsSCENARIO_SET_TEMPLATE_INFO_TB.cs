@@ -133,15 +133,6 @@ namespace DatabaseLayer
 			command.Parameters.Add(parameter);
 		}
 
-		private static string EscapeLike(string value)
-		{
-			if (value == null)
-			{
-				return null;
-			}
-			return value.Replace("!", "!!").Replace("%", "!%").Replace("_", "!_").Replace("[", "![");
-		}
-
 		private string BuildSelectWhere()
 		{
 			// Starting with an always-true condition lets every filter be appended with " AND".
@@ -190,7 +181,7 @@ namespace DatabaseLayer
 			}
 			if (this._DESCRIPTIONSelectFlag)
 			{
-				AddParameter(command, "@DESCRIPTION", EscapeLike(this._DESCRIPTION));
+				AddParameter(command, "@DESCRIPTION", ConvertUtil.EscapeLike(this._DESCRIPTION));
 			}
 		}
 
@@ -333,7 +324,7 @@ namespace DatabaseLayer
 				AddParameter(dbcommand, "@ORG_SCENARIOSET_NM", original.SCENARIOSET_NM);
 				AddParameter(dbcommand, "@ORG_SCENARIO_NUM", original.SCENARIO_NUM);
 				AddParameter(dbcommand, "@ORG_LAST_DT", original.LAST_DT);
-				AddParameter(dbcommand, "@ORG_DESCRIPTION", EscapeLike(original.DESCRIPTION));
+				AddParameter(dbcommand, "@ORG_DESCRIPTION", ConvertUtil.EscapeLike(original.DESCRIPTION));
 				// Returns the number of affected rows, so 0 means nothing matched.
 				result = dbcommand.ExecuteNonQuery();
 				if (result > 0)
@@ -361,7 +352,7 @@ namespace DatabaseLayer
 					AddParameter(dbcommand, "@SCENARIOSET_NM", this.SCENARIOSET_NM);
 					AddParameter(dbcommand, "@SCENARIO_NUM", this.SCENARIO_NUM);
 					AddParameter(dbcommand, "@LAST_DT", this.LAST_DT);
-					AddParameter(dbcommand, "@DESCRIPTION", EscapeLike(this.DESCRIPTION));
+					AddParameter(dbcommand, "@DESCRIPTION", ConvertUtil.EscapeLike(this.DESCRIPTION));
 					// The result is true whenever the command runs without error, even when no row
 					// matched all five values.
 					dbcommand.ExecuteNonQuery();
