@@ -95,7 +95,7 @@ namespace BrareFen
         public override void importdata_json(JObject jobj)
         {
            
-            PriceSpotListData_ = jobj.ToObject<List<PriceDataSpot_Json>>();
+            PriceSpotListData_ = jobj["array"].ToObject<List<PriceDataSpot_Json>>();
           
             
         }

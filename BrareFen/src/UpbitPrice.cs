@@ -191,7 +191,7 @@ namespace BrareFen
         public override void importdata_json(JObject jobj)
         {
             // Replaces the list wholesale; it raises no DataRefreshed event.
-            CoinPriceList_ = jobj.ToObject<List<UpbitPrice.CoinPrice_Json>>();
+            CoinPriceList_ = jobj["array"].ToObject<List<UpbitPrice.CoinPrice_Json>>();
         }
     }
 }
