@@ -82,9 +82,8 @@ namespace BrareFen
                         conversion_rate = ConversionFxRateQuote_.Value_;
                         data_refresh_each(USD_ThisDataDic_, item, symbol, USDBaseCurrency_, conversion_rate);
                     }
-                    else
+                    else if (base_coin == "BTC")
                     {
-                        // BTC, and any other market as in the Poloniex table.
                         conversion_rate = ThisBTCUSDT_.Value_ * ConversionFxRateQuote_.Value_;
                         data_refresh_each(BTC_ThisDataDic_, item, symbol, BTCBaseCurrency_, conversion_rate);
                     }

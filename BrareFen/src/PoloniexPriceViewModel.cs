@@ -106,9 +106,8 @@ namespace BrareFen
                     }
                     else
                     {
-                        // BTC
-                        conversion_rate = ThisBTCUSDT_.Value_ * ConversionFxRateQuote_.Value_;
-                        data_refresh_each(BTC_ThisDataDic_, t.Value, symbol, BTCBaseCurrency_, conversion_rate, ref BTC_CONT);
+                        // Any other market has no table here and is not shown.
+                        continue;
                     }
                 }
             }

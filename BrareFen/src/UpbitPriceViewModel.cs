@@ -100,8 +100,8 @@ namespace BrareFen
                     }
                     else
                     {
-                        // Any unrecognised trading currency is filed under BTC.
-                        data_refresh_each(BTC_ThisDataDic_, item, right, BTCBaseCurrency_, KRWConversionRate, ref BTCCount);
+                        // Any other trading currency has no table here and is not shown.
+                        continue;
                     }
                 }
 

@@ -93,7 +93,9 @@ namespace BrareFen.Tests
             vm.UpbitPrice_.CoinPriceList_ = JsonConvert.DeserializeObject<List<UpbitPrice.CoinPrice_Json>>(
                 "[{'code':'CRIX.UPBIT.KRW-BTC','tradePrice':80000000,'signedChangePrice':-2000000,'signedChangeRate':-0.025," +
                 "  'accTradeVolume24h':1500.5,'accTradePrice24h':120040000000}," +
-                " {'code':'CRIX.UPBIT.BTC-ETH','tradePrice':0.05,'accTradeVolume24h':100}]");
+                " {'code':'CRIX.UPBIT.BTC-ETH','tradePrice':0.05,'accTradeVolume24h':100}, {'code':'CRIX.UPBIT.EUR-ETH','tradePrice':7}]");
+            // The export is read back as the program's import does.
+            vm.UpbitPrice_.importdata_json(vm.UpbitPrice_.exportdata_json());
             vm.data_refresh();
 
             Assert.Equal(80000000, Q("upbitprice", "BTC", Cur.KRW, Field.Last));
@@ -101,6 +103,7 @@ namespace BrareFen.Tests
             Assert.Equal(-0.025, Q("upbitprice", "BTC", Cur.KRW, Field.Change));
             Assert.Equal(1500.5, Q("upbitprice", "BTC", Cur.KRW, Field.TradeAmount));
             Assert.Equal(120040000000, Q("upbitprice", "BTC", Cur.KRW, Field.TradeAmountPrice));
+            // A market without a table of its own, such as EUR, leaves the BTC rows alone.
             Assert.Equal(0.05, Q("upbitprice", "ETH", Cur.BTC, Field.Last));
         }
 
@@ -175,7 +178,7 @@ namespace BrareFen.Tests
             var vm = Pane<BittrexPriceViewModel>("Bittrex Price");
             vm.BittrexPrice_.PriceData_ = JsonConvert.DeserializeObject<BittrexPrice.PriceData_Json>(
                 "{'success':true,'result':[{'MarketName':'USDT-BTC','Last':'20000','PrevDay':'16000','Volume':'300'}," +
-                " {'MarketName':'BTC-ETH','Last':'0.05','PrevDay':'0.05','Volume':'100'}]}");
+                " {'MarketName':'BTC-ETH','Last':'0.05','PrevDay':'0.05','Volume':'100'}, {'MarketName':'EUR-ETH','Last':'7','PrevDay':'7','Volume':'1'}]}");
             vm.data_refresh();
 
             Assert.Equal(20000, Q("bittrexprice", "BTC", Cur.USDT, Field.Last));
@@ -183,6 +186,7 @@ namespace BrareFen.Tests
             Assert.Equal(0.25, Q("bittrexprice", "BTC", Cur.USDT, Field.Change));
             Assert.Equal(300, Q("bittrexprice", "BTC", Cur.USDT, Field.TradeAmount));
             Assert.Equal(20000000, Q("bittrexprice", "BTC", Cur.USDT, Field.Conversion));
+            // A market without a table of its own, such as EUR, leaves the BTC rows alone.
             Assert.Equal(1000000, Q("bittrexprice", "ETH", Cur.BTC, Field.Conversion), 6);
         }
 
@@ -192,7 +196,7 @@ namespace BrareFen.Tests
             var vm = Pane<PoloniexPriceViewModel>("Poloniex Price");
             vm.PoloniexPrice_.importdata_json(JObject.Parse(
                 "{'USDT_BTC':{'last':'20000','percentChange':'0.25','quoteVolume':'300'}," +
-                " 'BTC_ETH':{'last':'0.05','percentChange':'0','quoteVolume':'100'}}"));
+                " 'BTC_ETH':{'last':'0.05','percentChange':'0','quoteVolume':'100'}, 'USDC_ETH':{'last':'7','percentChange':'0','quoteVolume':'1'}}"));
             vm.data_refresh();
 
             Assert.Equal(20000, Q("poloniexprice", "BTC", Cur.USDT, Field.Last));
@@ -200,6 +204,7 @@ namespace BrareFen.Tests
             Assert.Equal(0.25, Q("poloniexprice", "BTC", Cur.USDT, Field.Change));
             Assert.Equal(300, Q("poloniexprice", "BTC", Cur.USDT, Field.TradeAmount));
             Assert.Equal(20000000, Q("poloniexprice", "BTC", Cur.USDT, Field.Conversion));
+            // A market without a table of its own, such as USDC, leaves the BTC rows alone.
             Assert.Equal(1000000, Q("poloniexprice", "ETH", Cur.BTC, Field.Conversion), 6);
         }
 
