@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.ComponentModel;
@@ -653,6 +654,9 @@ public class clsMAST_INSR_POLICY_TB_MIRROR: INotifyPropertyChanged
 
 	#endregion
 
+    // Values of the row as last loaded or saved; Update uses them to find that row.
+    clsMAST_INSR_POLICY_TB_MIRROR _original;
+
 
     /////////////////////////////////////////////////
 
@@ -720,9 +724,7 @@ public DataTable Select()
         }
         if (_C_RateSelectFlag)
         {
-            // The text comes from double.ToString under the current culture. For example, 0.5 is
-            // written as '0.5' where the decimal separator is a dot.
-            query2 += " AND C_Rate = '" + _C_Rate + "'";
+            query2 += " AND C_Rate = '" + _C_Rate.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Acc_NoSelectFlag)
         {
@@ -730,23 +732,23 @@ public DataTable Select()
         }
         if (_Mc_FASelectFlag)
         {
-            query2 += " AND Mc_FA = '" + _Mc_FA + "'";
+            query2 += " AND Mc_FA = '" + _Mc_FA.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Gs_PremSelectFlag)
         {
-            query2 += " AND Gs_Prem = '" + _Gs_Prem + "'";
+            query2 += " AND Gs_Prem = '" + _Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Mc_PremSelectFlag)
         {
-            query2 += " AND Mc_Prem = '" + _Mc_Prem + "'";
+            query2 += " AND Mc_Prem = '" + _Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Sb_PremSelectFlag)
         {
-            query2 += " AND Sb_Prem = '" + _Sb_Prem + "'";
+            query2 += " AND Sb_Prem = '" + _Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Sp_PremSelectFlag)
         {
-            query2 += " AND Sp_Prem = '" + _Sp_Prem + "'";
+            query2 += " AND Sp_Prem = '" + _Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Poh1_AgeSelectFlag)
         {
@@ -845,7 +847,7 @@ public int SelectOwn()
         }
         if (_C_RateSelectFlag)
         {
-            query2 += " AND C_Rate = '" + _C_Rate + "'";
+            query2 += " AND C_Rate = '" + _C_Rate.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Acc_NoSelectFlag)
         {
@@ -853,23 +855,23 @@ public int SelectOwn()
         }
         if (_Mc_FASelectFlag)
         {
-            query2 += " AND Mc_FA = '" + _Mc_FA + "'";
+            query2 += " AND Mc_FA = '" + _Mc_FA.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Gs_PremSelectFlag)
         {
-            query2 += " AND Gs_Prem = '" + _Gs_Prem + "'";
+            query2 += " AND Gs_Prem = '" + _Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Mc_PremSelectFlag)
         {
-            query2 += " AND Mc_Prem = '" + _Mc_Prem + "'";
+            query2 += " AND Mc_Prem = '" + _Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Sb_PremSelectFlag)
         {
-            query2 += " AND Sb_Prem = '" + _Sb_Prem + "'";
+            query2 += " AND Sb_Prem = '" + _Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Sp_PremSelectFlag)
         {
-            query2 += " AND Sp_Prem = '" + _Sp_Prem + "'";
+            query2 += " AND Sp_Prem = '" + _Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'";
         }
         if (_Poh1_AgeSelectFlag)
         {
@@ -943,6 +945,7 @@ public int SelectOwn()
             _M_Prd = Convert.ToInt32(dr[20]);
             _Pdt_Code = Convert.ToInt32(dr[21]);
         }
+        if (dt.Rows.Count > 0) _original = Clone();
         // Returns how many rows matched, which the caller can use to tell a found record (1) from
         // none (0) or several.
         return dt.Rows.Count;
@@ -971,13 +974,13 @@ public bool Insert()
         query = query.Replace("@IR_Code", "'" + IR_Code + "'");
         query = query.Replace("@Po_PmType", "'" + Po_PmType + "'");
         query = query.Replace("@Po_No", "'" + Po_No + "'");
-        query = query.Replace("@C_Rate", "'" + C_Rate + "'");
+        query = query.Replace("@C_Rate", "'" + C_Rate.ToString(CultureInfo.InvariantCulture) + "'");
         query = query.Replace("@Acc_No", "'" + Acc_No + "'");
-        query = query.Replace("@Mc_FA", "'" + Mc_FA + "'");
-        query = query.Replace("@Gs_Prem", "'" + Gs_Prem + "'");
-        query = query.Replace("@Mc_Prem", "'" + Mc_Prem + "'");
-        query = query.Replace("@Sb_Prem", "'" + Sb_Prem + "'");
-        query = query.Replace("@Sp_Prem", "'" + Sp_Prem + "'");
+        query = query.Replace("@Mc_FA", "'" + Mc_FA.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Gs_Prem", "'" + Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Mc_Prem", "'" + Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Sb_Prem", "'" + Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Sp_Prem", "'" + Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'");
         query = query.Replace("@Poh1_Age", "'" + Poh1_Age + "'");
         query = query.Replace("@Poh2_Age", "'" + Poh2_Age + "'");
         query = query.Replace("@Poh1_Sex", "'" + Poh1_Sex + "'");
@@ -992,6 +995,7 @@ public bool Insert()
         // All 22 columns are written, including ones never assigned. Those go in as 0, or as an
         // empty string for the dates.
         command.ExecuteNonQuery();
+        _original = Clone();
         return true;
     }
     catch (Exception ex)
@@ -1061,23 +1065,24 @@ public int Update()
 {
     try
     {
-        // The WHERE clause needs all 22 columns to equal the current values. The returned count is
-        // the number of rows holding exactly these values.
-        var query = "UPDATE MAST_INSR_POLICY_TB_MIRROR SET Cal_Date = @Cal_Date,Pdt_Type = @Pdt_Type,Sales_Ch = @Sales_Ch,Po_Date = @Po_Date,IR_Code = @IR_Code,Po_PmType = @Po_PmType,Po_No = @Po_No,C_Rate = @C_Rate,Acc_No = @Acc_No,Mc_FA = @Mc_FA,Gs_Prem = @Gs_Prem,Mc_Prem = @Mc_Prem,Sb_Prem = @Sb_Prem,Sp_Prem = @Sp_Prem,Poh1_Age = @Poh1_Age,Poh2_Age = @Poh2_Age,Poh1_Sex = @Poh1_Sex,Poh2_Sex = @Poh2_Sex,N_Prd = @N_Prd,N1_Prd = @N1_Prd,M_Prd = @M_Prd,Pdt_Code = @Pdt_Code WHERE Cal_Date = @Cal_Date AND Pdt_Type = @Pdt_Type AND Sales_Ch = @Sales_Ch AND Po_Date = @Po_Date AND IR_Code = @IR_Code AND Po_PmType = @Po_PmType AND Po_No = @Po_No AND C_Rate = @C_Rate AND Acc_No = @Acc_No AND Mc_FA = @Mc_FA AND Gs_Prem = @Gs_Prem AND Mc_Prem = @Mc_Prem AND Sb_Prem = @Sb_Prem AND Sp_Prem = @Sp_Prem AND Poh1_Age = @Poh1_Age AND Poh2_Age = @Poh2_Age AND Poh1_Sex = @Poh1_Sex AND Poh2_Sex = @Poh2_Sex AND N_Prd = @N_Prd AND N1_Prd = @N1_Prd AND M_Prd = @M_Prd AND Pdt_Code = @Pdt_Code  ";
-        // Same substitution as in Insert. Replace changes every occurrence, so the SET and WHERE
-        // copies of each name both receive the value.
+        // The SET list takes the current values, the WHERE clause the values last loaded or saved
+        // (the current values if none). The returned count is the number of rows updated.
+        var query = "UPDATE MAST_INSR_POLICY_TB_MIRROR SET Cal_Date = @Cal_Date,Pdt_Type = @Pdt_Type,Sales_Ch = @Sales_Ch,Po_Date = @Po_Date,IR_Code = @IR_Code,Po_PmType = @Po_PmType,Po_No = @Po_No,C_Rate = @C_Rate,Acc_No = @Acc_No,Mc_FA = @Mc_FA,Gs_Prem = @Gs_Prem,Mc_Prem = @Mc_Prem,Sb_Prem = @Sb_Prem,Sp_Prem = @Sp_Prem,Poh1_Age = @Poh1_Age,Poh2_Age = @Poh2_Age,Poh1_Sex = @Poh1_Sex,Poh2_Sex = @Poh2_Sex,N_Prd = @N_Prd,N1_Prd = @N1_Prd,M_Prd = @M_Prd,Pdt_Code = @Pdt_Code WHERE Cal_Date = @ORG_Cal_Date AND Pdt_Type = @ORG_Pdt_Type AND Sales_Ch = @ORG_Sales_Ch AND Po_Date = @ORG_Po_Date AND IR_Code = @ORG_IR_Code AND Po_PmType = @ORG_Po_PmType AND Po_No = @ORG_Po_No AND C_Rate = @ORG_C_Rate AND Acc_No = @ORG_Acc_No AND Mc_FA = @ORG_Mc_FA AND Gs_Prem = @ORG_Gs_Prem AND Mc_Prem = @ORG_Mc_Prem AND Sb_Prem = @ORG_Sb_Prem AND Sp_Prem = @ORG_Sp_Prem AND Poh1_Age = @ORG_Poh1_Age AND Poh2_Age = @ORG_Poh2_Age AND Poh1_Sex = @ORG_Poh1_Sex AND Poh2_Sex = @ORG_Poh2_Sex AND N_Prd = @ORG_N_Prd AND N1_Prd = @ORG_N1_Prd AND M_Prd = @ORG_M_Prd AND Pdt_Code = @ORG_Pdt_Code  ";
+        // Same substitution as in Insert. The @ORG_ placeholders in the WHERE clause take the
+        // values last loaded or saved. No @ORG_ name contains another placeholder name.
+        var original = _original ?? this;
         query = query.Replace("@Pdt_Type", "'" + Pdt_Type + "'");
         query = query.Replace("@Sales_Ch", "'" + Sales_Ch + "'");
         query = query.Replace("@IR_Code", "'" + IR_Code + "'");
         query = query.Replace("@Po_PmType", "'" + Po_PmType + "'");
         query = query.Replace("@Po_No", "'" + Po_No + "'");
-        query = query.Replace("@C_Rate", "'" + C_Rate + "'");
+        query = query.Replace("@C_Rate", "'" + C_Rate.ToString(CultureInfo.InvariantCulture) + "'");
         query = query.Replace("@Acc_No", "'" + Acc_No + "'");
-        query = query.Replace("@Mc_FA", "'" + Mc_FA + "'");
-        query = query.Replace("@Gs_Prem", "'" + Gs_Prem + "'");
-        query = query.Replace("@Mc_Prem", "'" + Mc_Prem + "'");
-        query = query.Replace("@Sb_Prem", "'" + Sb_Prem + "'");
-        query = query.Replace("@Sp_Prem", "'" + Sp_Prem + "'");
+        query = query.Replace("@Mc_FA", "'" + Mc_FA.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Gs_Prem", "'" + Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Mc_Prem", "'" + Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Sb_Prem", "'" + Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Sp_Prem", "'" + Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'");
         query = query.Replace("@Poh1_Age", "'" + Poh1_Age + "'");
         query = query.Replace("@Poh2_Age", "'" + Poh2_Age + "'");
         query = query.Replace("@Poh1_Sex", "'" + Poh1_Sex + "'");
@@ -1086,13 +1091,35 @@ public int Update()
         query = query.Replace("@N1_Prd", "'" + N1_Prd + "'");
         query = query.Replace("@M_Prd", "'" + M_Prd + "'");
         query = query.Replace("@Pdt_Code", "'" + Pdt_Code + "'");
+        query = query.Replace("@ORG_Pdt_Type", "'" + original.Pdt_Type + "'");
+        query = query.Replace("@ORG_Sales_Ch", "'" + original.Sales_Ch + "'");
+        query = query.Replace("@ORG_IR_Code", "'" + original.IR_Code + "'");
+        query = query.Replace("@ORG_Po_PmType", "'" + original.Po_PmType + "'");
+        query = query.Replace("@ORG_Po_No", "'" + original.Po_No + "'");
+        query = query.Replace("@ORG_C_Rate", "'" + original.C_Rate.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@ORG_Acc_No", "'" + original.Acc_No + "'");
+        query = query.Replace("@ORG_Mc_FA", "'" + original.Mc_FA.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@ORG_Gs_Prem", "'" + original.Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@ORG_Mc_Prem", "'" + original.Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@ORG_Sb_Prem", "'" + original.Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@ORG_Sp_Prem", "'" + original.Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@ORG_Poh1_Age", "'" + original.Poh1_Age + "'");
+        query = query.Replace("@ORG_Poh2_Age", "'" + original.Poh2_Age + "'");
+        query = query.Replace("@ORG_Poh1_Sex", "'" + original.Poh1_Sex + "'");
+        query = query.Replace("@ORG_Poh2_Sex", "'" + original.Poh2_Sex + "'");
+        query = query.Replace("@ORG_N_Prd", "'" + original.N_Prd + "'");
+        query = query.Replace("@ORG_N1_Prd", "'" + original.N1_Prd + "'");
+        query = query.Replace("@ORG_M_Prd", "'" + original.M_Prd + "'");
+        query = query.Replace("@ORG_Pdt_Code", "'" + original.Pdt_Code + "'");
         var command = ConnectionManager.get_dbcommand(query);
-        // One parameter is added for each date name, although each name appears in both SET and
-        // WHERE.
         AddParameter(command, "@Cal_Date", Cal_Date);
         AddParameter(command, "@Po_Date", Po_Date);
+        AddParameter(command, "@ORG_Cal_Date", original.Cal_Date);
+        AddParameter(command, "@ORG_Po_Date", original.Po_Date);
         // The count of affected rows is returned as is. Zero means no row matched all 22 values.
-        return command.ExecuteNonQuery();
+        var count = command.ExecuteNonQuery();
+        if (count > 0) _original = Clone();
+        return count;
     }
     catch (Exception ex)
     {
@@ -1117,13 +1144,13 @@ public bool Delete()
         query = query.Replace("@IR_Code", "'" + IR_Code + "'");
         query = query.Replace("@Po_PmType", "'" + Po_PmType + "'");
         query = query.Replace("@Po_No", "'" + Po_No + "'");
-        query = query.Replace("@C_Rate", "'" + C_Rate + "'");
+        query = query.Replace("@C_Rate", "'" + C_Rate.ToString(CultureInfo.InvariantCulture) + "'");
         query = query.Replace("@Acc_No", "'" + Acc_No + "'");
-        query = query.Replace("@Mc_FA", "'" + Mc_FA + "'");
-        query = query.Replace("@Gs_Prem", "'" + Gs_Prem + "'");
-        query = query.Replace("@Mc_Prem", "'" + Mc_Prem + "'");
-        query = query.Replace("@Sb_Prem", "'" + Sb_Prem + "'");
-        query = query.Replace("@Sp_Prem", "'" + Sp_Prem + "'");
+        query = query.Replace("@Mc_FA", "'" + Mc_FA.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Gs_Prem", "'" + Gs_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Mc_Prem", "'" + Mc_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Sb_Prem", "'" + Sb_Prem.ToString(CultureInfo.InvariantCulture) + "'");
+        query = query.Replace("@Sp_Prem", "'" + Sp_Prem.ToString(CultureInfo.InvariantCulture) + "'");
         query = query.Replace("@Poh1_Age", "'" + Poh1_Age + "'");
         query = query.Replace("@Poh2_Age", "'" + Poh2_Age + "'");
         query = query.Replace("@Poh1_Sex", "'" + Poh1_Sex + "'");
@@ -1207,6 +1234,7 @@ public static clsMAST_INSR_POLICY_TB_MIRROR Create(DataRow dr)
         MAST_INSR_POLICY_TB_MIRROR1._N1_Prd = Convert.ToInt32(dr[19]);
         MAST_INSR_POLICY_TB_MIRROR1._M_Prd = Convert.ToInt32(dr[20]);
         MAST_INSR_POLICY_TB_MIRROR1._Pdt_Code = Convert.ToInt32(dr[21]);
+        MAST_INSR_POLICY_TB_MIRROR1._original = MAST_INSR_POLICY_TB_MIRROR1.Clone();
         return MAST_INSR_POLICY_TB_MIRROR1;
     }
     catch (Exception ex)

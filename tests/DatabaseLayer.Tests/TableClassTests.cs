@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using DatabaseLayer;
 using Xunit;
 
@@ -55,6 +56,35 @@ namespace DatabaseLayer.Tests
             ConnectionManager.commit();
 
             Assert.Single(new clsMAST_CODE_NAME_TB().Select().Rows);
+        }
+
+        /// <summary>
+        /// A loaded row that was changed is found by the values it was loaded with, and its
+        /// fractional rate keeps its decimals under a comma-decimal culture.
+        /// </summary>
+        [Fact]
+        public void MirrorPolicyUpdateChangesTheLoadedRowUnderCommaDecimals()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                clsMAST_INSR_POLICY_TB_MIRROR.TableCreate();
+                new clsMAST_INSR_POLICY_TB_MIRROR { Cal_Date = "20240102", Po_No = 7, C_Rate = 8.25, Pdt_Code = 1 }.Insert();
+
+                var policy = new clsMAST_INSR_POLICY_TB_MIRROR { Po_No = 7 };
+                Assert.Equal(1, policy.SelectOwn());
+                policy.Pdt_Code = 2;
+                Assert.Equal(1, policy.Update());
+
+                DataRow row = new clsMAST_INSR_POLICY_TB_MIRROR { Po_No = 7 }.Select().Rows[0];
+                Assert.Equal(2, Convert.ToInt32(row["Pdt_Code"]));
+                Assert.Equal(8.25, Convert.ToDouble(row["C_Rate"]));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
