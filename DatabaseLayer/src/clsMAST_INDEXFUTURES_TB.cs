@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data.Common;
+using System.Globalization;
 
 namespace DatabaseLayer
 {
@@ -138,7 +139,7 @@ namespace DatabaseLayer
                 }
                 if (_NOTIONALSelectFlag == true)
                 {
-                    strWHERE += " AND NOTIONAL = '" + _NOTIONAL + "'";
+                    strWHERE += " AND NOTIONAL = '" + _NOTIONAL.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_QUANTITYSelectFlag == true)
                 {
@@ -191,7 +192,7 @@ namespace DatabaseLayer
                 }
                 if (_NOTIONALSelectFlag == true)
                 {
-                    strWHERE += " AND NOTIONAL = '" + _NOTIONAL + "'";
+                    strWHERE += " AND NOTIONAL = '" + _NOTIONAL.ToString(CultureInfo.InvariantCulture) + "'";
                 }
                 if (_QUANTITYSelectFlag == true)
                 {
@@ -247,7 +248,7 @@ namespace DatabaseLayer
                 //Replace the logic part
                 strSQL = strSQL.Replace("@INSTRUMENT_ID", "'" + EscapeSql(this.INSTRUMENT_ID) + "'");
                 strSQL = strSQL.Replace("@INSTRUMENT_TYP", "'" + this.INSTRUMENT_TYP + "'");
-                strSQL = strSQL.Replace("@NOTIONAL", "'" + this.NOTIONAL + "'");
+                strSQL = strSQL.Replace("@NOTIONAL", "'" + this.NOTIONAL.ToString(CultureInfo.InvariantCulture) + "'");
                 strSQL = strSQL.Replace("@QUANTITY", "'" + this.QUANTITY + "'");
                 strSQL = strSQL.Replace("@INDEX_MULTIPLIER", "'" + this.INDEX_MULTIPLIER + "'");
                 strSQL = strSQL.Replace("@UNDERLYING_INDEX_CD", "'" + EscapeSql(this.UNDERLYING_INDEX_CD) + "'");
@@ -298,7 +299,7 @@ namespace DatabaseLayer
                 //Replace the logic part
                 strSQL = strSQL.Replace("@INSTRUMENT_ID", "'" + EscapeSql(this.INSTRUMENT_ID) + "'");
                 strSQL = strSQL.Replace("@INSTRUMENT_TYP", "'" + this.INSTRUMENT_TYP + "'");
-                strSQL = strSQL.Replace("@NOTIONAL", "'" + this.NOTIONAL + "'");
+                strSQL = strSQL.Replace("@NOTIONAL", "'" + this.NOTIONAL.ToString(CultureInfo.InvariantCulture) + "'");
                 strSQL = strSQL.Replace("@QUANTITY", "'" + this.QUANTITY + "'");
                 strSQL = strSQL.Replace("@INDEX_MULTIPLIER", "'" + this.INDEX_MULTIPLIER + "'");
                 strSQL = strSQL.Replace("@UNDERLYING_INDEX_CD", "'" + EscapeSql(this.UNDERLYING_INDEX_CD) + "'");
@@ -324,7 +325,7 @@ namespace DatabaseLayer
                 //Replace the logic part
                 strSQL = strSQL.Replace("@INSTRUMENT_ID", "'" + EscapeSql(this.INSTRUMENT_ID) + "'");
                 strSQL = strSQL.Replace("@INSTRUMENT_TYP", "'" + this.INSTRUMENT_TYP + "'");
-                strSQL = strSQL.Replace("@NOTIONAL", "'" + this.NOTIONAL + "'");
+                strSQL = strSQL.Replace("@NOTIONAL", "'" + this.NOTIONAL.ToString(CultureInfo.InvariantCulture) + "'");
                 strSQL = strSQL.Replace("@QUANTITY", "'" + this.QUANTITY + "'");
                 strSQL = strSQL.Replace("@INDEX_MULTIPLIER", "'" + this.INDEX_MULTIPLIER + "'");
                 strSQL = strSQL.Replace("@UNDERLYING_INDEX_CD", "'" + EscapeSql(this.UNDERLYING_INDEX_CD) + "'");
