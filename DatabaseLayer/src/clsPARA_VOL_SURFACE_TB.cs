@@ -206,6 +206,11 @@ namespace DatabaseLayer
 		/// </summary>
 		public string QuaryLog_ {get; set;}
 
+		/// <summary>
+		/// 読込時の値(更新時の検索条件)
+		/// </summary>
+		private clsPARA_VOL_SURFACE_TB _original;
+
         #endregion Public Properties
 
         #region Public Methods      
@@ -451,6 +456,11 @@ namespace DatabaseLayer
                     _CALC_TYP = Convert.ToString(dr[11]);
 				}
 
+				if (dt.Rows.Count > 0)
+				{
+					_original = Clone();
+				}
+
                 return dt.Rows.Count;
 			}
 			catch(Exception ex)
@@ -511,18 +521,30 @@ namespace DatabaseLayer
 			try{
 				
 
-                // SET and WHERE share the same twelve parameters. A row is matched only when all
-                // twelve columns already equal the current property values, and it is written back
-                // with those same values.
+                // SET takes the current property values, WHERE the values last loaded or saved
+                // (the current values if none).
                 string QueryStr_ = "UPDATE PARA_VOL_SURFACE_TB " 
                                  + "SET REF_DT = @REF_DT,PARA_CD = @PARA_CD,PARA_NM = @PARA_NM,PARA_TYP = @PARA_TYP,TENOR_SEQ = @TENOR_SEQ,TENOR = @TENOR,MATURITY_SEQ = @MATURITY_SEQ,MATURITY = @MATURITY,STRIKE_SEQ = @STRIKE_SEQ,STRIKE = @STRIKE,VOL = @VOL,CALC_TYP = @CALC_TYP "
-                                 + "WHERE REF_DT = @REF_DT AND PARA_CD = @PARA_CD AND PARA_NM = @PARA_NM AND PARA_TYP = @PARA_TYP AND TENOR_SEQ = @TENOR_SEQ AND TENOR = @TENOR AND MATURITY_SEQ = @MATURITY_SEQ AND MATURITY = @MATURITY AND STRIKE_SEQ = @STRIKE_SEQ AND STRIKE = @STRIKE AND VOL = @VOL AND CALC_TYP = @CALC_TYP  ";
+                                 + "WHERE REF_DT = @ORG_REF_DT AND PARA_CD = @ORG_PARA_CD AND PARA_NM = @ORG_PARA_NM AND PARA_TYP = @ORG_PARA_TYP AND TENOR_SEQ = @ORG_TENOR_SEQ AND TENOR = @ORG_TENOR AND MATURITY_SEQ = @ORG_MATURITY_SEQ AND MATURITY = @ORG_MATURITY AND STRIKE_SEQ = @ORG_STRIKE_SEQ AND STRIKE = @ORG_STRIKE AND VOL = @ORG_VOL AND CALC_TYP = @ORG_CALC_TYP  ";
 
                 IDbCommand myCommand;
 
                 myCommand = ConnectionManager.get_dbcommand(QueryStr_);
 
-                myCommand.Parameters.Add(new SqlParameter("@REF_DT", REF_DT));
+                clsPARA_VOL_SURFACE_TB org = _original ?? this;
+				myCommand.Parameters.Add(new SqlParameter("@ORG_REF_DT", org.REF_DT));
+				myCommand.Parameters.Add(new SqlParameter("@ORG_PARA_CD", org.PARA_CD));
+				myCommand.Parameters.Add(new SqlParameter("@ORG_PARA_NM", org.PARA_NM));
+				myCommand.Parameters.Add(new SqlParameter("@ORG_PARA_TYP", org.PARA_TYP));
+				myCommand.Parameters.Add(new SqlParameter("@ORG_TENOR_SEQ", org.TENOR_SEQ));
+				myCommand.Parameters.Add(new SqlParameter("@ORG_TENOR", org.TENOR));
+				myCommand.Parameters.Add(new SqlParameter("@ORG_MATURITY_SEQ", org.MATURITY_SEQ));
+				myCommand.Parameters.Add(new SqlParameter("@ORG_MATURITY", org.MATURITY));
+				myCommand.Parameters.Add(new SqlParameter("@ORG_STRIKE_SEQ", org.STRIKE_SEQ));
+				myCommand.Parameters.Add(new SqlParameter("@ORG_STRIKE", org.STRIKE));
+				myCommand.Parameters.Add(new SqlParameter("@ORG_VOL", org.VOL));
+				myCommand.Parameters.Add(new SqlParameter("@ORG_CALC_TYP", org.CALC_TYP));
+				myCommand.Parameters.Add(new SqlParameter("@REF_DT", REF_DT));
 				myCommand.Parameters.Add(new SqlParameter("@PARA_CD", PARA_CD));
 				myCommand.Parameters.Add(new SqlParameter("@PARA_NM", PARA_NM));
 				myCommand.Parameters.Add(new SqlParameter("@PARA_TYP", PARA_TYP));
@@ -537,7 +559,12 @@ namespace DatabaseLayer
 
 				QuaryLog_ = myCommand.CommandText;
 
-				return myCommand.ExecuteNonQuery();
+				int count = myCommand.ExecuteNonQuery();
+				if (count > 0)
+				{
+					_original = Clone();
+				}
+				return count;
 
 			} catch(Exception ex) {
 				throw new Exception(ex.Message);
@@ -634,6 +661,7 @@ namespace DatabaseLayer
                  PARA_VOL_SURFACE_TB._STRIKE = Convert.ToDouble(dr[9]);
                  PARA_VOL_SURFACE_TB._VOL = Convert.ToDouble(dr[10]);
                  PARA_VOL_SURFACE_TB._CALC_TYP = Convert.ToString(dr[11]);
+                 PARA_VOL_SURFACE_TB._original = PARA_VOL_SURFACE_TB.Clone();
 
 				return PARA_VOL_SURFACE_TB;
 			}
