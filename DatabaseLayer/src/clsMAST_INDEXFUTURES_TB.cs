@@ -4,7 +4,8 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data.Common;
-using System.Globalization;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
 
 namespace DatabaseLayer
 {
@@ -118,9 +119,28 @@ namespace DatabaseLayer
 
         #endregion
         #region "主なメソッド"
-        private static string EscapeSql(string value)
+        /// <summary>
+        /// Binds each @NAME in the command's text to this object's value, as a parameter. ODBC
+        /// binds parameters in order to "?" markers, the other connections by name.
+        /// </summary>
+        private void BindParameters(IDbCommand command)
         {
-            return value == null ? null : value.Replace("'", "''");
+            var values = new Dictionary<string, object>
+            {
+                { "@INSTRUMENT_ID", _INSTRUMENT_ID }, { "@INSTRUMENT_TYP", _INSTRUMENT_TYP }, { "@NOTIONAL", _NOTIONAL },
+                { "@QUANTITY", _QUANTITY }, { "@INDEX_MULTIPLIER", _INDEX_MULTIPLIER }, { "@UNDERLYING_INDEX_CD", _UNDERLYING_INDEX_CD },
+                { "@CURR", _CURR }, { "@EFFECTIVE_DT", _EFFECTIVE_DT }, { "@MATURITY_DT", _MATURITY_DT }
+            };
+            bool odbc = ConnectionManager.dBType == ConnectionManager.DBType.ODBC;
+            command.CommandText = Regex.Replace(command.CommandText, "@[A-Z_]+", m =>
+            {
+                if (odbc || !command.Parameters.Contains(m.Value))
+                {
+                    // A null text goes as '', as the quoted text did.
+                    command.Parameters.Add(ConnectionManager.get_dbparameter(m.Value, values[m.Value] ?? string.Empty));
+                }
+                return odbc ? "?" : m.Value;
+            });
         }
         public DataTable Select()
         {
@@ -131,41 +151,42 @@ namespace DatabaseLayer
                 string strWHERE = "WHERE 1=1";
                 if (_INSTRUMENT_IDSelectFlag == true)
                 {
-                    strWHERE += " AND INSTRUMENT_ID = '" + EscapeSql(_INSTRUMENT_ID) + "'";
+                    strWHERE += " AND INSTRUMENT_ID = @INSTRUMENT_ID";
                 }
                 if (_INSTRUMENT_TYPSelectFlag == true)
                 {
-                    strWHERE += " AND INSTRUMENT_TYP = '" + _INSTRUMENT_TYP + "'";
+                    strWHERE += " AND INSTRUMENT_TYP = @INSTRUMENT_TYP";
                 }
                 if (_NOTIONALSelectFlag == true)
                 {
-                    strWHERE += " AND NOTIONAL = '" + _NOTIONAL.ToString(CultureInfo.InvariantCulture) + "'";
+                    strWHERE += " AND NOTIONAL = @NOTIONAL";
                 }
                 if (_QUANTITYSelectFlag == true)
                 {
-                    strWHERE += " AND QUANTITY = '" + _QUANTITY + "'";
+                    strWHERE += " AND QUANTITY = @QUANTITY";
                 }
                 if (_INDEX_MULTIPLIERSelectFlag == true)
                 {
-                    strWHERE += " AND INDEX_MULTIPLIER = '" + _INDEX_MULTIPLIER + "'";
+                    strWHERE += " AND INDEX_MULTIPLIER = @INDEX_MULTIPLIER";
                 }
                 if (_UNDERLYING_INDEX_CDSelectFlag == true)
                 {
-                    strWHERE += " AND UNDERLYING_INDEX_CD = '" + EscapeSql(_UNDERLYING_INDEX_CD) + "'";
+                    strWHERE += " AND UNDERLYING_INDEX_CD = @UNDERLYING_INDEX_CD";
                 }
                 if (_CURRSelectFlag == true)
                 {
-                    strWHERE += " AND CURR = '" + EscapeSql(_CURR) + "'";
+                    strWHERE += " AND CURR = @CURR";
                 }
                 if (_EFFECTIVE_DTSelectFlag == true)
                 {
-                    strWHERE += " AND EFFECTIVE_DT = '" + EscapeSql(_EFFECTIVE_DT) + "'";
+                    strWHERE += " AND EFFECTIVE_DT = @EFFECTIVE_DT";
                 }
                 if (_MATURITY_DTSelectFlag == true)
                 {
-                    strWHERE += " AND MATURITY_DT = '" + EscapeSql(_MATURITY_DT) + "'";
+                    strWHERE += " AND MATURITY_DT = @MATURITY_DT";
                 }
                 DbDataAdapter _DbDataAdapter = ConnectionManager.get_adapter(strSQL + strWHERE);
+                BindParameters(_DbDataAdapter.SelectCommand);
                 _DbDataAdapter.Fill(dt);
                 return dt;
             }
@@ -184,41 +205,42 @@ namespace DatabaseLayer
                 string strWHERE = "WHERE 1=1";
                 if (_INSTRUMENT_IDSelectFlag == true)
                 {
-                    strWHERE += " AND INSTRUMENT_ID = '" + EscapeSql(_INSTRUMENT_ID) + "'";
+                    strWHERE += " AND INSTRUMENT_ID = @INSTRUMENT_ID";
                 }
                 if (_INSTRUMENT_TYPSelectFlag == true)
                 {
-                    strWHERE += " AND INSTRUMENT_TYP = '" + _INSTRUMENT_TYP + "'";
+                    strWHERE += " AND INSTRUMENT_TYP = @INSTRUMENT_TYP";
                 }
                 if (_NOTIONALSelectFlag == true)
                 {
-                    strWHERE += " AND NOTIONAL = '" + _NOTIONAL.ToString(CultureInfo.InvariantCulture) + "'";
+                    strWHERE += " AND NOTIONAL = @NOTIONAL";
                 }
                 if (_QUANTITYSelectFlag == true)
                 {
-                    strWHERE += " AND QUANTITY = '" + _QUANTITY + "'";
+                    strWHERE += " AND QUANTITY = @QUANTITY";
                 }
                 if (_INDEX_MULTIPLIERSelectFlag == true)
                 {
-                    strWHERE += " AND INDEX_MULTIPLIER = '" + _INDEX_MULTIPLIER + "'";
+                    strWHERE += " AND INDEX_MULTIPLIER = @INDEX_MULTIPLIER";
                 }
                 if (_UNDERLYING_INDEX_CDSelectFlag == true)
                 {
-                    strWHERE += " AND UNDERLYING_INDEX_CD = '" + EscapeSql(_UNDERLYING_INDEX_CD) + "'";
+                    strWHERE += " AND UNDERLYING_INDEX_CD = @UNDERLYING_INDEX_CD";
                 }
                 if (_CURRSelectFlag == true)
                 {
-                    strWHERE += " AND CURR = '" + EscapeSql(_CURR) + "'";
+                    strWHERE += " AND CURR = @CURR";
                 }
                 if (_EFFECTIVE_DTSelectFlag == true)
                 {
-                    strWHERE += " AND EFFECTIVE_DT = '" + EscapeSql(_EFFECTIVE_DT) + "'";
+                    strWHERE += " AND EFFECTIVE_DT = @EFFECTIVE_DT";
                 }
                 if (_MATURITY_DTSelectFlag == true)
                 {
-                    strWHERE += " AND MATURITY_DT = '" + EscapeSql(_MATURITY_DT) + "'";
+                    strWHERE += " AND MATURITY_DT = @MATURITY_DT";
                 }
                 DbDataAdapter _DbDataAdapter = ConnectionManager.get_adapter(strSQL + strWHERE);
+                BindParameters(_DbDataAdapter.SelectCommand);
                 _DbDataAdapter.Fill(dt);
                 foreach (DataRow dr in dt.Select())
                 {
@@ -245,17 +267,8 @@ namespace DatabaseLayer
             try
             {
                 string strSQL = "INSERT INTO MAST_INDEXFUTURES_TB ( INSTRUMENT_ID,INSTRUMENT_TYP,NOTIONAL,QUANTITY,INDEX_MULTIPLIER,UNDERLYING_INDEX_CD,CURR,EFFECTIVE_DT,MATURITY_DT ) VALUES ( @INSTRUMENT_ID,@INSTRUMENT_TYP,@NOTIONAL,@QUANTITY,@INDEX_MULTIPLIER,@UNDERLYING_INDEX_CD,@CURR,@EFFECTIVE_DT,@MATURITY_DT ) ";
-                //Replace the logic part
-                strSQL = strSQL.Replace("@INSTRUMENT_ID", "'" + EscapeSql(this.INSTRUMENT_ID) + "'");
-                strSQL = strSQL.Replace("@INSTRUMENT_TYP", "'" + this.INSTRUMENT_TYP + "'");
-                strSQL = strSQL.Replace("@NOTIONAL", "'" + this.NOTIONAL.ToString(CultureInfo.InvariantCulture) + "'");
-                strSQL = strSQL.Replace("@QUANTITY", "'" + this.QUANTITY + "'");
-                strSQL = strSQL.Replace("@INDEX_MULTIPLIER", "'" + this.INDEX_MULTIPLIER + "'");
-                strSQL = strSQL.Replace("@UNDERLYING_INDEX_CD", "'" + EscapeSql(this.UNDERLYING_INDEX_CD) + "'");
-                strSQL = strSQL.Replace("@CURR", "'" + EscapeSql(this.CURR) + "'");
-                strSQL = strSQL.Replace("@EFFECTIVE_DT", "'" + EscapeSql(this.EFFECTIVE_DT) + "'");
-                strSQL = strSQL.Replace("@MATURITY_DT", "'" + EscapeSql(this.MATURITY_DT) + "'");
                 IDbCommand sqlComm = ConnectionManager.get_dbcommand(strSQL);
+                BindParameters(sqlComm);
                 sqlComm.ExecuteNonQuery();
                 return true;
             }
@@ -296,17 +309,8 @@ namespace DatabaseLayer
             try
             {
                 string strSQL = "UPDATE MAST_INDEXFUTURES_TB SET INSTRUMENT_ID = @INSTRUMENT_ID,INSTRUMENT_TYP = @INSTRUMENT_TYP,NOTIONAL = @NOTIONAL,QUANTITY = @QUANTITY,INDEX_MULTIPLIER = @INDEX_MULTIPLIER,UNDERLYING_INDEX_CD = @UNDERLYING_INDEX_CD,CURR = @CURR,EFFECTIVE_DT = @EFFECTIVE_DT,MATURITY_DT = @MATURITY_DT WHERE INSTRUMENT_ID = @INSTRUMENT_ID  ";
-                //Replace the logic part
-                strSQL = strSQL.Replace("@INSTRUMENT_ID", "'" + EscapeSql(this.INSTRUMENT_ID) + "'");
-                strSQL = strSQL.Replace("@INSTRUMENT_TYP", "'" + this.INSTRUMENT_TYP + "'");
-                strSQL = strSQL.Replace("@NOTIONAL", "'" + this.NOTIONAL.ToString(CultureInfo.InvariantCulture) + "'");
-                strSQL = strSQL.Replace("@QUANTITY", "'" + this.QUANTITY + "'");
-                strSQL = strSQL.Replace("@INDEX_MULTIPLIER", "'" + this.INDEX_MULTIPLIER + "'");
-                strSQL = strSQL.Replace("@UNDERLYING_INDEX_CD", "'" + EscapeSql(this.UNDERLYING_INDEX_CD) + "'");
-                strSQL = strSQL.Replace("@CURR", "'" + EscapeSql(this.CURR) + "'");
-                strSQL = strSQL.Replace("@EFFECTIVE_DT", "'" + EscapeSql(this.EFFECTIVE_DT) + "'");
-                strSQL = strSQL.Replace("@MATURITY_DT", "'" + EscapeSql(this.MATURITY_DT) + "'");
                 IDbCommand sqlComm = ConnectionManager.get_dbcommand(strSQL);
+                BindParameters(sqlComm);
                 return sqlComm.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -322,17 +326,8 @@ namespace DatabaseLayer
             try
             {
                 string strSQL = "DELETE FROM MAST_INDEXFUTURES_TB WHERE INSTRUMENT_ID = @INSTRUMENT_ID AND INSTRUMENT_TYP = @INSTRUMENT_TYP AND NOTIONAL = @NOTIONAL AND QUANTITY = @QUANTITY AND INDEX_MULTIPLIER = @INDEX_MULTIPLIER AND UNDERLYING_INDEX_CD = @UNDERLYING_INDEX_CD AND CURR = @CURR AND EFFECTIVE_DT = @EFFECTIVE_DT AND MATURITY_DT = @MATURITY_DT  ";
-                //Replace the logic part
-                strSQL = strSQL.Replace("@INSTRUMENT_ID", "'" + EscapeSql(this.INSTRUMENT_ID) + "'");
-                strSQL = strSQL.Replace("@INSTRUMENT_TYP", "'" + this.INSTRUMENT_TYP + "'");
-                strSQL = strSQL.Replace("@NOTIONAL", "'" + this.NOTIONAL.ToString(CultureInfo.InvariantCulture) + "'");
-                strSQL = strSQL.Replace("@QUANTITY", "'" + this.QUANTITY + "'");
-                strSQL = strSQL.Replace("@INDEX_MULTIPLIER", "'" + this.INDEX_MULTIPLIER + "'");
-                strSQL = strSQL.Replace("@UNDERLYING_INDEX_CD", "'" + EscapeSql(this.UNDERLYING_INDEX_CD) + "'");
-                strSQL = strSQL.Replace("@CURR", "'" + EscapeSql(this.CURR) + "'");
-                strSQL = strSQL.Replace("@EFFECTIVE_DT", "'" + EscapeSql(this.EFFECTIVE_DT) + "'");
-                strSQL = strSQL.Replace("@MATURITY_DT", "'" + EscapeSql(this.MATURITY_DT) + "'");
                 IDbCommand sqlComm = ConnectionManager.get_dbcommand(strSQL);
+                BindParameters(sqlComm);
                 sqlComm.ExecuteNonQuery();
                 return true;
             }
@@ -467,10 +462,9 @@ namespace DatabaseLayer
         {
             try
             {
-                string strSQL = "DELETE FROM  MAST_INDEXFUTURES_TB WHERE INSTRUMENT_ID = '" + EscapeSql(instrument_id) + "'";
-                //Replace the logic part
-                strSQL = strSQL.Replace("@INSTRUMENT_ID", "'" + EscapeSql(this.INSTRUMENT_ID) + "'");
+                string strSQL = "DELETE FROM  MAST_INDEXFUTURES_TB WHERE INSTRUMENT_ID = @INSTRUMENT_ID";
                 IDbCommand sqlComm = ConnectionManager.get_dbcommand(strSQL);
+                new clsMAST_INDEXFUTURES_TB { INSTRUMENT_ID = instrument_id }.BindParameters(sqlComm);
                 sqlComm.ExecuteNonQuery();
                 return true;
             }

@@ -54,6 +54,10 @@ namespace DatabaseLayer.Tests
                 DataRow row = new clsMAST_INDEXFUTURES_TB { INSTRUMENT_ID = "KF1" }.Select().Rows.Cast<DataRow>().Single();
                 Assert.Equal(3, Convert.ToInt32(row["QUANTITY"]));
                 Assert.Equal("20240314", row["MATURITY_DT"]);
+
+                // A field that ends in a backslash is stored as it is.
+                new clsMAST_INDEXFUTURES_TB().InsertFromText(@"KF2,1,100,1,1,KOSPI\,KRW,20240101,20240314", ',');
+                Assert.Equal(@"KOSPI\", new clsMAST_INDEXFUTURES_TB { INSTRUMENT_ID = "KF2" }.Select().Rows[0]["UNDERLYING_INDEX_CD"]);
             }
             finally
             {
