@@ -27,18 +27,19 @@ namespace BrareFen
         public System.Collections.ObjectModel.ObservableCollection<LogEntry> LogEntries_ { get; set; }
 
         /// <summary>
-        /// Can be called from any thread, because the add is posted to the dispatcher that created
-        /// this object. Past 10,000 entries the whole log is cleared, not trimmed.
+        /// Can be called from any thread, because the clear and the add are posted to the
+        /// dispatcher that created this object. Past 10,000 entries the whole log is cleared, not
+        /// trimmed.
         /// </summary>
         public void addOutput(string str)
         {
-            if(LogEntries_.Count > 10000)
-            {
-                LogEntries_.Clear();
-            }
-
             Dispatcher.BeginInvoke((Action)(() =>
             {
+                if(LogEntries_.Count > 10000)
+                {
+                    LogEntries_.Clear();
+                }
+
                 LogEntries_.Add(new LogEntry() { Message = DateTime.Now.ToString("yyyyMMdd HH:mm:ss") + " > " + str });
             }));
         }
