@@ -8,6 +8,7 @@ namespace DatabaseLayer
     using System.Data.Odbc;
     using System.Data.SqlClient;
     using System.Data.SQLite;
+    using System.Text.RegularExpressions;
 
     /// <summary>
     /// Models a connection to a database, regardless of the type of RDBMS supported and abstracts above all employed strategies that depend on the underlying DBMS.
@@ -293,6 +294,23 @@ namespace DatabaseLayer
             }
             else
                 throw new Exception();
+        }
+
+        /// <summary>
+        /// Binds each @NAME in the command's text to value(@NAME) as a parameter; a null goes as ''.
+        /// ODBC binds parameters in order to "?" markers, the other connections by name.
+        /// </summary>
+        public static void bind_parameters(IDbCommand command, Func<string, object> value)
+        {
+            bool odbc = dBType == DBType.ODBC;
+            command.CommandText = Regex.Replace(command.CommandText, @"@\w+", m =>
+            {
+                if (odbc || !command.Parameters.Contains(m.Value))
+                {
+                    command.Parameters.Add(get_dbparameter(m.Value, value(m.Value) ?? string.Empty));
+                }
+                return odbc ? "?" : m.Value;
+            });
         }
     }
 

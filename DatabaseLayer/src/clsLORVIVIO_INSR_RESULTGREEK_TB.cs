@@ -6,7 +6,6 @@ namespace DatabaseLayer{
   using System.ComponentModel;
   using System.Data.SQLite;
   using System.Data.OleDb;
-  using System.Text.RegularExpressions;
 	
   
 	
@@ -92,10 +91,6 @@ namespace DatabaseLayer{
     private clsLORVIVIO_INSR_RESULTGREEK_TB _original;
     
 
-    private static string EscapeSql(string value){
-      return value == null ? null : value.Replace("'", "''");
-    }
-
     private string ParamValue(string name){
       switch(name){
         case "CALC_DT": return CALC_DT;
@@ -121,36 +116,37 @@ namespace DatabaseLayer{
         sql  = @"SELECT CALC_DT,POLICY_ID,POLICY_TYP,OPTION_TYP,UNDERLYING_ID,SEQ,DELTA,GAMMA,VEGA,CALCPRICE FROM LORVIVIO_INSR_RESULTGREEK_TB ";
         string flagSql = "WHERE 1=1";  
         if (_CALC_DTSelectFlag) {
-          flagSql += " AND CALC_DT = '" + EscapeSql(_CALC_DT) + "'";
+          flagSql += " AND CALC_DT = @CALC_DT";
         }
         if (_POLICY_IDSelectFlag) {
-          flagSql += " AND POLICY_ID = '" + EscapeSql(_POLICY_ID) + "'";
+          flagSql += " AND POLICY_ID = @POLICY_ID";
         }
         if (_POLICY_TYPSelectFlag) {
-          flagSql += " AND POLICY_TYP = '" + EscapeSql(_POLICY_TYP) + "'";
+          flagSql += " AND POLICY_TYP = @POLICY_TYP";
         }
         if (_OPTION_TYPSelectFlag) {
-          flagSql += " AND OPTION_TYP = '" + EscapeSql(_OPTION_TYP) + "'";
+          flagSql += " AND OPTION_TYP = @OPTION_TYP";
         }
         if (_UNDERLYING_IDSelectFlag) {
-          flagSql += " AND UNDERLYING_ID = '" + EscapeSql(_UNDERLYING_ID) + "'";
+          flagSql += " AND UNDERLYING_ID = @UNDERLYING_ID";
         }
         if (_SEQSelectFlag) {
-          flagSql += " AND SEQ = '" + EscapeSql(_SEQ) + "'";
+          flagSql += " AND SEQ = @SEQ";
         }
         if (_DELTASelectFlag) {
-          flagSql += " AND DELTA = '" + EscapeSql(_DELTA) + "'";
+          flagSql += " AND DELTA = @DELTA";
         }
         if (_GAMMASelectFlag) {
-          flagSql += " AND GAMMA = '" + EscapeSql(_GAMMA) + "'";
+          flagSql += " AND GAMMA = @GAMMA";
         }
         if (_VEGASelectFlag) {
-          flagSql += " AND VEGA = '" + EscapeSql(_VEGA) + "'";
+          flagSql += " AND VEGA = @VEGA";
         }
         if (_CALCPRICESelectFlag) {
-          flagSql += " AND CALCPRICE = '" + EscapeSql(_CALCPRICE) + "'";
+          flagSql += " AND CALCPRICE = @CALCPRICE";
         }
         var adapter = ConnectionManager.get_adapter(sql + flagSql);
+        ConnectionManager.bind_parameters(adapter.SelectCommand, name => ParamValue(name.Substring(1)));
         adapter.Fill(dt);
         return dt;
       }catch (Exception e){
@@ -165,36 +161,37 @@ namespace DatabaseLayer{
         sql  = @"SELECT CALC_DT,POLICY_ID,POLICY_TYP,OPTION_TYP,UNDERLYING_ID,SEQ,DELTA,GAMMA,VEGA,CALCPRICE FROM LORVIVIO_INSR_RESULTGREEK_TB ";
         string flagSql = "WHERE 1=1";  
         if (_CALC_DTSelectFlag) {
-          flagSql += " AND CALC_DT = '" + EscapeSql(_CALC_DT) + "'";
+          flagSql += " AND CALC_DT = @CALC_DT";
         }
         if (_POLICY_IDSelectFlag) {
-          flagSql += " AND POLICY_ID = '" + EscapeSql(_POLICY_ID) + "'";
+          flagSql += " AND POLICY_ID = @POLICY_ID";
         }
         if (_POLICY_TYPSelectFlag) {
-          flagSql += " AND POLICY_TYP = '" + EscapeSql(_POLICY_TYP) + "'";
+          flagSql += " AND POLICY_TYP = @POLICY_TYP";
         }
         if (_OPTION_TYPSelectFlag) {
-          flagSql += " AND OPTION_TYP = '" + EscapeSql(_OPTION_TYP) + "'";
+          flagSql += " AND OPTION_TYP = @OPTION_TYP";
         }
         if (_UNDERLYING_IDSelectFlag) {
-          flagSql += " AND UNDERLYING_ID = '" + EscapeSql(_UNDERLYING_ID) + "'";
+          flagSql += " AND UNDERLYING_ID = @UNDERLYING_ID";
         }
         if (_SEQSelectFlag) {
-          flagSql += " AND SEQ = '" + EscapeSql(_SEQ) + "'";
+          flagSql += " AND SEQ = @SEQ";
         }
         if (_DELTASelectFlag) {
-          flagSql += " AND DELTA = '" + EscapeSql(_DELTA) + "'";
+          flagSql += " AND DELTA = @DELTA";
         }
         if (_GAMMASelectFlag) {
-          flagSql += " AND GAMMA = '" + EscapeSql(_GAMMA) + "'";
+          flagSql += " AND GAMMA = @GAMMA";
         }
         if (_VEGASelectFlag) {
-          flagSql += " AND VEGA = '" + EscapeSql(_VEGA) + "'";
+          flagSql += " AND VEGA = @VEGA";
         }
         if (_CALCPRICESelectFlag) {
-          flagSql += " AND CALCPRICE = '" + EscapeSql(_CALCPRICE) + "'";
+          flagSql += " AND CALCPRICE = @CALCPRICE";
         }
         var adapter = ConnectionManager.get_adapter(sql + flagSql);
+        ConnectionManager.bind_parameters(adapter.SelectCommand, name => ParamValue(name.Substring(1)));
         adapter.Fill(dt);
         foreach(DataRow dr in dt.Select()){
         _CALC_DT =  Convert.ToString(dr[0]);
@@ -226,8 +223,8 @@ namespace DatabaseLayer{
         sql += " ( ";  
         sql += "@CALC_DT,@POLICY_ID,@POLICY_TYP,@OPTION_TYP,@UNDERLYING_ID,@SEQ,@DELTA,@GAMMA,@VEGA,@CALCPRICE";
         sql += " ) ";
-        sql = Regex.Replace(sql, "@(CALC_DT|POLICY_ID|POLICY_TYP|OPTION_TYP|UNDERLYING_ID|SEQ|DELTA|GAMMA|VEGA|CALCPRICE)", m => "'" + EscapeSql(ParamValue(m.Groups[1].Value)) + "'");
         var command = ConnectionManager.get_dbcommand(sql);
+        ConnectionManager.bind_parameters(command, name => ParamValue(name.Substring(1)));
         command.ExecuteNonQuery();
         return true;
       }catch (Exception e){
@@ -265,8 +262,8 @@ namespace DatabaseLayer{
         sql += @"CALC_DT = @ORG_CALC_DT AND POLICY_ID = @ORG_POLICY_ID AND POLICY_TYP = @ORG_POLICY_TYP AND OPTION_TYP = @ORG_OPTION_TYP AND UNDERLYING_ID = @ORG_UNDERLYING_ID AND SEQ = @ORG_SEQ AND DELTA = @ORG_DELTA AND GAMMA = @ORG_GAMMA AND VEGA = @ORG_VEGA AND CALCPRICE = @ORG_CALCPRICE "; 
         // @ORG_ names take the values last read or written, or the current ones when none were.
         var original = _original ?? this;
-        sql = Regex.Replace(sql, "@(ORG_)?(CALC_DT|POLICY_ID|POLICY_TYP|OPTION_TYP|UNDERLYING_ID|SEQ|DELTA|GAMMA|VEGA|CALCPRICE)", m => "'" + EscapeSql((m.Groups[1].Success ? original : this).ParamValue(m.Groups[2].Value)) + "'");
         var command = ConnectionManager.get_dbcommand(sql);
+        ConnectionManager.bind_parameters(command, name => name.StartsWith("@ORG_") ? original.ParamValue(name.Substring(5)) : ParamValue(name.Substring(1)));
         int count = command.ExecuteNonQuery();
         if (count > 0){
           _original = Clone();
@@ -283,8 +280,8 @@ namespace DatabaseLayer{
         sql  = "DELETE FROM LORVIVIO_INSR_RESULTGREEK_TB ";; 
         sql += " WHERE "; 
         sql += @"CALC_DT = @CALC_DT AND POLICY_ID = @POLICY_ID AND POLICY_TYP = @POLICY_TYP AND OPTION_TYP = @OPTION_TYP AND UNDERLYING_ID = @UNDERLYING_ID AND SEQ = @SEQ AND DELTA = @DELTA AND GAMMA = @GAMMA AND VEGA = @VEGA AND CALCPRICE = @CALCPRICE "; 
-        sql = Regex.Replace(sql, "@(CALC_DT|POLICY_ID|POLICY_TYP|OPTION_TYP|UNDERLYING_ID|SEQ|DELTA|GAMMA|VEGA|CALCPRICE)", m => "'" + EscapeSql(ParamValue(m.Groups[1].Value)) + "'");
         var command = ConnectionManager.get_dbcommand(sql);
+        ConnectionManager.bind_parameters(command, name => ParamValue(name.Substring(1)));
         command.ExecuteNonQuery();
         return true;
       }catch (Exception e){

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 
 namespace DatabaseLayer
 {
@@ -120,8 +119,7 @@ namespace DatabaseLayer
         #endregion
         #region "主なメソッド"
         /// <summary>
-        /// Binds each @NAME in the command's text to this object's value, as a parameter. ODBC
-        /// binds parameters in order to "?" markers, the other connections by name.
+        /// Binds each @NAME in the command's text to this object's value, as a parameter.
         /// </summary>
         private void BindParameters(IDbCommand command)
         {
@@ -131,16 +129,7 @@ namespace DatabaseLayer
                 { "@QUANTITY", _QUANTITY }, { "@INDEX_MULTIPLIER", _INDEX_MULTIPLIER }, { "@UNDERLYING_INDEX_CD", _UNDERLYING_INDEX_CD },
                 { "@CURR", _CURR }, { "@EFFECTIVE_DT", _EFFECTIVE_DT }, { "@MATURITY_DT", _MATURITY_DT }
             };
-            bool odbc = ConnectionManager.dBType == ConnectionManager.DBType.ODBC;
-            command.CommandText = Regex.Replace(command.CommandText, "@[A-Z_]+", m =>
-            {
-                if (odbc || !command.Parameters.Contains(m.Value))
-                {
-                    // A null text goes as '', as the quoted text did.
-                    command.Parameters.Add(ConnectionManager.get_dbparameter(m.Value, values[m.Value] ?? string.Empty));
-                }
-                return odbc ? "?" : m.Value;
-            });
+            ConnectionManager.bind_parameters(command, name => values[name]);
         }
         public DataTable Select()
         {

@@ -6,7 +6,6 @@ namespace DatabaseLayer
     using System.ComponentModel;
     using System.Data.SqlClient;
     using System.Collections.Generic;
-    using System.Text.RegularExpressions;
 
     ///<summary>
     ///This class is used to represent a row in the TRADABLE_OTC_VANILLA_IRS_TB table.
@@ -225,17 +224,6 @@ namespace DatabaseLayer
         #region Select
 
         /// <summary> 
-        /// 문자열 값을 SQL 리터럴로 감싸고 작은따옴표를 이스케이프.
-        /// </summary> 
-        private static string Quote(string value)
-        {
-            // Doubling quotes keeps the value inside one literal, e.g. O'Neil becomes 'O''Neil'.
-            // Null becomes '' rather than SQL NULL, so a null property stores, and matches, empty
-            // text.
-            return "'" + (value ?? string.Empty).Replace("'", "''") + "'";
-        }
-
-        /// <summary> 
         /// SELECT  
         /// </summary> 
         public DataTable Select()
@@ -260,40 +248,41 @@ namespace DatabaseLayer
                 string whereQuery_ = "WHERE 1=1";
                 if (_INST_CDSelectFlag == true)
                 {
-                    whereQuery_ += " AND INST_CD = " + Quote(_INST_CD);
+                    whereQuery_ += " AND INST_CD = @INST_CD";
                 }
                 if (_INST_NMSelectFlag == true)
                 {
-                    whereQuery_ += " AND INST_NM = " + Quote(_INST_NM);
+                    whereQuery_ += " AND INST_NM = @INST_NM";
                 }
                 if (_SEQSelectFlag == true)
                 {
-                    // Integer columns are written as quoted text, e.g. SEQ 3 becomes '3', and
-                    // compared against the Int column.
-                    whereQuery_ += " AND SEQ = '" + _SEQ + "'";
+                    whereQuery_ += " AND SEQ = @SEQ";
                 }
                 if (_LEG_TENORSelectFlag == true)
                 {
-                    whereQuery_ += " AND LEG_TENOR = " + Quote(_LEG_TENOR);
+                    whereQuery_ += " AND LEG_TENOR = @LEG_TENOR";
                 }
                 if (_MATURITY_TENORSelectFlag == true)
                 {
-                    whereQuery_ += " AND MATURITY_TENOR = " + Quote(_MATURITY_TENOR);
+                    whereQuery_ += " AND MATURITY_TENOR = @MATURITY_TENOR";
                 }
                 if (_FLOATING_INDEX_CDSelectFlag == true)
                 {
-                    whereQuery_ += " AND FLOATING_INDEX_CD = " + Quote(_FLOATING_INDEX_CD);
+                    whereQuery_ += " AND FLOATING_INDEX_CD = @FLOATING_INDEX_CD";
                 }
                 if (_DAYCOUNTERSelectFlag == true)
                 {
-                    whereQuery_ += " AND DAYCOUNTER = '" + _DAYCOUNTER + "'";
+                    whereQuery_ += " AND DAYCOUNTER = @DAYCOUNTER";
                 }
                 if (_COUNTERPARTY_CDSelectFlag == true)
                 {
-                    whereQuery_ += " AND COUNTERPARTY_CD = " + Quote(_COUNTERPARTY_CD);
+                    whereQuery_ += " AND COUNTERPARTY_CD = @COUNTERPARTY_CD";
                 }
 
                 var adapter = ConnectionManager.get_adapter(SelectQuery_ + whereQuery_);
+                // Each @column takes the property of that name. A null text goes as '', so it
+                // matches empty text.
+                ConnectionManager.bind_parameters(adapter.SelectCommand, name => GetType().GetProperty(name.Substring(1)).GetValue(this));
 
                 adapter.Fill(dataTable_);
 
@@ -333,38 +322,41 @@ namespace DatabaseLayer
                 string whereQuery_ = "WHERE 1=1";
                 if (_INST_CDSelectFlag == true)
                 {
-                    whereQuery_ += " AND INST_CD = " + Quote(_INST_CD);
+                    whereQuery_ += " AND INST_CD = @INST_CD";
                 }
                 if (_INST_NMSelectFlag == true)
                 {
-                    whereQuery_ += " AND INST_NM = " + Quote(_INST_NM);
+                    whereQuery_ += " AND INST_NM = @INST_NM";
                 }
                 if (_SEQSelectFlag == true)
                 {
-                    whereQuery_ += " AND SEQ = '" + _SEQ + "'";
+                    whereQuery_ += " AND SEQ = @SEQ";
                 }
                 if (_LEG_TENORSelectFlag == true)
                 {
-                    whereQuery_ += " AND LEG_TENOR = " + Quote(_LEG_TENOR);
+                    whereQuery_ += " AND LEG_TENOR = @LEG_TENOR";
                 }
                 if (_MATURITY_TENORSelectFlag == true)
                 {
-                    whereQuery_ += " AND MATURITY_TENOR = " + Quote(_MATURITY_TENOR);
+                    whereQuery_ += " AND MATURITY_TENOR = @MATURITY_TENOR";
                 }
                 if (_FLOATING_INDEX_CDSelectFlag == true)
                 {
-                    whereQuery_ += " AND FLOATING_INDEX_CD = " + Quote(_FLOATING_INDEX_CD);
+                    whereQuery_ += " AND FLOATING_INDEX_CD = @FLOATING_INDEX_CD";
                 }
                 if (_DAYCOUNTERSelectFlag == true)
                 {
-                    whereQuery_ += " AND DAYCOUNTER = '" + _DAYCOUNTER + "'";
+                    whereQuery_ += " AND DAYCOUNTER = @DAYCOUNTER";
                 }
                 if (_COUNTERPARTY_CDSelectFlag == true)
                 {
-                    whereQuery_ += " AND COUNTERPARTY_CD = " + Quote(_COUNTERPARTY_CD);
+                    whereQuery_ += " AND COUNTERPARTY_CD = @COUNTERPARTY_CD";
                 }
 
                 var adapter = ConnectionManager.get_adapter(SelectQuery_ + whereQuery_);
+                // Each @column takes the property of that name. A null text goes as '', so it
+                // matches empty text.
+                ConnectionManager.bind_parameters(adapter.SelectCommand, name => GetType().GetProperty(name.Substring(1)).GetValue(this));
 
                 adapter.Fill(dataTable_);
 
@@ -426,20 +418,18 @@ namespace DatabaseLayer
                                       "@DAYCOUNTER," +
                                       "@COUNTERPARTY_CD " +
                                       ") ";
-                // Values are spliced in as text, not bound as parameters. All placeholders are
-                // replaced in a single pass, so text inside an inserted value is never rescanned.
-                Dictionary<string, string> values_ = new Dictionary<string, string>();
-                values_["@INST_CD"] = Quote(INST_CD);
-                values_["@INST_NM"] = Quote(INST_NM);
-                values_["@SEQ"] = ("'" + SEQ + "'");
-                values_["@LEG_TENOR"] = Quote(LEG_TENOR);
-                values_["@MATURITY_TENOR"] = Quote(MATURITY_TENOR);
-                values_["@FLOATING_INDEX_CD"] = Quote(FLOATING_INDEX_CD);
-                values_["@DAYCOUNTER"] = ("'" + DAYCOUNTER + "'");
-                values_["@COUNTERPARTY_CD"] = Quote(COUNTERPARTY_CD);
-                InsertQuery_ = Regex.Replace(InsertQuery_, "@[A-Z_]+", m => values_[m.Value]);
-
+                // Each placeholder is bound to its value as a parameter; a null text goes as ''.
+                Dictionary<string, object> values_ = new Dictionary<string, object>();
+                values_["@INST_CD"] = INST_CD;
+                values_["@INST_NM"] = INST_NM;
+                values_["@SEQ"] = SEQ;
+                values_["@LEG_TENOR"] = LEG_TENOR;
+                values_["@MATURITY_TENOR"] = MATURITY_TENOR;
+                values_["@FLOATING_INDEX_CD"] = FLOATING_INDEX_CD;
+                values_["@DAYCOUNTER"] = DAYCOUNTER;
+                values_["@COUNTERPARTY_CD"] = COUNTERPARTY_CD;
                 var cmd = ConnectionManager.get_dbcommand(InsertQuery_);
+                ConnectionManager.bind_parameters(cmd, name => values_[name]);
 
                 cmd.ExecuteNonQuery();
                 _original = Clone();
@@ -515,30 +505,29 @@ this.COUNTERPARTY_CD = s[7];
                                 "FLOATING_INDEX_CD = @ORG_FLOATING_INDEX_CD AND " +
                                 "DAYCOUNTER = @ORG_DAYCOUNTER AND " +
                                 "COUNTERPARTY_CD = @ORG_COUNTERPARTY_CD  ";
-                // Same splicing rules as Insert, in a single pass. The SET clause takes the
+                // Bound as in Insert. The SET clause takes the
                 // current property values, the WHERE clause the values last loaded or saved (the
                 // current values if none).
                 clsTRADABLE_OTC_VANILLA_IRS_TB original_ = _original ?? this;
-                Dictionary<string, string> values_ = new Dictionary<string, string>();
-                values_["@INST_CD"] = Quote(INST_CD);
-                values_["@INST_NM"] = Quote(INST_NM);
-                values_["@SEQ"] = ("'" + SEQ + "'");
-                values_["@LEG_TENOR"] = Quote(LEG_TENOR);
-                values_["@MATURITY_TENOR"] = Quote(MATURITY_TENOR);
-                values_["@FLOATING_INDEX_CD"] = Quote(FLOATING_INDEX_CD);
-                values_["@DAYCOUNTER"] = ("'" + DAYCOUNTER + "'");
-                values_["@COUNTERPARTY_CD"] = Quote(COUNTERPARTY_CD);
-                values_["@ORG_INST_CD"] = Quote(original_.INST_CD);
-                values_["@ORG_INST_NM"] = Quote(original_.INST_NM);
-                values_["@ORG_SEQ"] = ("'" + original_.SEQ + "'");
-                values_["@ORG_LEG_TENOR"] = Quote(original_.LEG_TENOR);
-                values_["@ORG_MATURITY_TENOR"] = Quote(original_.MATURITY_TENOR);
-                values_["@ORG_FLOATING_INDEX_CD"] = Quote(original_.FLOATING_INDEX_CD);
-                values_["@ORG_DAYCOUNTER"] = ("'" + original_.DAYCOUNTER + "'");
-                values_["@ORG_COUNTERPARTY_CD"] = Quote(original_.COUNTERPARTY_CD);
-                updateQuery = Regex.Replace(updateQuery, "@[A-Z_]+", m => values_[m.Value]);
-
+                Dictionary<string, object> values_ = new Dictionary<string, object>();
+                values_["@INST_CD"] = INST_CD;
+                values_["@INST_NM"] = INST_NM;
+                values_["@SEQ"] = SEQ;
+                values_["@LEG_TENOR"] = LEG_TENOR;
+                values_["@MATURITY_TENOR"] = MATURITY_TENOR;
+                values_["@FLOATING_INDEX_CD"] = FLOATING_INDEX_CD;
+                values_["@DAYCOUNTER"] = DAYCOUNTER;
+                values_["@COUNTERPARTY_CD"] = COUNTERPARTY_CD;
+                values_["@ORG_INST_CD"] = original_.INST_CD;
+                values_["@ORG_INST_NM"] = original_.INST_NM;
+                values_["@ORG_SEQ"] = original_.SEQ;
+                values_["@ORG_LEG_TENOR"] = original_.LEG_TENOR;
+                values_["@ORG_MATURITY_TENOR"] = original_.MATURITY_TENOR;
+                values_["@ORG_FLOATING_INDEX_CD"] = original_.FLOATING_INDEX_CD;
+                values_["@ORG_DAYCOUNTER"] = original_.DAYCOUNTER;
+                values_["@ORG_COUNTERPARTY_CD"] = original_.COUNTERPARTY_CD;
                 var cmd = ConnectionManager.get_dbcommand(updateQuery);
+                ConnectionManager.bind_parameters(cmd, name => values_[name]);
 
                 // Returns the affected row count as the provider reports it.
                 int count_ = cmd.ExecuteNonQuery();
@@ -566,19 +555,18 @@ this.COUNTERPARTY_CD = s[7];
                 // All eight columns must match. The table has no key, so identical duplicate rows
                 // are removed together.
                 String DeleteQuery_ = "DELETE FROM TRADABLE_OTC_VANILLA_IRS_TB WHERE INST_CD = @INST_CD AND INST_NM = @INST_NM AND SEQ = @SEQ AND LEG_TENOR = @LEG_TENOR AND MATURITY_TENOR = @MATURITY_TENOR AND FLOATING_INDEX_CD = @FLOATING_INDEX_CD AND DAYCOUNTER = @DAYCOUNTER AND COUNTERPARTY_CD = @COUNTERPARTY_CD  ";
-                // Spliced in a single pass, as in Insert.
-                Dictionary<string, string> values_ = new Dictionary<string, string>();
-                values_["@INST_CD"] = Quote(INST_CD);
-                values_["@INST_NM"] = Quote(INST_NM);
-                values_["@SEQ"] = ("'" + SEQ + "'");
-                values_["@LEG_TENOR"] = Quote(LEG_TENOR);
-                values_["@MATURITY_TENOR"] = Quote(MATURITY_TENOR);
-                values_["@FLOATING_INDEX_CD"] = Quote(FLOATING_INDEX_CD);
-                values_["@DAYCOUNTER"] = ("'" + DAYCOUNTER + "'");
-                values_["@COUNTERPARTY_CD"] = Quote(COUNTERPARTY_CD);
-                DeleteQuery_ = Regex.Replace(DeleteQuery_, "@[A-Z_]+", m => values_[m.Value]);
-
+                // Bound as in Insert.
+                Dictionary<string, object> values_ = new Dictionary<string, object>();
+                values_["@INST_CD"] = INST_CD;
+                values_["@INST_NM"] = INST_NM;
+                values_["@SEQ"] = SEQ;
+                values_["@LEG_TENOR"] = LEG_TENOR;
+                values_["@MATURITY_TENOR"] = MATURITY_TENOR;
+                values_["@FLOATING_INDEX_CD"] = FLOATING_INDEX_CD;
+                values_["@DAYCOUNTER"] = DAYCOUNTER;
+                values_["@COUNTERPARTY_CD"] = COUNTERPARTY_CD;
                 var cmd = ConnectionManager.get_dbcommand(DeleteQuery_);
+                ConnectionManager.bind_parameters(cmd, name => values_[name]);
 
                 cmd.ExecuteNonQuery();
 
@@ -744,8 +732,8 @@ dac._COUNTERPARTY_CD = this._COUNTERPARTY_CD;
         public static void TableInitialize()
         {
             List<string> strings = new List<string>();
-// Seven standard tenors with a 3M leg, index CD91 and DAYCOUNTER 0. The last field goes through
-// Quote, so COUNTERPARTY_CD stores the text NULL, not SQL NULL.
+// Seven standard tenors with a 3M leg, index CD91 and DAYCOUNTER 0. The last field is bound as
+// text, so COUNTERPARTY_CD stores the text NULL, not SQL NULL.
 strings.Add("IRS2Y,IRS2Y,1,3M,2Y,CD91,0,NULL");
 strings.Add("IRS5Y,IRS5Y,2,3M,5Y,CD91,0,NULL");
 strings.Add("IRS7Y,IRS7Y,3,3M,7Y,CD91,0,NULL");

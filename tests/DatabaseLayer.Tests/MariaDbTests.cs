@@ -54,14 +54,38 @@ namespace DatabaseLayer.Tests
                 DataRow row = new clsMAST_INDEXFUTURES_TB { INSTRUMENT_ID = "KF1" }.Select().Rows.Cast<DataRow>().Single();
                 Assert.Equal(3, Convert.ToInt32(row["QUANTITY"]));
                 Assert.Equal("20240314", row["MATURITY_DT"]);
-
-                // A field that ends in a backslash is stored as it is.
-                new clsMAST_INDEXFUTURES_TB().InsertFromText(@"KF2,1,100,1,1,KOSPI\,KRW,20240101,20240314", ',');
-                Assert.Equal(@"KOSPI\", new clsMAST_INDEXFUTURES_TB { INSTRUMENT_ID = "KF2" }.Select().Rows[0]["UNDERLYING_INDEX_CD"]);
             }
             finally
             {
                 clsMAST_INDEXFUTURES_TB.TableDelete();
+            }
+        }
+
+        /// <summary>
+        /// A text field of a line that ends in a backslash is stored as it is, and found by it.
+        /// </summary>
+        [Fact]
+        public void TextEndingInABackslashIsStoredAsItIs()
+        {
+            clsMAST_INDEXFUTURES_TB.TableCreate_MariaDB();
+            clsLORVIVIO_INSR_RESULTGREEK_TB.TableCreate_MariaDB();
+            clsTRADABLE_OTC_VANILLA_IRS_TB.TableCreate_MariaDB();
+            try
+            {
+                new clsMAST_INDEXFUTURES_TB().InsertFromText(@"KF2,1,100,1,1,KOSPI\,KRW,20240101,20240314", ',');
+                Assert.Equal("KF2", new clsMAST_INDEXFUTURES_TB { UNDERLYING_INDEX_CD = @"KOSPI\" }.Select().Rows[0]["INSTRUMENT_ID"]);
+
+                new clsLORVIVIO_INSR_RESULTGREEK_TB().InsertFromText(@"20240102,P1\,1,1,KOSPI,1,0.5,0.1,0.2,10", ',');
+                Assert.Equal("20240102", new clsLORVIVIO_INSR_RESULTGREEK_TB { POLICY_ID = @"P1\" }.Select().Rows[0]["CALC_DT"]);
+
+                new clsTRADABLE_OTC_VANILLA_IRS_TB().InsertFromText(@"IRS2Y,IRS2Y\,1,3M,2Y,CD91,0,NULL", ',');
+                Assert.Equal("IRS2Y", new clsTRADABLE_OTC_VANILLA_IRS_TB { INST_NM = @"IRS2Y\" }.Select().Rows[0]["INST_CD"]);
+            }
+            finally
+            {
+                clsMAST_INDEXFUTURES_TB.TableDelete();
+                clsLORVIVIO_INSR_RESULTGREEK_TB.TableDelete();
+                clsTRADABLE_OTC_VANILLA_IRS_TB.TableDelete();
             }
         }
 
