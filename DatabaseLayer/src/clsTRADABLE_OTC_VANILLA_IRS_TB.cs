@@ -224,6 +224,14 @@ namespace DatabaseLayer
         #region Select
 
         /// <summary> 
+        /// 열 이름에 해당하는 속성 값.
+        /// </summary> 
+        private object ParamValue(string name)
+        {
+            return GetType().GetProperty(name).GetValue(this);
+        }
+
+        /// <summary> 
         /// SELECT  
         /// </summary> 
         public DataTable Select()
@@ -282,7 +290,7 @@ namespace DatabaseLayer
                 var adapter = ConnectionManager.get_adapter(SelectQuery_ + whereQuery_);
                 // Each @column takes the property of that name. A null text goes as '', so it
                 // matches empty text.
-                ConnectionManager.bind_parameters(adapter.SelectCommand, name => GetType().GetProperty(name.Substring(1)).GetValue(this));
+                ConnectionManager.bind_parameters(adapter.SelectCommand, name => ParamValue(name.Substring(1)));
 
                 adapter.Fill(dataTable_);
 
@@ -356,7 +364,7 @@ namespace DatabaseLayer
                 var adapter = ConnectionManager.get_adapter(SelectQuery_ + whereQuery_);
                 // Each @column takes the property of that name. A null text goes as '', so it
                 // matches empty text.
-                ConnectionManager.bind_parameters(adapter.SelectCommand, name => GetType().GetProperty(name.Substring(1)).GetValue(this));
+                ConnectionManager.bind_parameters(adapter.SelectCommand, name => ParamValue(name.Substring(1)));
 
                 adapter.Fill(dataTable_);
 
@@ -419,17 +427,8 @@ namespace DatabaseLayer
                                       "@COUNTERPARTY_CD " +
                                       ") ";
                 // Each placeholder is bound to its value as a parameter; a null text goes as ''.
-                Dictionary<string, object> values_ = new Dictionary<string, object>();
-                values_["@INST_CD"] = INST_CD;
-                values_["@INST_NM"] = INST_NM;
-                values_["@SEQ"] = SEQ;
-                values_["@LEG_TENOR"] = LEG_TENOR;
-                values_["@MATURITY_TENOR"] = MATURITY_TENOR;
-                values_["@FLOATING_INDEX_CD"] = FLOATING_INDEX_CD;
-                values_["@DAYCOUNTER"] = DAYCOUNTER;
-                values_["@COUNTERPARTY_CD"] = COUNTERPARTY_CD;
                 var cmd = ConnectionManager.get_dbcommand(InsertQuery_);
-                ConnectionManager.bind_parameters(cmd, name => values_[name]);
+                ConnectionManager.bind_parameters(cmd, name => ParamValue(name.Substring(1)));
 
                 cmd.ExecuteNonQuery();
                 _original = Clone();
@@ -505,29 +504,11 @@ this.COUNTERPARTY_CD = s[7];
                                 "FLOATING_INDEX_CD = @ORG_FLOATING_INDEX_CD AND " +
                                 "DAYCOUNTER = @ORG_DAYCOUNTER AND " +
                                 "COUNTERPARTY_CD = @ORG_COUNTERPARTY_CD  ";
-                // Bound as in Insert. The SET clause takes the
-                // current property values, the WHERE clause the values last loaded or saved (the
-                // current values if none).
+                // Bound as in Insert. The SET clause takes the current property values, the WHERE
+                // clause the values last loaded or saved (the current values if none).
                 clsTRADABLE_OTC_VANILLA_IRS_TB original_ = _original ?? this;
-                Dictionary<string, object> values_ = new Dictionary<string, object>();
-                values_["@INST_CD"] = INST_CD;
-                values_["@INST_NM"] = INST_NM;
-                values_["@SEQ"] = SEQ;
-                values_["@LEG_TENOR"] = LEG_TENOR;
-                values_["@MATURITY_TENOR"] = MATURITY_TENOR;
-                values_["@FLOATING_INDEX_CD"] = FLOATING_INDEX_CD;
-                values_["@DAYCOUNTER"] = DAYCOUNTER;
-                values_["@COUNTERPARTY_CD"] = COUNTERPARTY_CD;
-                values_["@ORG_INST_CD"] = original_.INST_CD;
-                values_["@ORG_INST_NM"] = original_.INST_NM;
-                values_["@ORG_SEQ"] = original_.SEQ;
-                values_["@ORG_LEG_TENOR"] = original_.LEG_TENOR;
-                values_["@ORG_MATURITY_TENOR"] = original_.MATURITY_TENOR;
-                values_["@ORG_FLOATING_INDEX_CD"] = original_.FLOATING_INDEX_CD;
-                values_["@ORG_DAYCOUNTER"] = original_.DAYCOUNTER;
-                values_["@ORG_COUNTERPARTY_CD"] = original_.COUNTERPARTY_CD;
                 var cmd = ConnectionManager.get_dbcommand(updateQuery);
-                ConnectionManager.bind_parameters(cmd, name => values_[name]);
+                ConnectionManager.bind_parameters(cmd, name => name.StartsWith("@ORG_") ? original_.ParamValue(name.Substring(5)) : ParamValue(name.Substring(1)));
 
                 // Returns the affected row count as the provider reports it.
                 int count_ = cmd.ExecuteNonQuery();
@@ -556,17 +537,8 @@ this.COUNTERPARTY_CD = s[7];
                 // are removed together.
                 String DeleteQuery_ = "DELETE FROM TRADABLE_OTC_VANILLA_IRS_TB WHERE INST_CD = @INST_CD AND INST_NM = @INST_NM AND SEQ = @SEQ AND LEG_TENOR = @LEG_TENOR AND MATURITY_TENOR = @MATURITY_TENOR AND FLOATING_INDEX_CD = @FLOATING_INDEX_CD AND DAYCOUNTER = @DAYCOUNTER AND COUNTERPARTY_CD = @COUNTERPARTY_CD  ";
                 // Bound as in Insert.
-                Dictionary<string, object> values_ = new Dictionary<string, object>();
-                values_["@INST_CD"] = INST_CD;
-                values_["@INST_NM"] = INST_NM;
-                values_["@SEQ"] = SEQ;
-                values_["@LEG_TENOR"] = LEG_TENOR;
-                values_["@MATURITY_TENOR"] = MATURITY_TENOR;
-                values_["@FLOATING_INDEX_CD"] = FLOATING_INDEX_CD;
-                values_["@DAYCOUNTER"] = DAYCOUNTER;
-                values_["@COUNTERPARTY_CD"] = COUNTERPARTY_CD;
                 var cmd = ConnectionManager.get_dbcommand(DeleteQuery_);
-                ConnectionManager.bind_parameters(cmd, name => values_[name]);
+                ConnectionManager.bind_parameters(cmd, name => ParamValue(name.Substring(1)));
 
                 cmd.ExecuteNonQuery();
 
