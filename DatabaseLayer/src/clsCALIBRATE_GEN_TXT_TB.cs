@@ -296,6 +296,10 @@ namespace DatabaseLayer
 				AddParameter(myCommand, "@CALIBRATE_TXT", CALIBRATE_TXT);
 				
                 myCommand.ExecuteNonQuery();
+                _ORG_REF_DT = REF_DT;
+                _ORG_CALIBRATE_ID = CALIBRATE_ID;
+                _ORG_CALIBRATE_NM = CALIBRATE_NM;
+                _ORG_CALIBRATE_TXT = CALIBRATE_TXT;
                 
                 return true;
 			}

@@ -253,6 +253,9 @@ namespace DatabaseLayer
 				AddParameter(myCommand, "@ENGINE_TXT", ENGINE_TXT);
 				
                 myCommand.ExecuteNonQuery();
+                _ORG_REF_DT = REF_DT;
+                _ORG_INSTRUMENT_ID = INSTRUMENT_ID;
+                _ORG_ENGINE_TXT = ENGINE_TXT;
                 
                 return true;
 			}

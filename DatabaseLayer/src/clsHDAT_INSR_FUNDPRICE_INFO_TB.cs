@@ -325,6 +325,7 @@ public class clsHDAT_INSR_FUNDPRICE_INFO_TB : INotifyPropertyChanged
 			IDbCommand cmd = ConnectionManager.get_dbcommand(sqlstring);
 			AddValueParameters(cmd);
 			cmd.ExecuteNonQuery();
+			_original = Clone();
 			return true;
 		}
 		catch (Exception e)

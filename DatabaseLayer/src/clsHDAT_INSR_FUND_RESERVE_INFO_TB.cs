@@ -441,6 +441,7 @@ namespace DatabaseLayer
                               
                 // The affected-row count is discarded. The method either returns true or throws.
                 dbCommand.ExecuteNonQuery();
+                _original = Clone();
 
                 return true;
             }

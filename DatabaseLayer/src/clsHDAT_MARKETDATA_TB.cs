@@ -286,6 +286,7 @@ namespace DatabaseLayer
 				var cmd = ConnectionManager.get_dbcommand(selectQuery);
 				AddAllParameters(cmd);
 				cmd.ExecuteNonQuery();
+				_original = Clone();
 
 				return true;
 			}

@@ -803,6 +803,7 @@ using System.ComponentModel;
                 // The names added here must match the 22 placeholders in the VALUES list.
                 AddRecordParameters(cmd);
                 cmd.ExecuteNonQuery();
+                _original = Clone();
                 // Insert returns true on success; any failure is thrown rather than reported as
                 // false.
                 return true;

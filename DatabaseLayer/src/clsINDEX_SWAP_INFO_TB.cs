@@ -386,6 +386,7 @@ namespace DatabaseLayer
                 System.Data.IDbCommand dbCom = ConnectionManager.get_dbcommand(strInsert);
                 AddAllParameters(dbCom);
                 dbCom.ExecuteNonQuery();
+                _original = Clone();
                 return true;
             }
             catch (Exception ex)

@@ -314,6 +314,7 @@ namespace DatabaseLayer
                 AddParameter(cmd, "@INSTRUMENT_ID", INSTRUMENT_ID);
                 AddParameter(cmd, "@INST_TXT", INST_TXT);
                 cmd.ExecuteNonQuery();
+                KeepOriginal();
                 return true;
             }
             catch (Exception ex)

@@ -360,6 +360,7 @@ namespace DatabaseLayer
                 AddParameter(cmd, "@BOOK_EDITING", BOOK_EDITING);
                 AddParameter(cmd, "@BOOK_INQUIRY", BOOK_INQUIRY);
                 cmd.ExecuteNonQuery();
+                KeepOriginal();
                 return true;
             }
             catch (Exception ex)

@@ -1831,6 +1831,7 @@ namespace DatabaseLayer
                 // The affected-row count is discarded. The method returns true whenever
                 // ExecuteNonQuery does not throw and has no path that returns false.
                 dbcmd.ExecuteNonQuery();
+                _original = Clone();
 
                 return true;
             }

@@ -434,6 +434,7 @@ namespace DatabaseLayer
                 // Insert adds a new row even if an identical one already exists. Failures surface
                 // as exceptions rather than as a false result.
                 idb.ExecuteNonQuery();
+                this._original = this.Clone();
                 return true;
             }
             catch (Exception ex)

@@ -349,6 +349,7 @@ namespace DatabaseLayer
                 IDbCommand cmd = ConnectionManager.get_dbcommand(strSql);
                 AddAllParameters(cmd);
                 cmd.ExecuteNonQuery();
+                KeepOriginal();
                 return true;
             }
             catch (Exception ex)

@@ -221,7 +221,7 @@ namespace DatabaseLayer
             }
         }
         public String QuaryLog_ { get; set; }
-        // Values as last read from the table; Update locates the row by them.
+        // Values as last read from or written to the table; Update locates the row by them.
         private clsLORVIVIO_CASH_INSTOCK_TB _original;
 
 
@@ -369,6 +369,7 @@ namespace DatabaseLayer
                 AddParameter(cmd, "@CASHFLOW_DOMESTIC", this.CASHFLOW_DOMESTIC);
                 AddParameter(cmd, "@CASHFLOW", this.CASHFLOW);
                 cmd.ExecuteNonQuery();
+                this._original = this.Clone();
 
                 return true;
             }
@@ -419,7 +420,7 @@ namespace DatabaseLayer
 
         /// <summary>
         /// Returns the number of affected rows. A row is matched only when all twelve columns equal
-        /// the values last read from the table, or the current property values when none were read.
+        /// the values last read or written, or the current property values when none were.
         /// </summary>
         public int Update()
         {

@@ -507,6 +507,7 @@ namespace DatabaseLayer
                 IDbCommand cmd = ConnectionManager.get_dbcommand(sql);
                 AddAllParameters(cmd);
                 cmd.ExecuteNonQuery();
+                _original = Clone();
 
                 return true;
             }

@@ -226,6 +226,7 @@ namespace DatabaseLayer{
         var command = ConnectionManager.get_dbcommand(sql);
         ConnectionManager.bind_parameters(command, name => ParamValue(name.Substring(1)));
         command.ExecuteNonQuery();
+        _original = Clone();
         return true;
       }catch (Exception e){
         throw new Exception(e.Message); 

@@ -389,6 +389,7 @@ namespace DatabaseLayer
 
                 //커맨드 실행
                 cmd.ExecuteNonQuery();
+                _original = Clone();
 
 
                 //정상적으로 종료되면 true 반환

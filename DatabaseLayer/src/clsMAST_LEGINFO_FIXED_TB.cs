@@ -384,6 +384,7 @@ namespace DatabaseLayer
                 IDbCommand dbCommand = ConnectionManager.get_dbcommand(strSql);
                 AddRowParameters(dbCommand);
                 dbCommand.ExecuteNonQuery();
+                KeepOriginal();
 
                 return true;
             }

@@ -545,6 +545,7 @@ namespace DatabaseLayer
 				QuaryLog_ = dbCmd.CommandText;
 
 				dbCmd.ExecuteNonQuery();
+				_original = Clone();
 
 				return true;
 			}

@@ -317,6 +317,7 @@ namespace DatabaseLayer
                 AddAllParameters(cmd);
 
                 cmd.ExecuteNonQuery();
+                _loadedRow = Clone();
 
                 return true;
             }

@@ -381,6 +381,7 @@ namespace DatabaseLayer
 
                 QuaryLog_ = cmd.CommandText;
                 cmd.ExecuteNonQuery();
+                _original = Clone();
                 
                 // The method never returns false. A failed insert surfaces as an exception.
                 return true;

@@ -504,6 +504,7 @@ namespace DatabaseLayer
 				QuaryLog_ = myCommand.CommandText;
 
                 myCommand.ExecuteNonQuery();
+                _original = Clone();
 
 				return true;
 

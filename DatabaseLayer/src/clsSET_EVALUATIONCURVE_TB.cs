@@ -245,6 +245,7 @@ namespace DatabaseLayer {
 				IDbCommand cmdInsert = ConnectionManager.get_dbcommand(sqlInsert);
 				SetAllParameters(cmdInsert);
 				cmdInsert.ExecuteNonQuery();
+				KeepOriginalValues();
 
 				return true;
 			} catch (Exception ex) {

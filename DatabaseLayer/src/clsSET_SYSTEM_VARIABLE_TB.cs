@@ -316,6 +316,7 @@ public bool Insert()
       	AddParameter(cmd, "@SET_TIME", SET_TIME);
 
         cmd.ExecuteNonQuery();
+        _original = new string[] { VARIABLE_NM, VARIABLE_TYP, VALUE, SET_TIME };
        
         return true;
 	}

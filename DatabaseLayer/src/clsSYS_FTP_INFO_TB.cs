@@ -346,6 +346,11 @@ public bool Insert()
       	AddParameter(cmd, "@USER_PW", USER_PW);
 
         cmd.ExecuteNonQuery();
+        _URLOriginal = URL;
+        _NAMEOriginal = NAME;
+        _PROVIDEROriginal = PROVIDER;
+        _USER_IDOriginal = USER_ID;
+        _USER_PWOriginal = USER_PW;
        
         return true;
 	}

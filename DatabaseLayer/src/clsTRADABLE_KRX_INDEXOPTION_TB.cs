@@ -388,6 +388,7 @@ namespace DatabaseLayer
 				AddParameters(cmd);
 
 				cmd.ExecuteNonQuery(); 
+				_original = Clone();
 
 				return true;
 			}

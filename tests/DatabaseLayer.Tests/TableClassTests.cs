@@ -36,6 +36,9 @@ namespace DatabaseLayer.Tests
             Assert.Equal(1, created.PROVIDER);
             Assert.Equal("", created.YAHOO_CD);
 
+            c1.NAME_KR = "Kr1b";
+            Assert.Equal(1, c1.Update());
+
             c1.Delete();
             Assert.Equal("C2", new clsMAST_CODE_NAME_TB().Select().Rows[0]["CODE"]);
             Assert.Single(new clsMAST_CODE_NAME_TB().Select().Rows);
@@ -45,6 +48,26 @@ namespace DatabaseLayer.Tests
 
             clsMAST_CODE_NAME_TB.TableDelete();
             Assert.Throws<Exception>(() => new clsMAST_CODE_NAME_TB().Select());
+        }
+
+        /// <summary>
+        /// A row that was inserted and then changed is found by the values it was inserted with.
+        /// </summary>
+        [Fact]
+        public void UpdateAfterInsertChangesTheInsertedRow()
+        {
+            clsLORVIVIO_FP_PARTIALRHO_RESULT_TB.TableCreate();
+            var rho = new clsLORVIVIO_FP_PARTIALRHO_RESULT_TB { FP_PARTIALRHO_RESULT_ID = "R1", CALC_DT = "20240102", RHO = 1.5 };
+            rho.Insert();
+            rho.RHO = 2.5;
+            Assert.Equal(1, rho.Update());
+
+            clsLAW_HDAT_INSR_GRID_RESULT_TB.TableCreate();
+            var grid = new clsLAW_HDAT_INSR_GRID_RESULT_TB { CALC_DT = "20240102", POLICY_ID = 7, FEE = 1.0 };
+            grid.Insert();
+            grid.FEE = 2.0;
+            Assert.Equal(1, grid.Update());
+            Assert.Equal(2.0, Convert.ToDouble(new clsLAW_HDAT_INSR_GRID_RESULT_TB { POLICY_ID = 7 }.Select().Rows[0]["FEE"]));
         }
 
         [Fact]
