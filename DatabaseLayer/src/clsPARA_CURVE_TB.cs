@@ -531,17 +531,16 @@ namespace DatabaseLayer
 
 				// get_dbcommand must return a SqlCommand here, because SqlParameterCollection
 				// accepts only SqlParameter. Nulls are not replaced as they are in
-				// SetSelectParameters. SqlClient treats a parameter whose Value is null as not
-				// supplied, so every string property must be set first.
-				dbCmd.Parameters.Add(new SqlParameter("@REF_DT", REF_DT));
-				dbCmd.Parameters.Add(new SqlParameter("@PARA_CD", PARA_CD));
-				dbCmd.Parameters.Add(new SqlParameter("@PARA_NM", PARA_NM));
-				dbCmd.Parameters.Add(new SqlParameter("@PARA_TYP", PARA_TYP));
-				dbCmd.Parameters.Add(new SqlParameter("@MODEL_TYP", MODEL_TYP));
+				// SetSelectParameters; they are sent as DBNull and stored as NULL.
+				dbCmd.Parameters.Add(new SqlParameter("@REF_DT", (object)REF_DT ?? DBNull.Value));
+				dbCmd.Parameters.Add(new SqlParameter("@PARA_CD", (object)PARA_CD ?? DBNull.Value));
+				dbCmd.Parameters.Add(new SqlParameter("@PARA_NM", (object)PARA_NM ?? DBNull.Value));
+				dbCmd.Parameters.Add(new SqlParameter("@PARA_TYP", (object)PARA_TYP ?? DBNull.Value));
+				dbCmd.Parameters.Add(new SqlParameter("@MODEL_TYP", (object)MODEL_TYP ?? DBNull.Value));
 				dbCmd.Parameters.Add(new SqlParameter("@TENOR_SEQ", TENOR_SEQ));
-				dbCmd.Parameters.Add(new SqlParameter("@TENOR", TENOR));
+				dbCmd.Parameters.Add(new SqlParameter("@TENOR", (object)TENOR ?? DBNull.Value));
 				dbCmd.Parameters.Add(new SqlParameter("@VALUE", VALUE));
-				dbCmd.Parameters.Add(new SqlParameter("@CALC_TYP", CALC_TYP));
+				dbCmd.Parameters.Add(new SqlParameter("@CALC_TYP", (object)CALC_TYP ?? DBNull.Value));
 				QuaryLog_ = dbCmd.CommandText;
 
 				dbCmd.ExecuteNonQuery();

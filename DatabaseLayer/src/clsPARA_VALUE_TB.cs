@@ -360,23 +360,22 @@ namespace DatabaseLayer
 
                 IDbCommand cmd = ConnectionManager.get_dbcommand(strSQL);
 
-                // Unlike Select, null properties are not replaced by an empty string here. A
-                // SqlParameter whose Value is null is not sent at all, so every string property
-                // must be non-null before Insert, Update or Delete.
+                // Unlike Select, null properties are not replaced by an empty string here. They
+                // are sent as DBNull and stored as NULL.
                 cmd.Parameters.Add(
-                    new SqlParameter("@REF_DT", REF_DT));
+                    new SqlParameter("@REF_DT", (object)REF_DT ?? DBNull.Value));
                 cmd.Parameters.Add(
-                    new SqlParameter("@PARA_CD", PARA_CD));
+                    new SqlParameter("@PARA_CD", (object)PARA_CD ?? DBNull.Value));
                 cmd.Parameters.Add(
-                    new SqlParameter("@PARA_NM", PARA_NM));
+                    new SqlParameter("@PARA_NM", (object)PARA_NM ?? DBNull.Value));
                 cmd.Parameters.Add(
-                    new SqlParameter("@PARA_TYP", PARA_TYP));
+                    new SqlParameter("@PARA_TYP", (object)PARA_TYP ?? DBNull.Value));
                 cmd.Parameters.Add(
-                    new SqlParameter("@MODEL_TYP", MODEL_TYP));
+                    new SqlParameter("@MODEL_TYP", (object)MODEL_TYP ?? DBNull.Value));
                 cmd.Parameters.Add(
                     new SqlParameter("@VALUE", VALUE));
                 cmd.Parameters.Add(
-                    new SqlParameter("@CALC_TYP", CALC_TYP));
+                    new SqlParameter("@CALC_TYP", (object)CALC_TYP ?? DBNull.Value));
                 
 
                 QuaryLog_ = cmd.CommandText;
