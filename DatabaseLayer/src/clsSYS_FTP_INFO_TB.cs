@@ -552,7 +552,7 @@ public clsSYS_FTP_INFO_TB Clone()
 			{
 				string sql = "CREATE TABLE SYS_FTP_INFO_TB" +
 					" (" +
-					"  URL NVarChar(15)," +
+					"  URL NVarChar(255)," +
 					"  NAME NVarChar(15)," +
 					"  PROVIDER NVarChar(15)," +
 					"  USER_ID NVarChar(32)," +
@@ -578,7 +578,7 @@ public clsSYS_FTP_INFO_TB Clone()
 			{
 				string sql = "CREATE TABLE SYS_FTP_INFO_TB" +
 					" (" +
-					"  URL NVarChar(15)," +
+					"  URL NVarChar(255)," +
 					"  NAME NVarChar(15)," +
 					"  PROVIDER NVarChar(15)," +
 					"  USER_ID NVarChar(32)," +

@@ -89,6 +89,26 @@ namespace DatabaseLayer.Tests
             }
         }
 
+        /// <summary>
+        /// The FTP info table that TableCreate_MariaDB builds holds an ordinary server address.
+        /// </summary>
+        [Fact]
+        public void FtpInfoTableHoldsAServerUrl()
+        {
+            clsSYS_FTP_INFO_TB.TableCreate_MariaDB();
+            try
+            {
+                IDbCommand cmd = ConnectionManager.get_dbcommand("INSERT INTO SYS_FTP_INFO_TB ( URL ) VALUES ( @URL ) ");
+                ConnectionManager.bind_parameters(cmd, name => "ftp://marketdata.example.com/");
+                cmd.ExecuteNonQuery();
+                Assert.Equal("ftp://marketdata.example.com/", new clsSYS_FTP_INFO_TB().Select().Rows[0]["URL"]);
+            }
+            finally
+            {
+                clsSYS_FTP_INFO_TB.TableDelete();
+            }
+        }
+
         [Fact]
         public void DoInstallRebuildsExistingTables()
         {
